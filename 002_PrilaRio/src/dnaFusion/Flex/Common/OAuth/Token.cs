@@ -1,0 +1,71 @@
+using System;
+using Newtonsoft.Json;
+
+namespace PrilaRio.dnaFusion.Flex.Common.OAuth
+{
+    /// <summary>
+    /// OAuth token response body. Null fields are left out of the JSON.
+    /// </summary>
+    public class Token
+    {
+        [JsonProperty("access_token", NullValueHandling = NullValueHandling.Ignore)]
+        public string AccessToken { get; set; }
+
+        [JsonProperty("expires_in", NullValueHandling = NullValueHandling.Ignore)]
+        public int? ExpiresIn { get; set; }
+
+        [JsonProperty("refresh_token", NullValueHandling = NullValueHandling.Ignore)]
+        public string RefreshToken { get; set; }
+
+        [JsonProperty("token_type", NullValueHandling = NullValueHandling.Ignore)]
+        public string TokenType { get; set; }
+
+        public Token()
+        {
+            TokenType = "bearer";
+            // Despite the name, ExpiresIn here is an absolute time in seconds since the epoch, 30
+            // minutes from now, taken from local time. An int of seconds runs out in 2038.
+            ExpiresIn = (int)System.DateTimeExtension.SinceEpoch(DateTime.Now.Add(TimeSpan.FromMinutes(30))).TotalSeconds;
+        }
+
+        public Token(string accessToken) : this()
+        {
+            AccessToken = accessToken;
+        }
+
+        public Token(DateTime expires) : this(null, null, expires) { }
+
+        public Token(
+            string accessToken,
+            string refreshToken = null,
+            int? expiresIn = null 
+        ) : this(accessToken)
+        {
+            // This replaces the default expiry. If expiresIn is null, the expires_in field is left
+            // out.
+            ExpiresIn = expiresIn;
+            RefreshToken = refreshToken;
+        }
+
+        public Token(
+            string accessToken,
+            string refreshToken,
+            DateTime expires
+        ) : this(accessToken)
+        {
+            // Stored as absolute epoch seconds, not as a duration.
+            ExpiresIn = (int)System.DateTimeExtension.SinceEpoch(expires).TotalSeconds;
+            RefreshToken = refreshToken;
+        }
+
+        public Token(
+            string accessToken,
+            int expiresIn
+        ) : this(accessToken, null, expiresIn) { }
+
+        public Token(
+            string accessToken,
+            DateTime expires
+        ) : this(accessToken, null, expires) { }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Net;
+using System.Windows;
+using System.Windows.Resources;
+using SiAuto = Gurock.SmartInspect.SiAuto;
+using Level = Gurock.SmartInspect.Level;
+
+namespace PrilaRio.dnaFusion.Flex.ServerChannels
+{
+    class shThemeDefaultDispatcher : ACustomDispatcher
+    {
+        public override bool CanHandlePath(HttpSysServerChannel sender, HttpListenerContext context, string dispatcher, params string[] prefixes)
+        {
+            return sender != null && sender.ServeInfoPage && dispatcher == "shthemedefault.css";
+        }
+
+        public override void Process(HttpSysServerChannelInfo info)
+        {
+            SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
+            try
+            {
+                var url = new Uri("/PrilaRio.dnaFusion.Flex.Common;component/Resources/shThemeDefault.css", UriKind.RelativeOrAbsolute);
+                using (var stream = Application.GetResourceStream(url).Stream)
+                {
+                    Common.StreamHelpers.WriteStreamToResponse(stream, info.Context.Response);
+                }
+
+                info.Context.Response.ContentType = "text/css";
+                info.Context.Response.Close();
+            }
+            catch (Exception ex)
+            {
+                SiAuto.Main.LogException(ex);
+                throw ex;
+            }
+            finally
+            {
+                SiAuto.Main.LeaveMethod(Level.Debug, this, "Process");
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+namespace PrilaRio.FileSpecification
+{
+    public enum Format { Compressed, Encrypted, Raw };
+
+    public enum CompressionFormat { ZLib };
+
+    public enum EncryptionFormat { Default, Custom }; //these are just place holders
+
+    public enum RawFormat { None }; //just a place holder, no feature implemented
+
+    [StructLayout(LayoutKind.Explicit)]
+    public struct Header
+    {
+        /// <summary>
+        /// Explicit offsets pack the header into twelve bytes: 5 signature, 3 single bytes, then a
+        /// 4-byte length at offset 8.
+        /// </summary>
+        [FieldOffset(0)][MarshalAs(UnmanagedType.ByValArray,SizeConst=5)]public char[] Signature; //5
+        [FieldOffset(5)]public byte Format; //1
+        [FieldOffset(6)]public byte ExtendedFormat; //1
+        [FieldOffset(7)]public byte Version; //1
+        /// <summary>
+        /// DataLength starts at offset 8, so it stays four-byte aligned.
+        /// </summary>
+        [FieldOffset(8)]public uint DataLength; //4
+    }
+
+}

@@ -1,0 +1,31 @@
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+
+namespace PrilaRio.dnaFusion.EFData
+{
+    public partial class dnaModel : DbContext
+    {
+        /// <summary>
+        /// Uses the connection string named dnaModel from the application configuration file;
+        /// construction fails at first use if that entry is absent.
+        /// </summary>
+        public dnaModel()
+            : base("name=dnaModel")
+        {
+            // Disable initializer
+            Database.SetInitializer<dnaModel>(null);
+           
+        }
+        /// <summary>
+        /// The argument may be a full connection string or a "name=..." reference. The initializer
+        /// is cleared here as well, so no caller can trigger schema creation or migration.
+        /// </summary>
+        public dnaModel(string connstr)
+            : base(connstr)
+        {
+            // Disable initializer
+            Database.SetInitializer<dnaModel>(null);
+           
+        }
+    }
+}

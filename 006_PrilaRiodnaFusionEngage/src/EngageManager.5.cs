@@ -1,0 +1,6 @@
+namespace PrilaRio.dnaFusion.Engage
+{
+    public partial class EngageManager
+    {
+    }
+}

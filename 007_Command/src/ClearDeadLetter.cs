@@ -1,0 +1,15 @@
+using PrilaRio.Messages;
+using System;
+
+namespace Command
+{
+    /// <summary>
+    /// Has no payload beyond Expires, Station and Tag.
+    /// </summary>
+    public class ClearDeadLetter : IMessage
+    {
+        public DateTime? Expires { get; set; }
+        public int Station { get; set; }
+        public int Tag { get; set; }
+    }
+}

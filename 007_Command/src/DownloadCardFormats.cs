@@ -1,0 +1,19 @@
+using PrilaRio.Messages;
+using System;
+
+namespace Command
+{
+    public class DownloadCardFormats : IMessage
+    {
+        /// <summary>
+        /// Nullable, so null differs from false, unlike RemovePoint's bool Purge.
+        /// </summary>
+        public bool? Purge { get; set; }
+
+        public DateTime? Expires { get; set; }
+
+        public int Station { get; set; }
+
+        public int Tag { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PrilaRio.Messages
+{
+    public interface IMessageVersionCheck
+    {
+        /// <summary>
+        /// Only messages implementing this interface expose the flag. Others have no version-check
+        /// switch.
+        /// </summary>
+        bool SkipVersionCheck { get; }
+    }
+}

@@ -1,0 +1,16 @@
+using PrilaRio.Messages;
+using System;
+
+namespace Command
+{
+    public class RemoveDoor : IMessage
+    {
+        /// <summary>
+        /// Identifies the door by UniqueKey only.
+        /// </summary>
+        public Guid UniqueKey { get; set; }
+        public DateTime? Expires { get; set; }
+        public int Station { get; set; }
+        public int Tag { get; set; }
+    }
+}

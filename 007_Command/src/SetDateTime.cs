@@ -1,0 +1,15 @@
+using PrilaRio.Messages;
+using System;
+
+namespace Command
+{
+    /// <summary>
+    /// Carries no time value of its own, only the common fields.
+    /// </summary>
+    public class SetDateTime : IMessage
+    {
+        public DateTime? Expires { get; set; }
+        public int Station { get; set; }
+        public int Tag { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Command
+{
+    /// <summary>
+    /// Forced counterpart of Stay1Arm; the two types have identical fields.
+    /// </summary>
+    public class Stay1ArmForce : Message
+    {
+		public int Site { get; set; }
+		public uint UniqueKey { get; set; }
+		public int PanelId { get; set; }
+		public int AreaId { get; set; }
+		
+    }
+}
