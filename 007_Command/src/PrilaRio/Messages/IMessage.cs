@@ -1,6 +1,7 @@
+global using PrilaRio.Interfaces;
 using System;
 
-namespace PrilaRio.Messages
+namespace PrilaRio.Interfaces
 {
     public interface IMessage
     {
@@ -12,3 +13,7 @@ namespace PrilaRio.Messages
         int Tag { get; }
     }
 }
+
+// The commands' files import these two namespaces; IMessage itself stands in PrilaRio.Interfaces, where the drivers look for it.
+namespace PrilaRio.Messages { }
+namespace PrilaRio.Message { }

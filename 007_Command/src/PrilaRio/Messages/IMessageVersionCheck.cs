@@ -1,4 +1,4 @@
-namespace PrilaRio.Messages
+namespace PrilaRio.Interfaces
 {
     public interface IMessageVersionCheck
     {
