@@ -151,7 +151,6 @@ namespace Stubs.EntityFramework
             new[] { "int2", "Int16", "" },
             new[] { "int4", "Int32", "" },
             new[] { "int8", "Int64", "" },
-            new[] { "float4", "Single", "" },
             new[] { "float8", "Double", "" },
             new[] { "numeric", "Decimal", "PS" },
             new[] { "text", "String", "" },
@@ -160,8 +159,6 @@ namespace Stubs.EntityFramework
             new[] { "bpchar", "String", "LF" },
             new[] { "timestamp", "DateTime", "P" },
             new[] { "smalldatetime", "DateTime", "P" },
-            new[] { "timestamptz", "DateTimeOffset", "P" },
-            new[] { "time", "Time", "P" },
             new[] { "uuid", "Guid", "" },
             new[] { "bytea", "Binary", "" },
         };
@@ -245,10 +242,6 @@ namespace Stubs.EntityFramework
                         : TypeUsage.CreateDecimalTypeUsage(to);
                 case PrimitiveTypeKind.DateTime:
                     return TypeUsage.CreateDateTimeTypeUsage(to, Facet(from, "Precision") as byte?);
-                case PrimitiveTypeKind.DateTimeOffset:
-                    return TypeUsage.CreateDateTimeOffsetTypeUsage(to, Facet(from, "Precision") as byte?);
-                case PrimitiveTypeKind.Time:
-                    return TypeUsage.CreateTimeTypeUsage(to, Facet(from, "Precision") as byte?);
                 case PrimitiveTypeKind.Binary:
                     return TypeUsage.CreateBinaryTypeUsage(to, false);
                 default:

@@ -39,20 +39,10 @@ namespace Stubs.EntityFramework
         private static readonly Dictionary<string, string> Functions = new Dictionary<string, string>
         {
             { "Length", "LENGTH({0})" }, { "ToUpper", "UPPER({0})" }, { "ToLower", "LOWER({0})" },
-            { "Trim", "BTRIM({0})" }, { "LTrim", "LTRIM({0})" }, { "RTrim", "RTRIM({0})" },
-            { "Concat", "({0} || {1})" }, { "Contains", "(STRPOS({0}, {1}) > 0)" },
-            { "StartsWith", "(STRPOS({0}, {1}) = 1)" }, { "EndsWith", "(RIGHT({0}, LENGTH({1})) = {1})" },
+            { "Trim", "BTRIM({0})" }, { "Concat", "({0} || {1})" }, { "Contains", "(STRPOS({0}, {1}) > 0)" },
+            { "StartsWith", "(STRPOS({0}, {1}) = 1)" }, { "Reverse", "REVERSE({0})" },
             { "IndexOf", "STRPOS({1}, {0})" }, { "Substring", "SUBSTR({0}, {1}, {2})" },
-            { "Reverse", "REVERSE({0})" },
             { "CurrentDateTime", "LOCALTIMESTAMP" }, { "CurrentUtcDateTime", "(NOW() AT TIME ZONE 'UTC')" },
-            { "Year", "CAST(DATE_PART('year', {0}) AS int4)" }, { "Month", "CAST(DATE_PART('month', {0}) AS int4)" },
-            { "Day", "CAST(DATE_PART('day', {0}) AS int4)" }, { "Hour", "CAST(DATE_PART('hour', {0}) AS int4)" },
-            { "Minute", "CAST(DATE_PART('minute', {0}) AS int4)" }, { "Second", "CAST(FLOOR(DATE_PART('second', {0})) AS int4)" },
-            { "TruncateTime", "DATE_TRUNC('day', {0})" }, { "AddDays", "({0} + {1} * INTERVAL '1 day')" },
-            { "AddMinutes", "({0} + {1} * INTERVAL '1 minute')" }, { "AddSeconds", "({0} + {1} * INTERVAL '1 second')" },
-            { "Abs", "ABS({0})" }, { "Floor", "FLOOR({0})" }, { "Ceiling", "CEILING({0})" }, { "Round", "ROUND({0})" },
-            { "BitwiseAnd", "({0} & {1})" }, { "BitwiseOr", "({0} | {1})" }, { "BitwiseXor", "({0} # {1})" },
-            { "BitwiseNot", "(~ {0})" }, { "NewGuid", "GEN_RANDOM_UUID()" },
         };
 
         private readonly NpgsqlCommand _command;
@@ -116,12 +106,6 @@ namespace Stubs.EntityFramework
             _valuesAsParameters = true;
             var sql = new StringBuilder("UPDATE ").Append(Target(tree.Target)).Append(" SET ");
             var clauses = tree.SetClauses.Cast<DbSetClause>().ToList();
-            if (clauses.Count == 0)
-            {
-                // Nothing to write but store-generated values to read back: set the key to itself.
-                var key = ((EntitySet)((DbScanExpression)tree.Target.Expression).Target).ElementType.KeyMembers[0].Name;
-                sql.Append(Quote(key)).Append(" = ").Append(Quote(key));
-            }
             sql.Append(string.Join(", ", clauses.Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name) + " = " + Sql(c.Value))));
             sql.Append(" WHERE ").Append(Sql(tree.Predicate));
             return sql.Append(Returning(tree.Returning)).ToString();
@@ -523,12 +507,9 @@ namespace Stubs.EntityFramework
                 case int i: return i < 0 ? "(" + i.ToString(CultureInfo.InvariantCulture) + ")" : i.ToString(CultureInfo.InvariantCulture);
                 case string s: return "'" + s.Replace("'", "''") + "'";
                 case DateTime d: return "TIMESTAMP '" + d.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture) + "'";
-                case DateTimeOffset o: return "TIMESTAMPTZ '" + o.ToString("yyyy-MM-dd HH:mm:ss.ffffffzzz", CultureInfo.InvariantCulture) + "'";
                 case Guid g: return "CAST('" + g.ToString("D") + "' AS uuid)";
-                case byte[] bytes: return "CAST('\\x" + BitConverter.ToString(bytes).Replace("-", "") + "' AS bytea)";
                 case double d: return "CAST('" + d.ToString("R", CultureInfo.InvariantCulture) + "' AS float8)";
-                case float f: return "CAST('" + f.ToString("R", CultureInfo.InvariantCulture) + "' AS float4)";
-                case TimeSpan t: return "CAST('" + t.ToString("c", CultureInfo.InvariantCulture) + "' AS " + StoreTypeName(type) + ")";
+                case byte[] bytes: return "CAST('\\x" + BitConverter.ToString(bytes).Replace("-", "") + "' AS bytea)";
                 default: return "CAST(" + Convert.ToString(value, CultureInfo.InvariantCulture) + " AS " + StoreTypeName(type) + ")";
             }
         }
@@ -555,13 +536,10 @@ namespace Stubs.EntityFramework
                 case PrimitiveTypeKind.Int16: return "int2";
                 case PrimitiveTypeKind.Int32: return "int4";
                 case PrimitiveTypeKind.Int64: return "int8";
-                case PrimitiveTypeKind.Single: return "float4";
                 case PrimitiveTypeKind.Double: return "float8";
                 case PrimitiveTypeKind.Decimal: return "numeric";
                 case PrimitiveTypeKind.String: return "text";
                 case PrimitiveTypeKind.DateTime: return "timestamp";
-                case PrimitiveTypeKind.DateTimeOffset: return "timestamptz";
-                case PrimitiveTypeKind.Time: return "time";
                 case PrimitiveTypeKind.Guid: return "uuid";
                 case PrimitiveTypeKind.Binary: return "bytea";
                 default: throw new NotSupportedException("EF6 PostgreSQL stand-in: no store type for " + kind);
@@ -583,13 +561,10 @@ namespace Stubs.EntityFramework
                 case PrimitiveTypeKind.Int16: return NpgsqlDbType.Smallint;
                 case PrimitiveTypeKind.Int32: return NpgsqlDbType.Integer;
                 case PrimitiveTypeKind.Int64: return NpgsqlDbType.Bigint;
-                case PrimitiveTypeKind.Single: return NpgsqlDbType.Real;
                 case PrimitiveTypeKind.Double: return NpgsqlDbType.Double;
                 case PrimitiveTypeKind.Decimal: return NpgsqlDbType.Numeric;
                 case PrimitiveTypeKind.String: return NpgsqlDbType.Text;
                 case PrimitiveTypeKind.DateTime: return NpgsqlDbType.Timestamp;
-                case PrimitiveTypeKind.DateTimeOffset: return NpgsqlDbType.TimestampTz;
-                case PrimitiveTypeKind.Time: return NpgsqlDbType.Time;
                 case PrimitiveTypeKind.Guid: return NpgsqlDbType.Uuid;
                 case PrimitiveTypeKind.Binary: return NpgsqlDbType.Bytea;
                 default: throw new NotSupportedException("EF6 PostgreSQL stand-in: no parameter type for " + type);
