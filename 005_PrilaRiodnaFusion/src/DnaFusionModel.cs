@@ -2,6 +2,7 @@ namespace PrilaRio.dnaFusion
 {
     using System.Data.Entity;
     using System.ComponentModel.DataAnnotations.Schema;
+    using PrilaRio.dnaFusion.EFData;
     
     /// <summary>
     /// This is the Entity Framework context for the access-control database. Each DbSet below maps

@@ -3,7 +3,7 @@ namespace PrilaRio.dnaFusion
     using System.ComponentModel.DataAnnotations;
 
     /// <summary>
-    /// Validation rejects a null or empty Description and any text over its length. The three
+    /// Validation rejects a null or empty Description and any text over its length. The six
     /// parity masks and the card mask allow up to 128 characters each.
     /// </summary>
     public class ExtCardFormat
@@ -24,6 +24,12 @@ namespace PrilaRio.dnaFusion
         public string ParityMask2 { get; set; }
         [StringLength(128)]
         public string ParityMask3 { get; set; }
+        [StringLength(128)]
+        public string ParityMask4 { get; set; }
+        [StringLength(128)]
+        public string ParityMask5 { get; set; }
+        [StringLength(128)]
+        public string ParityMask6 { get; set; }
         public int ReverseBits { get; set; }
         public int ReverseBytes { get; set; }
     }

@@ -3,7 +3,7 @@ using System.Data.Entity.Infrastructure;
 
 namespace PrilaRio.dnaFusion.EFData
 {
-    public partial class dnaModel : DbContext
+    public partial class dnaModel : DnaFusionModel
     {
         /// <summary>
         /// Uses the connection string named dnaModel from the application configuration file;
@@ -27,5 +27,11 @@ namespace PrilaRio.dnaFusion.EFData
             Database.SetInitializer<dnaModel>(null);
            
         }
+
+        /// <summary>
+        /// Of the sets in dnaModel.Context.cs (out of the build), the one a driver uses that
+        /// DnaFusionModel, which this context derives from, lacks.
+        /// </summary>
+        public virtual DbSet<Isonas_Controller> Isonas_Controller { get; set; }
     }
 }

@@ -20,6 +20,8 @@ namespace PrilaRio.dnaFusion.EFData
         [Column(TypeName = "numeric")]
         public decimal? KeyNumber { get; set; }
         public int? Site { get; set; }
+        [Column(TypeName = "numeric")]
+        public decimal? HotStamp { get; set; }
         public int? FacilityCode { get; set; }
         public int? IssueCode { get; set; }
         public int? PIN { get; set; }
@@ -100,6 +102,13 @@ namespace PrilaRio.dnaFusion.EFData
         public DateTime NonUseExclusionDate { get; set; }
         [StringLength(20)]
         public string LastAccessHdwaddr { get; set; }
+        public DateTime? StartDateGMT { get; set; }
+        public DateTime? StopDateGMT { get; set; }
+        public int EVal1 { get; set; }
+        public int EVal2 { get; set; }
+        public int EVal3 { get; set; }
+        public int EVal4 { get; set; }
+        public int EVal5 { get; set; }
     }
 
     /// <summary>

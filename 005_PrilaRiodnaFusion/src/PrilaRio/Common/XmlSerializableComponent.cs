@@ -46,6 +46,11 @@ namespace PrilaRio.Common
       this.Serialization.LoadFromXml(aXmlNode);
     }
 
+    void IXmlSerializable.LoadFromString(string value)
+    {
+      this.Serialization.LoadFromString(value);
+    }
+
     void IXmlSerializable.SaveToFile(string aFileName)
     {
       this.Serialization.SaveToFile(aFileName);
@@ -59,6 +64,11 @@ namespace PrilaRio.Common
     void IXmlSerializable.SaveToXml(XmlNode aXmlNode)
     {
       this.Serialization.SaveToXml(aXmlNode);
+    }
+
+    string IXmlSerializable.SaveToString()
+    {
+      return this.Serialization.SaveToString();
     }
 
     /// <summary>
