@@ -46,6 +46,17 @@ namespace PrilaRio.XML
         }
 
         /// <summary>
+        /// Items are written without an index number.
+        /// </summary>
+        public XmlListOptionsAttribute(
+            XmlListGroupingOptions GroupingOptions,
+            string GroupingName,
+            XmlItemNamingOptions ItemNamingOption
+        ) : this(GroupingOptions, GroupingName, ItemNamingOption, false)
+        {
+        }
+
+        /// <summary>
         /// Defaults group items under a node named "Items", keep class names and add no index
         /// numbers.
         /// </summary>
@@ -70,7 +81,9 @@ namespace PrilaRio.XML
     public enum XmlListGroupingOptions
     {
         GroupUnderRoot,
-        GroupUnderNode
+        GroupUnderNode,
+        /// <summary>The list's own node is the collection: items go straight under it.</summary>
+        Collection = GroupUnderRoot
     }
 
     /// <summary>
@@ -79,6 +92,8 @@ namespace PrilaRio.XML
     public enum XmlItemNamingOptions
     {
         PreserveClassName,
-        UseCustomName
+        UseCustomName,
+        /// <summary>Each item node takes the list's singular item name, its custom name.</summary>
+        Singular = UseCustomName
     }
 }

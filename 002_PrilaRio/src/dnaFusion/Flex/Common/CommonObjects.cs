@@ -117,10 +117,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                     // clientAccessPolicyXML...?
                     if (cap != String.Empty)
                     {
-                        // The body is written before ContentType is set, so whether the header
-                        // takes effect depends on the helper not having sent headers yet.
-                        Common.StreamHelpers.WriteAnsiStringToResponse(cap, info.Context.Response);
                         info.Context.Response.ContentType = "text/xml";
+                        Common.StreamHelpers.WriteAnsiStringToResponse(cap, info.Context.Response);
                     }
                 }
 
@@ -177,8 +175,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
 
                 info500.AppendLine("</body>");
                 info500.AppendLine("</html>");
-                Common.StreamHelpers.WriteAnsiStringToResponse(info500.ToString(), info.Context.Response);
                 info.Context.Response.ContentType = "text/html";
+                Common.StreamHelpers.WriteAnsiStringToResponse(info500.ToString(), info.Context.Response);
                 info.Context.Response.Close();
             }
             catch (Exception e)
@@ -248,8 +246,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                     // clientAccessPolicyXML...?
                     if (cap != String.Empty)
                     {
-                        Common.StreamHelpers.WriteAnsiStringToResponse(cap, info.Context.Response);
                         info.Context.Response.ContentType = "text/xml";
+                        Common.StreamHelpers.WriteAnsiStringToResponse(cap, info.Context.Response);
                     }
                 }
 
@@ -289,8 +287,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             {
                 // Passing null to GetServerDocumentation is taken as its default request for the
                 // whole server's documentation.
-                Common.StreamHelpers.WriteAnsiStringToResponse(HtmlServerInfo.GetServerDocumentation(null), info.Context.Response);
                 info.Context.Response.ContentType = "text/html";
+                Common.StreamHelpers.WriteAnsiStringToResponse(HtmlServerInfo.GetServerDocumentation(null), info.Context.Response);
                 info.Context.Response.Close();
             }
             catch (Exception e)
@@ -347,13 +345,12 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                             "Web", "FavIcon.ico");
                     if (System.IO.File.Exists(fip))
                     {
+                        info.Context.Response.ContentType = "image/x-icon";
                         using (System.IO.FileStream fs = new System.IO.FileStream(fip, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                         {
                             Common.StreamHelpers.WriteStreamToResponse(fs, info.Context.Response);
                         }
-                        // ContentType is set after the body was written from the stream; Close
-                        // follows so the client sees the end of the response.
-                        info.Context.Response.ContentType = "image/x-icon";
+                        // Close follows so the client sees the end of the response.
                         info.Context.Response.Close();
                         return;
                     }
@@ -363,12 +360,12 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                 // is missing. GetResourceStream returns null for a missing resource, so reading
                 // .Stream would then throw and be logged and rethrown below.
                 Uri u = new Uri(@"/PrilaRio.dnaFusion.Flex.Common;component/Resources/DNA Fusion Flex.ico", UriKind.RelativeOrAbsolute);
+                info.Context.Response.ContentType = "image/x-icon";
                 using (System.IO.Stream fs = Application.GetResourceStream(u).Stream)
                 {
                     Common.StreamHelpers.WriteStreamToResponse(fs, info.Context.Response);
                 }
 
-                info.Context.Response.ContentType = "image/x-icon";
                 info.Context.Response.Close();
             }
             catch (Exception e)

@@ -21,13 +21,12 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
             try
             {
+                info.Context.Response.ContentType = "application/javascript, text/javascript";
                 var url = new Uri("/PrilaRio.dnaFusion.Flex.Common;component/Resources/RemObjectsSDK-min.js", UriKind.RelativeOrAbsolute);
                 using(var stream = Application.GetResourceStream(url).Stream)
                 {
                     Common.StreamHelpers.WriteStreamToResponse(stream, info.Context.Response);
                 }
-
-                info.Context.Response.ContentType = "application/javascript, text/javascript";
                 info.Context.Response.Close();
             }
             catch (Exception ex)

@@ -22,8 +22,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                 sb.AppendLine("User-agent: *");
                 sb.AppendLine("Disallow: /");
 
-                Common.StreamHelpers.WriteAnsiStringToResponse(sb.ToString(), info.Context.Response);
                 info.Context.Response.ContentType = "text/plain";
+                Common.StreamHelpers.WriteAnsiStringToResponse(sb.ToString(), info.Context.Response);
                 info.Context.Response.Close();
             }
             catch (Exception ex)

@@ -24,11 +24,11 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                 var zipPath = Path.Combine(path, "PrilaRio.dnaFusion.Flex.Samples.zip");
                 if(File.Exists(zipPath))
                 {
+                    info.Context.Response.ContentType = "application/zip, application/x-zip, application/x-zip-compressed, application/octet-stream, application/x-compress, application/x-compressed, multipart/x-zip";
                     using (var stream = new FileStream(zipPath, FileMode.Open))
                     {
                         Common.StreamHelpers.WriteStreamToResponse(stream, info.Context.Response);
                     }
-                    info.Context.Response.ContentType = "application/zip, application/x-zip, application/x-zip-compressed, application/octet-stream, application/x-compress, application/x-compressed, multipart/x-zip";
                 }
 
                 info.Context.Response.Close();

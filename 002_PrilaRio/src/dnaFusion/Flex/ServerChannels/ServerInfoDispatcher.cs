@@ -27,8 +27,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                     string basePath;
                     string subPath ;
                     HttpHelpers.SplitPath(httpServerChannel.Prefixes, info.Context.Request.Url, out basePath, out path, out subPath);
-                    Common.StreamHelpers.WriteAnsiStringToResponse(HtmlServerInfo.GetServerInfo(null, httpServerChannel.Dispatchers, subPath), info.Context.Response);
                     info.Context.Response.ContentType = "text/html";
+                    Common.StreamHelpers.WriteAnsiStringToResponse(HtmlServerInfo.GetServerInfo(null, httpServerChannel.Dispatchers, subPath), info.Context.Response);
                     info.Context.Response.Close();
                 }
             }

@@ -139,7 +139,7 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
 
 					if (executingDirectory != null)
 					{
-						filename = Path.Combine(executingDirectory, dispatcherOriginalName, justDispatcher);
+						filename = Path.Combine(executingDirectory, "Web", justDispatcher);
 					}
 				}
 			}

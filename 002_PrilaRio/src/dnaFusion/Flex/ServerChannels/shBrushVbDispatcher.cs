@@ -19,6 +19,7 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
             try
             {
+                info.Context.Response.ContentType = "application/javascript, text/javascript";
                 var url = new Uri("/PrilaRio.dnaFusion.Flex.Common;component/Resources/shBrushVb.js", UriKind.RelativeOrAbsolute);
                 var resource = Application.GetResourceStream(url);
                 if(resource != null)
@@ -28,8 +29,6 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                         Common.StreamHelpers.WriteStreamToResponse(stream, info.Context.Response);
                     }   
                 }
-
-                info.Context.Response.ContentType = "application/javascript, text/javascript";
                 info.Context.Response.Close();
             }
             catch (Exception ex)

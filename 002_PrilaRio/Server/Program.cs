@@ -1,0 +1,39 @@
+using System.ServiceProcess;
+using PrilaRio.dnaFusion.Flex.Common;
+
+namespace PrilaRio.dnaFusion.Flex
+{
+    static class Program
+    {
+        /// <summary>
+        /// mono-service runs Main; ServiceBase.Run hands the service to it, which calls OnStart.
+        /// </summary>
+        static void Main()
+        {
+            ServiceBase.Run(new ServiceBase[] { new FlexService() });
+        }
+    }
+
+    public class FlexService : ServiceBase
+    {
+        const string _serviceName = "PrilaRio.dnaFusion.Flex";
+
+        public FlexService()
+        {
+            ServiceName = _serviceName;
+        }
+
+        /// <summary>
+        /// Starts the server channel with the settings of the config file.
+        /// </summary>
+        protected override void OnStart(string[] args)
+        {
+            Singleton<ServiceManager>.Instance.Start(Configuration.GetReadOnly());
+        }
+
+        protected override void OnStop()
+        {
+            Singleton<ServiceManager>.Instance.Stop();
+        }
+    }
+}
