@@ -35,10 +35,16 @@ namespace PrilaRio.dnaFusion.Flex.Common
             return new Configuration
             {
                 Prefixes = (settings["Prefixes"] ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries),
-                ServeInfoPage = settings["ServeInfoPage"] == bool.TrueString,
-                ServeWebApp = settings["ServeWebApp"] == bool.TrueString,
+                ServeInfoPage = IsOn(settings["ServeInfoPage"]),
+                ServeWebApp = IsOn(settings["ServeWebApp"]),
                 SendClientAccessPolicyXml = (ClientAccessPolicyType)Enum.Parse(typeof(ClientAccessPolicyType), settings["SendClientAccessPolicyXml"] ?? "None")
             };
+        }
+
+        private static bool IsOn(string setting)
+        {
+            bool on;
+            return bool.TryParse(setting, out on) && on;
         }
     }
 }
