@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using PrilaRio.dnaFusion;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
 using Xunit;
@@ -9,8 +10,8 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// Runs against the local rabbitmq-server through Mono's System.Messaging, with
-    /// MONO_MESSAGING_PROVIDER set, as .ci/run starts them.
+    /// Runs against the local rabbitmq-server through Mono's System.Messaging (its default
+    /// RabbitMQ provider), as .ci/run starts it.
     /// </summary>
     public class MessageBusTests
     {
@@ -90,6 +91,33 @@ namespace BackEnd.Tests
                 listening.Cancel();
                 MessageQueueFactory.Delete(inbound);
                 MessageQueueFactory.Delete(dead);
+            }
+        }
+
+        /// <summary>
+        /// How both drivers report a door or card event: one DNAEvent on the event queue, the
+        /// door's unique key as its Controller.
+        /// </summary>
+        [Fact]
+        public void DriverEventReachesTheEventQueue()
+        {
+            var events = MessageQueueFactory.CreateInbound("dnaFusion-event");
+            try
+            {
+                var key = Guid.NewGuid().ToString();
+                Assert.True(DNASendEvent.SendEvent(new DNASendEvent
+                {
+                    EventDateTime = new DateTime(2026, 12, 13, 8, 30, 0), EventIndex = 132, Address = "1.IS.D7",
+                    PackedAddress = (1 << 16) | 7, Priority = 2, UniqueKey = key
+                }));
+
+                var sent = events.GetAllMessages().Select(m => m.Params.ToString()).Single(p => p.Contains(key));
+                Assert.Contains("1.IS.D7", sent);
+                Assert.Contains("132", sent);
+            }
+            finally
+            {
+                MessageQueueFactory.Delete(events);
             }
         }
     }

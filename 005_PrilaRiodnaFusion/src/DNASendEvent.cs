@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Xml;
-using AxisA1001.Communication;
 using Gurock.SmartInspect;
+using Jalvaro.Integration;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
 
@@ -12,7 +12,7 @@ namespace PrilaRio.dnaFusion
     /// <summary>
     /// One door or card event. It is written as a DNAEvent XML element and sent to the event queue.
     /// </summary>
-    public class DNASendEvent
+    public partial class DNASendEvent
     {
         /// <summary>
         /// Every instance starts with this value in SystemID, which goes out as the Source element.
@@ -22,32 +22,6 @@ namespace PrilaRio.dnaFusion
         public DNASendEvent()
         {
             SystemID = AxisSystemId;
-        }
-
-        /// <summary>
-        /// Controller must not be null. HostMacro is read from the stored row whose UniqueKey
-        /// matches the controller. With no such row it stays 0 rather than failing. Each call opens
-        /// and disposes its own database context.
-        /// </summary>
-        public DNASendEvent(IAxisController controller) : this()
-        {
-            if (controller == null)
-            {
-                throw new ArgumentNullException("controller");
-            }
-            int hostMacroRaw = 0;
-            using (var context = DNAFusion.DbContext()) {
-               // Only UniqueKey and HostMacro are projected. FirstOrDefault yields null when no
-               // row matches.
-               var config =
-                              context.dboAxisControllers.Select(p => new { p.UniqueKey, p.HostMacro })
-                              .FirstOrDefault(p => p.UniqueKey == controller.UniqueKey);
-               if (config != null) {
-                  hostMacroRaw = config.HostMacro;
-               }
-            }
-            this.Controller = controller.UniqueKey.ToString();
-            HostMacro = hostMacroRaw;
         }
 
         public virtual string Address { get; set; }
@@ -68,6 +42,18 @@ namespace PrilaRio.dnaFusion
         public virtual int KeycardID { get; set; }
         public virtual string Door { get; set; }
         public virtual int HostMacro { get; set; }
+        public virtual int PackedAddress { get; set; }
+        public virtual int Priority { get; set; }
+
+        /// <summary>
+        /// The door's or controller's unique key, written as the Controller element.
+        /// </summary>
+        public virtual string UniqueKey { get { return Controller; } set { Controller = value; } }
+
+        /// <summary>
+        /// When a held event was put aside to wait for its details; MaxValue while none waits.
+        /// </summary>
+        public DateTime StashedTime { get; set; } = DateTime.MaxValue;
 
         /// <summary>
         /// Wraps this single event in a DNAEvents root, so the document always holds exactly one
@@ -124,16 +110,18 @@ namespace PrilaRio.dnaFusion
             XmlUtil.AddSubElement(document, eventNode, "KeycardID", KeycardID);
             XmlUtil.AddSubElement(document, eventNode, "FacilityCode", FacilityCode);
             XmlUtil.AddSubElement(document, eventNode, "HostMacro", HostMacro);
+            XmlUtil.AddSubElement(document, eventNode, "PackedAddress", PackedAddress);
+            XmlUtil.AddSubElement(document, eventNode, "Priority", Priority);
             return eventNode;
         }
 
         /// <summary>
-        /// Returns true only when the queue accepted the batch. It returns false when MSMQ is not
-        /// running, or when creating or sending to the queue throws; that exception is logged and
-        /// not rethrown. Exceptions outside the send block are logged and rethrown. LeaveMethod
-        /// runs on every path.
+        /// Returns true only when the queue accepted the event, and then logs the message, if one
+        /// is given. It returns false when MSMQ is not running, or when creating or sending to the
+        /// queue throws; that exception is logged and not rethrown. Exceptions outside the send
+        /// block are logged and rethrown. LeaveMethod runs on every path.
         /// </summary>
-        public static bool SendEvent(DNASendEvent[] eventData)
+        public static bool SendEvent(DNASendEvent eventData, string message = null)
         {
             SiAuto.Main.EnterMethod("SendEvent");
             try
@@ -147,6 +135,7 @@ namespace PrilaRio.dnaFusion
                         // call.
                         IMessageQueue eventQueue = MessageQueueFactory.CreateOutbound("dnaFusion-event");
                         eventQueue.Send(eventData.ToXmlDocument());
+                        if (message != null) SiAuto.Main.LogMessage(message);
                         return true;
                     }
                     catch(Exception ex)
