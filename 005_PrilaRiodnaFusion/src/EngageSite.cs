@@ -25,5 +25,27 @@ namespace PrilaRio.dnaFusion {
 
         [StringLength(128)]
         public string DefSitePassword { get; set; }
+
+        /// <summary>
+        /// 006's site refresh: which DNA site the Engage site belongs to, and whether that is the
+        /// host site (HostSiteId); its type (006's SiteTypeConst, 0 while not yet known) and phone
+        /// follow the portal.
+        /// </summary>
+        public bool IsHostSite { get; set; }
+
+        public int SiteID { get; set; }
+
+        public int SiteType { get; set; }
+
+        [StringLength(50)]
+        public string Phone { get; set; }
+
+        /// <summary>
+        /// The site's name: 006 names SiteName so.
+        /// </summary>
+        [NotMapped]
+        public string Name { get { return SiteName; } set { SiteName = value; } }
+
+        public const int HostSiteId = 1;
     }
 }

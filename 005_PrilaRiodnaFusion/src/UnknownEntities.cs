@@ -6,7 +6,9 @@ namespace PrilaRio.dnaFusion
     // and no driver reads or writes them, so their columns are not known. EF maps every set's
     // class and wants a key, so each has only an ID key; OutputPoint also has the two columns
     // OnModelCreating configures. schema.sql has no tables for them.
-    public class AccessLevel { public int ID { get; set; } }
+    // AccessLevel: a keycard's access level, as 006's downloads read it (the keycard, and the level
+    // by Engage.Levels.UniqueKey, which Engage.Levels.Doors names LevelKey); schema.sql has it.
+    public class AccessLevel { public int ID { get; set; } public int KeyCardID { get; set; } public int LevelKey { get; set; } }
     public class AccessLevelDescription { public int ID { get; set; } }
     public class AccessLevelGroup { public int ID { get; set; } }
     public class Acknowlegement { public int ID { get; set; } }

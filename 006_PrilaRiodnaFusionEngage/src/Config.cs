@@ -51,46 +51,6 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
     }
-    public class BoolAsTorFConverter : JsonConverter
-    {
-        public override bool CanConvert(Type objectType)
-        {
-            return (objectType == typeof(bool));
-        }
-
-        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
-        {
-            switch (reader.Value.ToString().ToLower().Trim())
-            {
-                case "t":
-                case "true":
-                case "yes":
-                case "y":
-                case "1":
-                    return true;
-                case "f":
-                case "false":
-                case "no":
-                case "n":
-                case "0":
-                    return false;
-                default:
-                    JsonSerializer ser = new JsonSerializer();
-                    return ser.Deserialize(reader, objectType);
-            }
-        }
-        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
-        {
-            if (value is bool)
-            {
-                writer.WriteValue((bool)value ? "T" : "F");
-            }
-            else
-            {
-                throw new Exception("Expected bool value.");
-            }
-        }
-    }
     public class ClassFormatConverter : EnumLookupConverter<ClassFormatEnum>
     {
         public ClassFormatConverter()

@@ -34,10 +34,10 @@ namespace PrilaRio.dnaFusion.Engage
 		/// <summary>
 		/// Written as 1 or 0, not as "T"/"F".
 		/// </summary>
-		[JsonConverter(typeof(BoolAs1or0Cvt))]
+		[JsonConverter(typeof(BoolAs1or0Converter))]
 		public bool? firstManIn { get; set; }
 		
-		[JsonConverter(typeof(BoolAs1or0Cvt))]
+		[JsonConverter(typeof(BoolAs1or0Converter))]
 		public bool? dneEn { get; set; }
 		
 		[JsonConverter(typeof(BoolTorFCvt))]
@@ -49,7 +49,7 @@ namespace PrilaRio.dnaFusion.Engage
 		/// <summary>
 		/// Written as 1 or 0. dstStart and dstEnd are plain strings with no date conversion.
 		/// </summary>
-		[JsonConverter(typeof(BoolAs1or0Cvt))]
+		[JsonConverter(typeof(BoolAs1or0Converter))]
 		public bool? dstEnable { get; set; }
 		
 		public BatteryFailStateEnum? battFail { get; set; }

@@ -7,7 +7,7 @@ namespace PrilaRio.dnaFusion.Engage
     public class DeviceParameters
     {
         #region Properties
-            [JsonConverter(typeof(BoolAsTorFConverter))]
+            [JsonConverter(typeof(BoolTorFCvt))]
             public bool dnyAccs { get; set; }
             [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
             public RelockMethodEnum relockMethod { get; set; }
@@ -16,18 +16,18 @@ namespace PrilaRio.dnaFusion.Engage
             public byte rsiSubqtDly { get; set; }
             public byte rsiFrstDly { get; set; }
             public byte cacheMemBts { get; set; }
-            [JsonConverter(typeof(BoolAsTorFConverter))]
+            [JsonConverter(typeof(BoolTorFCvt))]
             public bool clrCache { get; set; }
-            [JsonConverter(typeof(BoolAsTorFConverter))]
+            [JsonConverter(typeof(BoolTorFCvt))]
             public bool autoPrg { get; set; }
             [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
             public CommFailsafeModeEnum rsiCommFailSfMd { get; set; }
             public byte maxCacheEntries { get; set; }
             [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
             public PinRequiredModeEnum pinReqMode { get; set; }
-            [JsonConverter(typeof(BoolAsTorFConverter))]
+            [JsonConverter(typeof(BoolTorFCvt))]
             public bool renInquiry { get; set; }
-            [JsonConverter(typeof(BoolAsTorFConverter))]
+            [JsonConverter(typeof(BoolTorFCvt))]
             public bool ipbLedBlink { get; set; }
             [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
             public IpbOnlineConfigEnum ipbOnlineCfg { get; set; }

@@ -41,7 +41,7 @@ namespace PrilaRio.dnaFusion.Engage
         /// Uses a 1/0 converter, unlike the other flags here, which go through BoolTorFCvt, so the
         /// two encodings must not be swapped.
         /// </summary>
-        [JsonConverter(typeof(BoolAs1or0Cvt))]
+        [JsonConverter(typeof(BoolAs1or0Converter))]
         public bool dstEnable { get; set; }
 
         public string dstStart { get; set; }

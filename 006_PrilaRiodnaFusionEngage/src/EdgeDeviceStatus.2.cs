@@ -84,7 +84,16 @@ namespace PrilaRio.dnaFusion.Engage
         [EnumMember(Value = "controlbm")]
         controlbm,
         [EnumMember(Value = "unknown")]
-        unknown
+        unknown,
+        // Gateway models that RemoveSite clears from the gateway table.
+        [EnumMember(Value = "enb")]
+        enb,
+        [EnumMember(Value = "engce")]
+        engce,
+        [EnumMember(Value = "engcb")]
+        engcb,
+        [EnumMember(Value = "engcd")]
+        engcd
     }
 
     /// <summary>
@@ -210,26 +219,26 @@ namespace PrilaRio.dnaFusion.Engage
     public enum FirmwareUpdateStatusEnum
     {
         [EnumMember(Value = "")]
-        None = 0,
+        none = 0,
         [EnumMember(Value = "pendingUpdate")]
-        PendingUpdate,
+        pendingUpdate,
         [EnumMember(Value = "inProgress")]
-        InProgress,
+        inProgress,
         [EnumMember(Value = "suspended")]
-        Suspended,
+        suspended,
         [EnumMember(Value = "suspended-lowbatt")]
-        SuspendedLowBattery,
+        suspendedLowbatt,
         [EnumMember(Value = "suspended-busy")]
-        SuspendedBusy,
+        suspendedBusy,
         [EnumMember(Value = "completed")]
-        Completed,
+        completed,
         [EnumMember(Value = "pendingVerification")]
-        PendingVerification,
+        pendingVerification,
         [EnumMember(Value = "pendingVerification-lowbatt")]
-        PendingVerificationLowBattery,
+        pendingVerificationLowbatt,
         [EnumMember(Value = "failed")]
-        Failed,
+        failed,
         [EnumMember(Value = "canceled")]
-        Cancelled
+        canceled
     }
 }

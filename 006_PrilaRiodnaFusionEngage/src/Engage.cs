@@ -16,7 +16,6 @@ using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Processors;
-using SmartInspect;
 
 namespace PrilaRio.dnaFusion.Engage {
 	/// <summary>

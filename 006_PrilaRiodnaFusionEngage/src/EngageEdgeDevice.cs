@@ -8,10 +8,10 @@ using System.Linq;
 using System.Text;
 using Microsoft.AspNetCore.Http;
 using PrilaRio.dnaFusion.Engage.Extensions;
-using PrilaRio.dnaFusion.Engage.Interfaces;
 using PrilaRio.dnaFusion.Engage.Status;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
+using Keycard = PrilaRio.dnaFusion.EFData.Keycard;
 
 namespace PrilaRio.dnaFusion.Engage;
 
@@ -1563,7 +1563,7 @@ public partial class EngageEdgeDevice
         {
           PrimaryCredential = ooEncryption.EncryptHexString(primaryCredential),
           PrimaryCredType = CredentialTypeEnum.card,
-          usrID = (uint)command.UniqueKey // command.UniqueKey is in fact the Keycard ID
+          usrID = (uint)command.KeycardId
         };
         credentialsToDelete.Add(deleteCredential);
 
@@ -1571,7 +1571,7 @@ public partial class EngageEdgeDevice
         {
           // The PIN is read from the current Keycards row for this card. If the row is gone, only
           // the card delete is sent.
-          var cardRec = context.Keycards.FirstOrDefault(k => k.KeyCardID == command.UniqueKey);
+          var cardRec = context.Keycards.FirstOrDefault(k => k.KeyCardID == command.KeycardId);
           if (cardRec != null)
           {
             if (!string.IsNullOrEmpty(cardRec.PIN2))
@@ -1580,7 +1580,7 @@ public partial class EngageEdgeDevice
               {
                 PrimaryCredential = ooEncryption.EncryptHexString(cardRec.PIN2.PadRight(MaxExtendedScheduleInterval, 'F')),
                 PrimaryCredType = CredentialTypeEnum.pin,
-                usrID = (uint)command.UniqueKey
+                usrID = (uint)command.KeycardId
               };
               credentialsToDelete.Add(deleteCredential);
             }
@@ -1618,7 +1618,7 @@ public partial class EngageEdgeDevice
 
       try
       {
-        var edcleRecords = context.EngageDoorCredentials.Where(dc => dc.KeycardId == command.UniqueKey && dc.DeviceRef == doorRef);
+        var edcleRecords = context.EngageDoorCredentials.Where(dc => dc.KeycardId == command.KeycardId && dc.DeviceRef == doorRef);
         if (isWiFiLock)
         {
           var edcDeleteRec = edcleRecords.FirstOrDefault();

@@ -1,8 +1,6 @@
-using PrilaRio.dnaFusion.Messages;
 using System;
 using System.Data.Entity;
 using System.Text.RegularExpressions;
-using SmartInspect;
 using PrilaRio.Messaging;
 using Microsoft.AspNetCore.WebSockets;
 using System.Net.WebSockets;

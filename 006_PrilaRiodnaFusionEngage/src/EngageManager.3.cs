@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Timers;
-using PrilaRio.Messages.Engage.Messages;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 using Microsoft.AspNetCore.WebSockets;
@@ -14,21 +13,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Primitives;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
-using Raltara.dnaFusion.Context.Export;
-using Raltara.dnaFusion.Model;
-using Raltara.dnaFusion.Model.Engage;
-using Raltara.dnaFusion.Utils;
-using PrilaRio.Customer;
 using PrilaRio.dnaFusion;
-using PrilaRio.dnaFusion.Context.Export;
-using PrilaRio.dnaFusion.Interfaces;
-using PrilaRio.dnaFusion.Messages;
-using PrilaRio.dnaFusion.Model;
-using PrilaRio.dnaFusion.Options;
-using PrilaRio.dnaFusion.Utils;
-using SmartInspect;
-using Zeroconf;
-using MessageType = PrilaRio.dnaFusion.Messages.MessageType;
 
 namespace PrilaRio.dnaFusion.Engage
 {

@@ -14,18 +14,13 @@ using Newtonsoft.Json;
 using PrilaRio.FileSpecification;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
-using PrilaRio.Logging;
-using PrilaRio.Utilities.OS;
-using PrilaRio.dnaFusion.Admin;
-using PrilaRio.dnaFusion.Engage.Promotions.Models;
-using PrilaRio.dnaFusion.Engage.Update;
 using PrilaRio.dnaFusion.Engage.Status;
 
 namespace PrilaRio.dnaFusion.Engage
 {
     public partial class EngageManager
     {
-        private void RemoveSite(Engage.Command.RemoveSite command)
+        private void RemoveSite(Command.RemoveSite command)
         {
             SmLog.WriteLine("Manager:Command Received (RemoveSite) UniqueKey: " + command.UniqueKey);
             int siteNum = 0;
@@ -212,7 +207,7 @@ namespace PrilaRio.dnaFusion.Engage
                 SmLog.WriteLine("Manager:RemoveSite: Unable to pull operators from site " + command.UniqueKey);
             }
 
-            SendStatus(new EngageStatus { Site = siteNum, SiteReference = command.UniqueKey, Model = DeviceModelEnum.ste, Removed = removed, SiteRemoveState = removed ? SiteRemoveStatus.Completed : SiteRemoveStatus.Failed });
+            SendStatus(new EngageStatus { Site = siteNum, SiteReference = command.UniqueKey, Model = DeviceModelEnum.ste, Removed = removed, SiteRemoveState = removed ? SiteRemoveStatus.RemoveFinished : SiteRemoveStatus.RemoveFailed });
         }
 
         private void RestoreBackup(Command.RestoreBackup command)
@@ -269,7 +264,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
 
-        private void EditSite(Engage.Command.EditSite command)
+        private void EditSite(Command.EditSite command)
         {
             var inviteFailure = false;
             var emailAddress = _ooEncrypt.Decrypt(command.EmailAddress);
@@ -379,7 +374,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
 
-        private void InviteNewUser(Engage.Command.InviteNewUser command)
+        private void InviteNewUser(Command.InviteNewUser command)
         {
             var emailAddress = _ooEncrypt.Decrypt(command.Email);
 
@@ -398,7 +393,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
 
-        private void CreateSite(Engage.Command.CreateSite command)
+        private void CreateSite(Command.CreateSite command)
         {
             var emailAddress = _ooEncrypt.Decrypt(command.EmailAddress);
 
@@ -494,7 +489,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
 
-        private void ResyncHardware(Engage.Command.Resync command)
+        private void ResyncHardware(Command.Resync command)
         {
             SmLog.WriteLine($"Manager:Command Received (Resync): Site: {command.Site}, Reference: {command.UniqueKey}");
             // This reloads the gateways and waits for it to finish, so the Resync status is sent
@@ -512,7 +507,7 @@ namespace PrilaRio.dnaFusion.Engage
             SendStatus(resyncStatus);
         }
 
-        private void RefreshSiteStatus(Engage.Command.RefreshSiteStatus command)
+        private void RefreshSiteStatus(Command.RefreshSiteStatus command)
         {
             if (AppSettings.SuppressClientRefresh)
             {
@@ -549,7 +544,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
         }
 
-        private void RefreshGatewayStatus(Engage.Command.RefreshGatewayStatus command)
+        private void RefreshGatewayStatus(Command.RefreshGatewayStatus command)
         {
             SmLog.WriteLine($"Manager:Command Received (RefreshGatewayStatus): Site: {command.Site}, Reference: {command.UniqueKey}");
 

@@ -20,6 +20,7 @@ namespace PrilaRio.dnaFusion.Engage
         /// </summary>
         async Task RefreshSitesFromEngagePortal()
         {
+            using var context = DNAFusion.DbContext();
             // Any failure while walking the local gateway table is logged and rethrown, so no site
             // is synced in that pass.
             try
@@ -61,7 +62,7 @@ namespace PrilaRio.dnaFusion.Engage
                 try
                 {
                     string url = "/engage/devices/site/" + siteRec.Reference + "?items=5000";
-                    HttpResponseMessage response = await _client.GetAsync(url);
+                    HttpResponseMessage response = await _client.GetAsync(url, HttpCompletionOption.ResponseContentRead);
                     // A non-success status throws here. The general handler below logs it and
                     // moves on to the next site.
                     response.EnsureSuccessStatusCode();
@@ -220,7 +221,7 @@ namespace PrilaRio.dnaFusion.Engage
                         }
 
                         //its in the database, compare to cloud
-                        EngageDevice dnaAILockRow = context.EngageDoors.FirstOrDefault(d => d.DeviceReference == curLocksetLink.DeviceReference);
+                        EngageDoor dnaAILockRow = context.EngageDoors.FirstOrDefault(d => d.DeviceReference == curLocksetLink.DeviceReference);
                         if (dnaAILockRow != null)
                         {
                             EngageGatewayDevice eGateway;

@@ -1,14 +1,10 @@
 using PrilaRio.Messaging;
-using PrilaRio.Messages.MessageClasses;
 using Gurock.SmartInspect;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using PrilaRio.Messages.MessageClasses.Opto;
-using PrilaRio.Messages.MessageClasses.Arm;
-using PrilaRio.Messages.MessageClasses.Arc;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -17,7 +13,7 @@ namespace PrilaRio.dnaFusion.Engage
         /// <summary>
         /// Processes the queued device download commands
         /// </summary>
-        private async void ProcessDeviceDownloads()
+        private async Task ProcessDeviceDownloads()
         {
             // Runs until cancellation. Commands still queued at that point stay in the queue
             // unprocessed. Cancellation is only checked between batches, so a batch already
@@ -72,7 +68,7 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.DownloadCredential downloadCredential:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.UniqueKey}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
+                            SmLog.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.KeycardId}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
                             try
                             {
                                 List<string> landingPads;
@@ -83,7 +79,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 // keycard lookup happens.
                                 if (downloadCredential.DoorReferences == null || downloadCredential.DoorReferences.Count <= 1)
                                 {
-                                    landingPads = this.DoorReferencesForKeycard(downloadCredential.UniqueKey);
+                                    landingPads = this.DoorReferencesForKeycard(downloadCredential.KeycardId);
                                     if (downloadCredential.DoorReferences != null)
                                     {
                                         foreach (var dr in downloadCredential.DoorReferences)
@@ -110,10 +106,10 @@ namespace PrilaRio.dnaFusion.Engage
                                     var singleController = this.GetControllerByLocksetDeviceReference(doorReference);
                                     if (singleController != null)
                                     {
-                                        await singleController.QueueSingleCredentialDownload(doorReference, downloadCredential.UniqueKey);
+                                        await singleController.QueueSingleCredentialDownload(doorReference, downloadCredential.KeycardId);
                                     } else
                                     {
-                                        EngageEdgeDevice.GetObjectBaseForSingleCredentialDownload(doorReference, downloadCredential.UniqueKey, out _, true);
+                                        EngageEdgeDevice.GetObjectBaseForSingleCredentialDownload(doorReference, downloadCredential.KeycardId, out _, true);
                                     }
                                 }
                             } catch (Exception ex) 
@@ -220,7 +216,7 @@ namespace PrilaRio.dnaFusion.Engage
                             break;
                         case Command.DownloadAccessLevel downloadAccessLevel:
                             SmLog.WriteLine(
-                                $"Manager:Command Received (DownloadAccessLevel): Site: {downloadAccessLevel.Site}, Access Level: {downloadAccessLevel.UniqueKey}");
+                                $"Manager:Command Received (DownloadAccessLevel): Site: {downloadAccessLevel.Site}, Access Level: {downloadAccessLevel.LevelKey}");
                             // The context is opened before the try, so it is disposed whether or
                             // not the door loop throws. It stays open while the awaited downloads
                             // run.
@@ -255,11 +251,11 @@ namespace PrilaRio.dnaFusion.Engage
                                             // The final false separates this plain access-level
                                             // download from AddAccessLevel, which passes true for
                                             // the same call.
-                                            await gw.QueueAccessLevelDownload(doorReference, downloadAccessLevel.UniqueKey, false);
+                                            await gw.QueueAccessLevelDownload(doorReference, downloadAccessLevel.LevelKey, false);
                                         }
                                         else
                                         {
-                                            EngageEdgeDevice.GetObjectBaseForAccessLevelDownload(doorReference, downloadAccessLevel.UniqueKey, out _, false);
+                                            EngageEdgeDevice.GetObjectBaseForAccessLevelDownload(doorReference, downloadAccessLevel.LevelKey, out _, false);
                                         }
                                     }
                                 } catch (Exception ex)
@@ -331,7 +327,7 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.RemoveAccessLevel removeAccessLevel:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.UniqueKey}");
+                            SmLog.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.LevelKey}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -361,9 +357,9 @@ namespace PrilaRio.dnaFusion.Engage
                                             // a removal for just those keycards and does not use
                                             // the access level key. The edge-device branch below
                                             // follows the same split.
-                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Count == 0)
+                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Length == 0)
                                             {
-                                                await gw.QueueAccessLevelEditDoorRemovedDownload(doorReference, removeAccessLevel.UniqueKey);
+                                                await gw.QueueAccessLevelEditDoorRemovedDownload(doorReference, removeAccessLevel.LevelKey);
                                             } else
                                             {
                                                 await gw.QueueAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds);
@@ -371,12 +367,12 @@ namespace PrilaRio.dnaFusion.Engage
                                         }
                                         else
                                         {
-                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Count == 0)
+                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Length == 0)
                                             {
-                                                EngageEdgeDevice.GetObjectBaseForAccessLevelEditDoorRemoved(doorReference, removeAccessLevel.UniqueKey, out _, true);
+                                                EngageEdgeDevice.GetObjectBaseForAccessLevelEditDoorRemoved(doorReference, removeAccessLevel.LevelKey, out _, true);
                                             } else
                                             {
-                                                EngageEdgeDevice.GetObjectBaseForAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds, out _, true);
+                                                EngageEdgeDevice.GetObjectBaseForAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds.ToList(), out _, true);
                                             }
                                         }
                                     }
@@ -388,7 +384,7 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.RemoveCredential removeCredential:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.UniqueKey}");
+                            SmLog.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.KeycardId}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -414,7 +410,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     // command is sent on with its values unchanged.
                                     if (removeCredential.CredentialFormat == 0)
                                     {
-                                        var keycard = DB.Keycards.FirstOrDefault(k => k.KeyCardID == removeCredential.UniqueKey);
+                                        var keycard = DB.Keycards.FirstOrDefault(k => k.KeyCardID == removeCredential.KeycardId);
                                         if (keycard != null)
                                         {
                                             removeCredential.CredentialFormat = keycard.CredentialFormat;

@@ -21,6 +21,7 @@ using TinyMessenger;
 using PrilaRio.Interfaces;
 using PrilaRio.dnaFusion.Engage.Extensions;
 using PrilaRio.dnaFusion.Engage.WebSockets;
+using CardFormat = PrilaRio.dnaFusion.EFData.CardFormat;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -31,7 +32,7 @@ namespace PrilaRio.dnaFusion.Engage
         const string CredentialMessageQueueName = "credential";
         private readonly ConcurrentDictionary<Int32, EngageGatewayDevice> _gateways;
         private readonly ConcurrentDictionary<Int32, EngageSiteInMemory> _sites;
-        readonly ConcurrentQueue<Command.Message> _doorDownloads;
+        readonly ConcurrentQueue<IMessage> _doorDownloads;
         private readonly ConcurrentDictionary<String, Int32>  _auditMap;
         readonly ConcurrentDictionary<Int32, CardFormat> _cardFormats;
         private readonly ConcurrentDictionary<Int32, DateTime>  _keycardDownloads;
@@ -58,8 +59,8 @@ namespace PrilaRio.dnaFusion.Engage
             _auditMap = new ConcurrentDictionary<string, int>();
             _cardFormats = new ConcurrentDictionary<int, CardFormat>();
             _cancellationTokenSource = new CancellationTokenSource();
-            _doorDownloads = new ConcurrentQueue<Command.Message>();
-            _ooEncrypt = new OoEncryption(null, null);
+            _doorDownloads = new ConcurrentQueue<IMessage>();
+            _ooEncrypt = new OoEncryption();
             const string partnerUrl = "https://partner.lockwebserv.com/";
             _cancelToken = _cancellationTokenSource.Token;
             _keycardDownloads = new ConcurrentDictionary<int, DateTime>();
@@ -67,7 +68,7 @@ namespace PrilaRio.dnaFusion.Engage
             // of followed. Requests time out after 45 seconds.
             _client = new EngageHttpHandler(new HttpClient(
             new HttpClientHandler() {AllowAutoRedirect = false }), _cancelToken, "Manager");
-            _client.BaseAddress = new Uri(partnerUrl);
+            _client.BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings[PortalAddressSetting] ?? partnerUrl);
             _client.DefaultRequestHeaders.Clear();
             _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             _client.Timeout = new TimeSpan(0, 0, 45);
@@ -188,14 +189,13 @@ namespace PrilaRio.dnaFusion.Engage
         private IMessageQueue _queue;
 
         /// <summary>
-        /// Each call replaces the token source and the single _queue field. After two calls only
-        /// the last queue is kept for StopListening to delete, and cancelling cancels only the last
-        /// source's token.
+        /// Each queue listens on the manager's token source, so StopListening's cancel ends every
+        /// listener (and with them the download loops, the web host and gateway communications).
+        /// Each call replaces the single _queue field, so only the last queue is kept for
+        /// StopListening to delete.
         /// </summary>
         private void StartListening(string name, MessagePattern pattern)
         {
-            _cancellationTokenSource = new CancellationTokenSource();
-
             _queue = MessageQueueFactory.CreateInbound(name,
                 pattern, false, null);
             _queue.Listen(OnMessageReceived,_cancellationTokenSource.Token);
@@ -440,7 +440,7 @@ namespace PrilaRio.dnaFusion.Engage
                 var engageSite = engageSites.FirstOrDefault(es => es.s == s.SiteReference);
                 if (engageSite != null)
                 {
-                    var encSiteKey = _ooEncrypt.EncryptBase64StringToHexString(engageSite.sk);
+                    var encSiteKey = _ooEncrypt.EncryptBase64ToHexString(engageSite.sk);
                     // An empty stored key is filled from the portal. The comparison that follows
                     // then sees equal values and logs nothing further.
                     if (s.SiteKey == "")

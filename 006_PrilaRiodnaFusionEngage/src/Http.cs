@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
 using Newtonsoft.Json;
-using SmartInspect;
 
 namespace PrilaRio.dnaFusion.Engage {
 	/// <summary>

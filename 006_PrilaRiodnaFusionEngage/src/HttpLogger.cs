@@ -4,8 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using PrilaRio.dnaFusion.Engage.Models;
-using PrilaRio.of2ps.Message;
 
 namespace PrilaRio.dnaFusion.Engage
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 
-using PrilaRio.dnaFusion.Engage.Serialization.Converters;
 using System;
 
 namespace PrilaRio.dnaFusion.Engage
@@ -11,7 +10,7 @@ namespace PrilaRio.dnaFusion.Engage
 	/// </summary>
 	public class ReaderParameters
 	{
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool bprEn { get; set; }
 
 		[JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
@@ -26,43 +25,43 @@ namespace PrilaRio.dnaFusion.Engage
 		[JsonConverter(typeof(DateFormatConverter))]
 		public DateTime mfgDt { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool configCrdPrsntd { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool proxConfHID { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool proxConfGECASI { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool proxConfGE4001 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool proxConfGE4002 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool proxConfAWID { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool uid14443 { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool mi14443 { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool mip14443 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool noc14443 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool iCls15693 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool uid15693 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool iClsUID40b { get; set; }
 
 		[JsonConverter(typeof(PIVConfigConverter))]
@@ -71,16 +70,16 @@ namespace PrilaRio.dnaFusion.Engage
 		[JsonConverter(typeof(ClassFormatConverter))]
 		public ClassFormatEnum iClsFrmt { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool magtrk1 { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool magtrk2 { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool magtrk3 { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool magLwPwrEn { get; set; }
 		
 		public byte bckLghtTmOut { get; set; }
@@ -98,7 +97,7 @@ namespace PrilaRio.dnaFusion.Engage
 		
 		public byte keystrokeTO { get; set; }
 		
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool customKeyPrsntd { get; set; }
 
 		public ReaderParameters() { }

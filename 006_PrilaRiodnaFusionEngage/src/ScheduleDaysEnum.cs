@@ -15,6 +15,7 @@ namespace PrilaRio.dnaFusion.Engage
     We,
     Th,
     Fr,
-    Sa
+    Sa,
+    none
   }
 }

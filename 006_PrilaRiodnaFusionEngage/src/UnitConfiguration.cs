@@ -1,10 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using PrilaRio.dnaFusion.Engage.Serialization;
-using PrilaRio.dnaFusion.Engage.Interfaces;
-using PrilaRio.dnaFusion.Engage.Serialization.Converters;
-using PrilaRio.dnaFusion.EndpointSecurity;
-using PrilaRio.dnaFusion.Events;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -51,11 +47,11 @@ namespace PrilaRio.dnaFusion.Engage
 		public byte doorProp { get; set; }
 
 		/// <summary>
-		/// Flags are written in two different boolean spellings (BoolAsTorFConverter and
-		/// BoolAsTorFConverter's 1-or-0 counterpart), and each field must keep the spelling its
+		/// Flags are written in two different boolean spellings (BoolTorFCvt and
+		/// its 1-or-0 counterpart BoolAs1or0Converter), and each field must keep the spelling its
 		/// attribute sets.
 		/// </summary>
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool doorPropEn { get; set; }
 		
 		public byte ada { get; set; }
@@ -89,20 +85,20 @@ namespace PrilaRio.dnaFusion.Engage
 		
 		public string nxtDbVerTS { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool wifiAlertEn { get; set; }
 		
 		public string[] wifiAlertSel { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool blinkIntLed { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool ipbAuditEnable { get; set; }
 		
 		public UInt16 lockId { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool dpsEn { get; set; }
 
 		/// <summary>
@@ -113,10 +109,10 @@ namespace PrilaRio.dnaFusion.Engage
 		
 		public byte pinLength { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool pinEn { get; set; }
 
-		[JsonConverter(typeof(BoolAsTorFConverter))]
+		[JsonConverter(typeof(BoolTorFCvt))]
 		public bool immRelockEn { get; set; }
 
 		[JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]

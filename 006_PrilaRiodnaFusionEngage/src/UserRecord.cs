@@ -12,10 +12,10 @@ namespace PrilaRio.dnaFusion.Engage {
         public uint usrID { get; set; }
 
         /// <summary>
-        /// BoolAs1or0Cvt writes this flag in its 1 or 0 form instead of true or false.
+        /// BoolAs1or0Converter writes this flag in its 1 or 0 form instead of true or false.
         /// </summary>
         [JsonProperty("adaEn")]
-        [JsonConverter(typeof(BoolAs1or0Cvt))]
+        [JsonConverter(typeof(BoolAs1or0Converter))]
         public bool EnableAda { get; set; }
 
         [JsonProperty("fnctn")]

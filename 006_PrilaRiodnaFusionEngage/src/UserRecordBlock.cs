@@ -7,9 +7,9 @@ namespace PrilaRio.dnaFusion.Engage {
     /// </summary>
     public class UserRecordBlock {
         /// <summary>
-        /// BoolAs1or0Cvt writes this flag in its 1 or 0 form.
+        /// BoolAs1or0Converter writes this flag in its 1 or 0 form.
         /// </summary>
-        [JsonConverter(typeof(BoolAs1or0Cvt))]
+        [JsonConverter(typeof(BoolAs1or0Converter))]
         public bool deleteAll { get; set; }
 
         //Don't send this on onlineStatus == true

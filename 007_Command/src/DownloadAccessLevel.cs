@@ -1,5 +1,6 @@
 using PrilaRio.Messages;
 using System;
+using System.Collections.Generic;
 
 namespace Command
 {
@@ -15,6 +16,12 @@ namespace Command
         /// </summary>
         public bool? DownloadCredentials { get; set; }
 
+        /// <summary>
+        /// The access level, the site and the doors to send it to (none: every door).
+        /// </summary>
+        public int LevelKey { get; set; }
+        public int Site { get; set; }
+        public List<string> DoorReferences { get; set; }
         public DateTime? Expires { get; set; }
 
         public int Station { get; set; }

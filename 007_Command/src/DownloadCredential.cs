@@ -1,5 +1,6 @@
 using PrilaRio.Messages;
 using System;
+using System.Collections.Generic;
 
 namespace Command
 {
@@ -9,6 +10,12 @@ namespace Command
         /// An unset id is 0. There is no validation here.
         /// </summary>
         public int KeycardId { get; set; }
+        /// <summary>
+        /// The Engage driver's: the site, and the doors to send the credential to (none: the
+        /// keycard's own doors).
+        /// </summary>
+        public int Site { get; set; }
+        public List<string> DoorReferences { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

@@ -8,6 +8,11 @@ namespace Command
     /// </summary>
     public class DownloadCredentials : IMessage
     {
+        /// <summary>
+        /// The Engage driver's: the site and the door (device reference).
+        /// </summary>
+        public int Site { get; set; }
+        public string UniqueKey { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

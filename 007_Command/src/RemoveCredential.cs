@@ -1,5 +1,6 @@
 using PrilaRio.Messages;
 using System;
+using System.Collections.Generic;
 
 namespace Command
 {
@@ -9,6 +10,15 @@ namespace Command
         /// Single-id form of RemoveCredentials. An unset id is 0.
         /// </summary>
         public int KeycardId { get; set; }
+        /// <summary>
+        /// The Engage driver's: the site, the doors to remove the credential from (none: every
+        /// door), and the credential's encoding (format 0: read from the keycard).
+        /// </summary>
+        public int Site { get; set; }
+        public List<string> DoorReferences { get; set; }
+        public int CredentialFormat { get; set; }
+        public int FacilityCode { get; set; }
+        public ulong KeyNumber { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using PrilaRio.dnaFusion.Engage.Serialization;
 using PrilaRio.dnaFusion.Extensions;
-using System.Extensions;
 
 
 namespace PrilaRio.dnaFusion.Engage.Extensions

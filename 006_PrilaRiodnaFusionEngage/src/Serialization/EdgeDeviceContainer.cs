@@ -88,7 +88,7 @@ namespace PrilaRio.dnaFusion.Engage.Serialization
         /// </summary>
         public int		        firstManIn { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public bool             dstEnable { get; set; }
 
         public string	        dstStart { get; set; }
@@ -112,26 +112,26 @@ namespace PrilaRio.dnaFusion.Engage.Serialization
         public List<string>	wifiAlertSel { get; set; }
         public string	        hwCfg { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean		    blinkIntLed { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean		    rapidBlink { get; set; }
 
         public int		        lockId { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean		dpsEn { get; set; }
 
         public int	    dbUpdateStatus { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean		    invCrdAudEn { get; set; }
 
         public int	        wifiDwnldRtyTmIntv { get; set; }
         public int	        wifiDwnldRtyCnt { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean		auditIDEn { get; set; }
     }
 
@@ -140,7 +140,7 @@ namespace PrilaRio.dnaFusion.Engage.Serialization
     /// </summary>
     public class EdgeDeviceReaderParameters
     {
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean bprEn { get; set; }
 
         public Int32 daysInUse { get; set; }
@@ -148,37 +148,37 @@ namespace PrilaRio.dnaFusion.Engage.Serialization
         public string hwVer { get; set; }
         public string mfgDt { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean configCrdPrsntd { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean proxConfHID { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean proxConfGECASI { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean proxConfGE4001 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean proxConfGE4002 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean proxConfAWID { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean iClsUID40b { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean uid14443 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean mi14443 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean noc14443 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean uid15693 { get; set; }
 
         /// <summary>
@@ -186,10 +186,10 @@ namespace PrilaRio.dnaFusion.Engage.Serialization
         /// </summary>
         public string iClsFrmt { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean mip14443 { get; set; }
 
-        [Newtonsoft.Json.JsonConverter(typeof(Converters.BoolAsTorFConverter))]
+        [Newtonsoft.Json.JsonConverter(typeof(BoolTorFCvt))]
         public Boolean customKeyPrsntd { get; set; }
 
         public string rdrSense { get; set; }

@@ -15,7 +15,6 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using PrilaRio.dnaFusion.Engage.Extensions;
 using PrilaRio.Interfaces;
-using PrilaRio.Messages;
 
 namespace PrilaRio.dnaFusion.Engage.WebSockets
 {

@@ -1,0 +1,522 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using PrilaRio.dnaFusion.Engage.Status;
+
+namespace PrilaRio.dnaFusion.Engage
+{
+    /// <summary>
+    /// Where a gateway's communications stand.
+    /// </summary>
+    public enum EngageDeviceCommunicationState
+    {
+        Idle,
+        Connecting,
+        Connected,
+        Stopping
+    }
+
+    /// <summary>
+    /// A gateway (or reader-controller) of the Gateway table and the locks linked to it (the doors
+    /// with its GatewayID). An IP-server gateway is reached over HTTP at its ip_address with its
+    /// user and password: the driver reads its device info and link list every keep-alive time,
+    /// and sends what is queued for it: status requests, lock control and each lock's downloads.
+    /// </summary>
+    public partial class EngageGatewayDevice
+    {
+        private static readonly ConcurrentDictionary<string, string> DiscoveredAddresses =
+            new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        private readonly CancellationToken _managerToken;
+        private readonly ConcurrentDictionary<string, EngageLinkedDevice> _linkedDevices =
+            new ConcurrentDictionary<string, EngageLinkedDevice>();
+        private readonly ConcurrentQueue<Command.Message> _statusCommands = new ConcurrentQueue<Command.Message>();
+        private readonly ConcurrentQueue<Command.Message> _controlCommands = new ConcurrentQueue<Command.Message>();
+        private CancellationTokenSource _communications;
+        private Task _communicationsTask;
+        private IHttpHandler _client;
+        private DateTime _lastContact = DateTime.MinValue;
+
+        public EngageGatewayDevice(EngageGateway gateway, CancellationToken token)
+        {
+            _managerToken = token;
+            Load(gateway);
+        }
+
+        public int ID { get; private set; }
+        public int Site { get; private set; }
+        public string Name { get; private set; }
+        public string FriendlyName { get; private set; }
+        public string SiteReference { get; private set; }
+        public string DeviceReference { get; private set; }
+        public string SerialNumberShort { get; private set; }
+        public string SerialNumberLong { get; private set; }
+        public string DeviceType { get; private set; }
+        public string IpAddress { get; private set; }
+        public HostConnectionTypeEnum ConnectionType { get; set; }
+        public int KeepAliveTime { get; set; }
+        public bool DeviceOnline { get; set; }
+        public EngageDeviceCommunicationState CommunicationsState { get; private set; }
+
+        private string _userName;
+        private string _password;
+
+        private void Load(EngageGateway gateway)
+        {
+            ID = gateway.ID;
+            Site = gateway.Site;
+            Name = gateway.Name;
+            FriendlyName = gateway.FriendlyName;
+            SiteReference = gateway.SiteReference;
+            DeviceReference = gateway.DeviceReference;
+            SerialNumberShort = gateway.SerialNumberShort;
+            SerialNumberLong = gateway.SerialNumberLong;
+            DeviceType = gateway.DeviceType;
+            IpAddress = gateway.ip_address;
+            // host_protocol holds the connection type: 0 unknown, 1 IP server, 2 IP client.
+            ConnectionType = Enum.IsDefined(typeof(HostConnectionTypeEnum), gateway.host_protocol)
+                ? (HostConnectionTypeEnum)gateway.host_protocol
+                : HostConnectionTypeEnum.Unknown;
+            KeepAliveTime = gateway.keep_alive_time;
+            _userName = gateway.UserName;
+            _password = gateway.Password;
+
+            using (var context = DNAFusion.DbContext())
+            {
+                foreach (var door in context.EngageDoors.Where(d => d.GatewayID == gateway.ID && d.Site == gateway.Site).ToList())
+                {
+                    var link = new EdgeDeviceLink
+                    {
+                        linkId = door.LinkID,
+                        deviceName = door.Name,
+                        deviceId = door.SerialNumberShort,
+                        linkCommStatus = _linkedDevices.TryGetValue(door.DeviceReference, out var known) && known.DeviceOnline
+                            ? LinkCommStatusEnum.connected
+                            : default
+                    };
+                    _linkedDevices[door.DeviceReference] = new EngageLinkedDevice(link, door);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Finds the gateways of the database on this network by their MAC addresses in the ARP
+        /// table, keeps their addresses for FindGatewayIpAddress and stores a changed address.
+        /// </summary>
+        public static Task DiscoverGateways()
+        {
+            return Task.Run(() =>
+            {
+                List<ArpEntity> arpTable;
+                try
+                {
+                    arpTable = ArpResolver.GetArpTable();
+                }
+                catch (Exception ex)
+                {
+                    SmLog.LogWarning("Gateway:DiscoverGateways: no ARP table: " + ex.Message);
+                    return;
+                }
+
+                using (var context = DNAFusion.DbContext())
+                {
+                    foreach (var gateway in context.EngageGateways.ToList())
+                    {
+                        var entry = arpTable.FirstOrDefault(a => SameMac(a.MacAddress, gateway.MacAddress) ||
+                                                                 SameMac(a.MacAddress, gateway.EtherMacAddress));
+                        if (entry == null)
+                            continue;
+                        DiscoveredAddresses[gateway.FriendlyName ?? gateway.DeviceReference] = entry.Ip;
+                        if (gateway.ip_address != entry.Ip)
+                        {
+                            SmLog.WriteLine($"Gateway:DiscoverGateways: {gateway.FriendlyName} found at {entry.Ip}");
+                            gateway.ip_address = entry.Ip;
+                        }
+                    }
+                    context.SaveChanges();
+                }
+            });
+        }
+
+        private static bool SameMac(string a, string b)
+        {
+            if (string.IsNullOrEmpty(a) || string.IsNullOrEmpty(b))
+                return false;
+            return string.Equals(a.Replace("-", "").Replace(":", ""), b.Replace("-", "").Replace(":", ""),
+                StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The address discovery found for the gateway, else its name resolved; empty when neither.
+        /// </summary>
+        public static string FindGatewayIpAddress(string friendlyName)
+        {
+            if (string.IsNullOrEmpty(friendlyName))
+                return string.Empty;
+            if (DiscoveredAddresses.TryGetValue(friendlyName, out var address))
+                return address;
+            try
+            {
+                return Dns.GetHostAddresses(friendlyName)
+                    .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork)?.ToString() ?? string.Empty;
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+
+        public bool IsGateway()
+        {
+            return Utility.StringToEnum(DeviceType, DeviceModelEnum.gwe) == DeviceModelEnum.gwe;
+        }
+
+        public bool IsRcDevice()
+        {
+            return Utility.IsDeviceReaderController(DeviceType);
+        }
+
+        /// <summary>
+        /// Reloads the gateway and its doors from the database; a forced update also asks the
+        /// gateway for its state at the next pass.
+        /// </summary>
+        public Task UpdateGateway(bool force)
+        {
+            using (var context = DNAFusion.DbContext())
+            {
+                var gateway = context.EngageGateways.FirstOrDefault(g => g.ID == ID && g.Site == Site);
+                if (gateway != null)
+                    Load(gateway);
+            }
+            if (force)
+                _lastContact = DateTime.MinValue;
+            return Task.CompletedTask;
+        }
+
+        public DeviceModelEnum LinkedDeviceModel(string deviceReference)
+        {
+            return _linkedDevices.TryGetValue(deviceReference, out var device) ? device.Model : DeviceModelEnum.unknown;
+        }
+
+        public EngageStatus GenerateStatusFromGateway()
+        {
+            return new EngageStatus
+            {
+                Id = ID,
+                Site = Site,
+                GatewayId = ID,
+                SiteReference = SiteReference,
+                DeviceReference = DeviceReference,
+                SerialNumber = SerialNumberShort,
+                StatusClass = StatusClassEnum.Controller,
+                Model = Utility.StringToEnum(DeviceType, DeviceModelEnum.gwe),
+                Online = DeviceOnline
+            };
+        }
+
+        public void AddStatusCommandToQueue(Command.Message command)
+        {
+            _statusCommands.Enqueue(command);
+        }
+
+        public void AddControlCommandToQueue(Command.Message command)
+        {
+            _controlCommands.Enqueue(command);
+        }
+
+        #region Downloads
+
+        private Task Queue(string deviceReference, ObjectBase download)
+        {
+            if (download == null)
+                return Task.CompletedTask;
+            if (!_linkedDevices.TryGetValue(deviceReference, out var device))
+            {
+                SmLog.LogWarning($"Gateway {FriendlyName}: no linked device {deviceReference}; download dropped");
+                return Task.CompletedTask;
+            }
+            lock (device.DownloadDbQueue)
+            {
+                device.DownloadDbQueue.Enqueue(download);
+            }
+            return Task.CompletedTask;
+        }
+
+        public Task QueueFullDownload(string deviceReference)
+        {
+            return Queue(deviceReference, EngageEdgeDevice.GetObjectBaseForFullDownload(deviceReference));
+        }
+
+        public Task QueueSingleCredentialDownload(string deviceReference, int keycardId)
+        {
+            EngageEdgeDevice.GetObjectBaseForSingleCredentialDownload(deviceReference, keycardId, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueRemoveSinglePin(string deviceReference, Command.RemovePin command)
+        {
+            EngageEdgeDevice.GetObjectBaseForRemovePin(deviceReference, command, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueCredentialsDownload(string deviceReference)
+        {
+            EngageEdgeDevice.GetObjectBaseForCredentialsDownload(deviceReference, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueTimeSchedulesDownload(string deviceReference)
+        {
+            var extended = Utility.UsesExtendedSchedules(deviceReference);
+            return Queue(deviceReference, new ObjectBase
+            {
+                DatabaseBlock = new DatabaseBlock
+                {
+                    schedules = extended ? null : EngageEdgeDevice.GetCredentialScheduleBlock(deviceReference, Utility.IsRcSeriesLock(deviceReference)),
+                    schedulesExt = extended ? EngageEdgeDevice.GetExtCredentialScheduleBlock(deviceReference) : null,
+                    holidays = EngageEdgeDevice.GetHolidayBlock(deviceReference),
+                    autoUnlock = EngageEdgeDevice.GetAutoUnlockBlock(deviceReference)
+                },
+                DbDownloadTime = Utility.DatabaseDownloadTime(deviceReference, DateTime.Now),
+                NextDbVersionTimeStamp = EngageEdgeDevice.GetNxtDbVerTs(),
+                Processed = false
+            });
+        }
+
+        public Task QueueAccessLevelDownload(string deviceReference, int accessLevelId, bool added)
+        {
+            EngageEdgeDevice.GetObjectBaseForAccessLevelDownload(deviceReference, accessLevelId, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueDoorSettingsDownload(string deviceReference)
+        {
+            return Queue(deviceReference, new ObjectBase
+            {
+                ConfigurationBlock = EngageEdgeDevice.GetConfigurationBlock(deviceReference),
+                NextDbVersionTimeStamp = EngageEdgeDevice.GetNxtDbVerTs(),
+                Processed = false
+            });
+        }
+
+        public Task QueueAccessLevelEditDoorRemovedDownload(string deviceReference, int accessLevelId)
+        {
+            EngageEdgeDevice.GetObjectBaseForAccessLevelEditDoorRemoved(deviceReference, accessLevelId, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueAccessLevelRemoved(string deviceReference, IEnumerable<int> keycardIds)
+        {
+            EngageEdgeDevice.GetObjectBaseForAccessLevelRemoved(deviceReference, keycardIds.ToList(), out var download);
+            return Queue(deviceReference, download);
+        }
+
+        public Task QueueRemoveSingleCredential(string deviceReference, Command.RemoveCredential command)
+        {
+            EngageEdgeDevice.GetObjectBaseForRemoveSingleCredential(deviceReference, command, out var download);
+            return Queue(deviceReference, download);
+        }
+
+        #endregion
+
+        #region Communications
+
+        /// <summary>
+        /// Starts the loop that talks to an IP-server gateway; it ends with StopCommunications or
+        /// the manager's token.
+        /// </summary>
+        public void StartCommunications(CancellationToken token)
+        {
+            if (CommunicationsActive())
+                return;
+            _communications = CancellationTokenSource.CreateLinkedTokenSource(token, _managerToken);
+            var handler = new HttpClientHandler { AllowAutoRedirect = false };
+            _client = new EngageHttpHandler(new HttpClient(handler), _communications.Token, "Gateway " + FriendlyName);
+            _client.BaseAddress = new Uri($"http://{IpAddress}/");
+            _client.Timeout = TimeSpan.FromSeconds(AppSettings.WebSocketResponseTimeout);
+            _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            if (!string.IsNullOrEmpty(_userName))
+                _client.DefaultRequestHeaders.Authorization = new BasicAuthenticationHeaderValue(_userName, _password ?? "");
+            CommunicationsState = EngageDeviceCommunicationState.Connecting;
+            var communicationsToken = _communications.Token;
+            _communicationsTask = Task.Run(() => Communicate(communicationsToken));
+        }
+
+        public void StopCommunications()
+        {
+            if (_communications == null)
+                return;
+            CommunicationsState = EngageDeviceCommunicationState.Stopping;
+            _communications.Cancel();
+        }
+
+        public bool CommunicationsActive()
+        {
+            return _communicationsTask != null && !_communicationsTask.IsCompleted;
+        }
+
+        private async Task Communicate(CancellationToken token)
+        {
+            SmLog.WriteLine($"Gateway {FriendlyName}: communications started with {IpAddress}");
+            while (!token.IsCancellationRequested)
+            {
+                var online = DeviceOnline;
+                try
+                {
+                    var keepAlive = TimeSpan.FromSeconds(KeepAliveTime > 0 ? KeepAliveTime : 300);
+                    if (DateTime.Now - _lastContact >= keepAlive || !_statusCommands.IsEmpty)
+                    {
+                        await GetAsync<GtwyDeviceInfo>("gatewayDeviceInfo");
+                        UpdateLinks(await GetAsync<EdgeDeviceLinkList>("edgeDeviceLinkList"));
+                        _lastContact = DateTime.Now;
+                    }
+                    online = true;
+                    CommunicationsState = EngageDeviceCommunicationState.Connected;
+
+                    while (_statusCommands.TryDequeue(out _))
+                    {
+                        EngageManager.Instance?.SendStatus(_linkedDevices.Values.Select(LinkedStatus).Prepend(GenerateStatusFromGateway()).ToArray());
+                    }
+                    while (_controlCommands.TryDequeue(out var control))
+                    {
+                        await SendControl(control);
+                    }
+                    foreach (var device in _linkedDevices.Values)
+                    {
+                        ObjectBase download;
+                        lock (device.DownloadDbQueue)
+                        {
+                            download = device.DownloadDbQueue.Count > 0 ? device.DownloadDbQueue.Peek() : null;
+                        }
+                        if (download == null)
+                            continue;
+                        await PutAsync($"edgeDevice/{device.LinkId}/database", JsonConvert.SerializeObject(download));
+                        lock (device.DownloadDbQueue)
+                        {
+                            device.DownloadDbQueue.Dequeue();
+                        }
+                    }
+                }
+                catch (OperationCanceledException) when (token.IsCancellationRequested)
+                {
+                    break;
+                }
+                catch (Exception ex)
+                {
+                    online = false;
+                    CommunicationsState = EngageDeviceCommunicationState.Connecting;
+                    SmLog.LogWarning($"Gateway {FriendlyName}: {ex.Message}");
+                }
+
+                if (online != DeviceOnline)
+                {
+                    DeviceOnline = online;
+                    EngageManager.Instance?.SendStatus(GenerateStatusFromGateway());
+                }
+
+                try
+                {
+                    await Task.Delay(online ? 1000 : 10000, token);
+                }
+                catch (OperationCanceledException)
+                {
+                }
+            }
+            DeviceOnline = false;
+            CommunicationsState = EngageDeviceCommunicationState.Idle;
+            SmLog.WriteLine($"Gateway {FriendlyName}: communications stopped");
+        }
+
+        private void UpdateLinks(EdgeDeviceLinkList links)
+        {
+            foreach (var link in links?.linkList ?? Array.Empty<EdgeDeviceLink>())
+            {
+                var device = _linkedDevices.Values.FirstOrDefault(d => d.LinkId == link.linkId);
+                if (device != null)
+                    device.DeviceOnline = link.linkCommStatus == LinkCommStatusEnum.connected;
+            }
+        }
+
+        private EngageStatus LinkedStatus(EngageLinkedDevice device)
+        {
+            return new EngageStatus
+            {
+                Id = device.DoorId,
+                Site = device.EngageSite,
+                GatewayId = ID,
+                SiteReference = SiteReference,
+                DeviceReference = device.DeviceReference,
+                SerialNumber = device.SerialNumberShort,
+                Model = device.Model,
+                Online = device.DeviceOnline,
+                BatteryVoltage = device.BatteryVoltage,
+                LockFirmware = device.LockFirmware,
+                CredentialDatabaseUnsorted = device.CredentialDatabaseUnsorted
+            };
+        }
+
+        private async Task SendControl(Command.Message command)
+        {
+            string deviceReference;
+            LockState state;
+            switch (command)
+            {
+                case Command.LockDoor lockDoor:
+                    deviceReference = lockDoor.UniqueKey;
+                    state = LockState.secure;
+                    break;
+                case Command.UnlockDoor unlockDoor:
+                    deviceReference = unlockDoor.UniqueKey;
+                    state = LockState.passage;
+                    break;
+                case Command.LockDown lockDown:
+                    deviceReference = lockDown.UniqueKey;
+                    state = LockState.frozenSecure;
+                    break;
+                default:
+                    SmLog.LogWarning($"Gateway {FriendlyName}: control command {command.GetType().Name} not handled");
+                    return;
+            }
+            if (!_linkedDevices.TryGetValue(deviceReference, out var device))
+            {
+                SmLog.LogWarning($"Gateway {FriendlyName}: no linked device {deviceReference}");
+                return;
+            }
+            await PutAsync($"edgeDevice/{device.LinkId}/lockControl",
+                JsonConvert.SerializeObject(new LockControlParent(state, 0)));
+        }
+
+        /// <summary>
+        /// A linked lock's parameters, read from the gateway.
+        /// </summary>
+        public Task<EdgeDeviceContainer> GetEdgeDeviceParamsAsync(string linkId)
+        {
+            return GetAsync<EdgeDeviceContainer>($"edgeDevice/{linkId}/params");
+        }
+
+        private async Task<T> GetAsync<T>(string path)
+        {
+            if (_client == null)
+                throw new InvalidOperationException($"Gateway {FriendlyName}: no communications");
+            var response = await _client.GetAsync(path, HttpCompletionOption.ResponseContentRead);
+            response.EnsureSuccessStatusCode();
+            return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
+        }
+
+        private async Task PutAsync(string path, string body)
+        {
+            var response = await _client.PutAsync(path, body);
+            response.EnsureSuccessStatusCode();
+        }
+
+        #endregion
+    }
+}
