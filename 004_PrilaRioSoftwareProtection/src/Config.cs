@@ -1,5 +1,5 @@
 using System;
-using PrilaRio.SoftwareProtection.XML;
+using PrilaRio.XML;
 using System.Xml.Serialization;
 
 namespace PrilaRio.SoftwareProtection

@@ -7,10 +7,11 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Xml;
-using PrilaRio.SoftwareProtection.FileSpecification;
-using PrilaRio.SoftwareProtection.XML;
+using PrilaRio.FileSpecification;
+using PrilaRio.XML;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
+using XmlAttribute = System.Xml.XmlAttribute;
 
 #pragma warning disable 1591
 

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Threading;
-using PrilaRio.SoftwareProtection.FileSpecification;
+using PrilaRio.FileSpecification;
 using PrilaRio.SoftwareProtection.Utility;
 using PrilaRio.SoftwareProtection.Utility.NetworkHandler;
 
@@ -12,7 +12,7 @@ using PrilaRio.SoftwareProtection.Utility.NetworkHandler;
 
 namespace PrilaRio.SoftwareProtection
 {
-    public class LicenseProvider<TLicense> : ALicenseProvider
+    public abstract class LicenseProvider<TLicense> : ALicenseProvider
         where TLicense : License, new()
     {
         protected LicenseProvider()

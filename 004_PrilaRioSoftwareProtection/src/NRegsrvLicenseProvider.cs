@@ -1,8 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
+using PrilaRio.Common.COMObjects;
 using PrilaRio.dnaFusion.Library;
-using PrilaRio.SoftwareProtection.FileSpecification;
+using PrilaRio.FileSpecification;
 using PrilaRio.SoftwareProtection.Utility;
 
 namespace PrilaRio.SoftwareProtection
@@ -54,6 +55,22 @@ namespace PrilaRio.SoftwareProtection
         }
 
         public string Raw { get; private set; }
+
+        /// <summary>
+        /// The store is the registered COM licence server; its own setup installs and removes it.
+        /// </summary>
+        public override void InstallLicenseStore()
+        {
+        }
+
+        public override void RemoveLicenseStore()
+        {
+        }
+
+        public override bool CanConnectToStore()
+        {
+            return RegistrationServer.ObjectInstalled("NRegsrv.RegObj");
+        }
         
         protected sealed override string GenerateUniqueID()
         {

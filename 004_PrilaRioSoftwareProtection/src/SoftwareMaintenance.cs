@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using PrilaRio.SoftwareProtection.XML;
+using PrilaRio.XML;
 
 namespace PrilaRio.SoftwareProtection
 {

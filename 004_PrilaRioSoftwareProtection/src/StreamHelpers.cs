@@ -116,6 +116,11 @@ namespace PrilaRio.SoftwareProtection
             return totalBytesWritten;
         }
 
+        public static Stream ReadFromStreamToNewStream(Stream aSourceStream)
+        {
+            return ReadFromStreamToNewStream(aSourceStream, -1);
+        }
+
         public static Stream ReadFromStreamToNewStream(Stream aSourceStream, long aSize)
         {
             var lStream = new MemoryStream();

@@ -4,9 +4,9 @@ namespace PrilaRio.FileSpecification
 {
     public enum Format { Compressed, Encrypted, Raw };
 
-    public enum CompressionFormat { ZLib };
+    public enum CompressionFormat { ZLib, GZip };
 
-    public enum EncryptionFormat { Default, Custom }; //these are just place holders
+    public enum EncryptionFormat { Default, Custom, AES }; //these are just place holders
 
     public enum RawFormat { None }; //just a place holder, no feature implemented
 

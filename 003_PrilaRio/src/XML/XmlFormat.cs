@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 
 namespace PrilaRio.XML
@@ -32,7 +33,17 @@ namespace PrilaRio.XML
             this.CultureInfo = aCultureInfo;
         }
 
+        /// <summary>
+        /// Written with the first format; read with any of them, e.g. a date with a 4- or 2-digit
+        /// year.
+        /// </summary>
+        public XmlFormat(string aMethodName, string aFormat, params string[] aOtherFormats) : this(aMethodName, aFormat, true)
+        {
+            this.Formats = new[] { aFormat }.Concat(aOtherFormats).ToArray();
+        }
+
         public string Format { get; internal set; }
+        public string[] Formats { get; internal set; }
         public bool ParseExact { get; internal set; }
         public CultureInfo CultureInfo { get; internal set; }
 
@@ -75,7 +86,9 @@ namespace PrilaRio.XML
                     this.flags,
                     null,
                     SourceObjectProperty,
-                    new object[] { NodeText, this.Format, this.CultureInfo }
+                    this.Formats == null
+                        ? new object[] { NodeText, this.Format, this.CultureInfo }
+                        : new object[] { NodeText, this.Formats, this.CultureInfo, DateTimeStyles.None }
                     );
             }
             else

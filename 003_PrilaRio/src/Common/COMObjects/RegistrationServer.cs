@@ -108,12 +108,19 @@ namespace PrilaRio.Common.COMObjects
 
         /// <summary>
         /// True when the ProgID maps to a CLSID in the registry. This does not check that the
-        /// component can be loaded.
+        /// component can be loaded. Where there is no COM (no ole32), nothing is installed.
         /// </summary>
         public static bool ObjectInstalled(string AProgID)
         {
             Guid aGuid;
-            return CLSIDFromProgID(AProgID, out aGuid) == 0;
+            try
+            {
+                return CLSIDFromProgID(AProgID, out aGuid) == 0;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
         }
     }
 }
