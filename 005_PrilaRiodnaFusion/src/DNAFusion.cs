@@ -1,6 +1,8 @@
 namespace PrilaRio.dnaFusion
 {
+    using System;
     using System.Net.Sockets;
+    using PrilaRio.SoftwareProtection;
 
     /// <summary>
     /// Where the drivers get their database context and learn whether the message queuing service
@@ -16,6 +18,32 @@ namespace PrilaRio.dnaFusion
         public static EFData.dnaModel DbContext()
         {
             return new EFData.dnaModel();
+        }
+
+        /// <summary>
+        /// The Engage cloud portal's user and password, from the program's licence (the licence
+        /// server's, validated by NRegsrvLicenseProvider): its custom options EngageUser and
+        /// EngagePassword. False, with both empty, when there is no valid licence or it holds no
+        /// such pair.
+        /// </summary>
+        public static bool ExtractEngageAuthenticationData(out string user, out string password)
+        {
+            user = string.Empty;
+            password = string.Empty;
+            try
+            {
+                var provider = new NRegsrvLicenseProvider();
+                provider.Validate();
+                if (!provider.Valid)
+                    return false;
+                user = provider.License.CustomOptions["EngageUser"] ?? string.Empty;
+                password = provider.License.CustomOptions["EngagePassword"] ?? string.Empty;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return user.Length > 0 && password.Length > 0;
         }
 
         /// <summary>

@@ -57,12 +57,7 @@ namespace PrilaRio.dnaFusion.Engage
                             if (!hasHandle)
                                 return;
 
-                            App app = new App();
-                            app.InitializeComponent();
-                            app.MainWindow = new MainWindow();
-                            app.MainWindow.Show();
-
-                            app.Run();
+                            RunApp();
                         }
                         else
                         {
@@ -88,12 +83,29 @@ namespace PrilaRio.dnaFusion.Engage
             catch (Exception ex)
             {
                 SiAuto.Main.LogException(ex);
-                MessageBox.Show(ex.Message);
+                ShowMessage(ex.Message);
             }
             finally
             {
                 SiAuto.Main.LeaveProcess("dnaFusion Engage");
             }
+        }
+
+        // The WPF calls stand in methods of their own, so that Main compiles where WPF is missing
+        // (Mono), whose service path does not use them.
+        private static void RunApp()
+        {
+            App app = new App();
+            app.InitializeComponent();
+            app.MainWindow = new MainWindow();
+            app.MainWindow.Show();
+
+            app.Run();
+        }
+
+        private static void ShowMessage(string message)
+        {
+            MessageBox.Show(message);
         }
 
         private static bool IsMutexAvailable(Mutex mutex)
