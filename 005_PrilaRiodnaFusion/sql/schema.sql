@@ -561,3 +561,21 @@ CREATE TABLE dbo."Engage.HostBasedCommands" (
     "EngageCommandParam" integer NOT NULL,
     PRIMARY KEY ("UniqueKey")
 );
+
+-- The Flex clients (002's Flex services and OAuth token endpoint) and the operations each may not
+-- invoke.
+CREATE TABLE dbo."Flex.Clients" (
+    "ApiKey" uuid NOT NULL DEFAULT gen_random_uuid(),
+    "Name" varchar(50),
+    "Description" varchar(512),
+    "Enabled" boolean,
+    "SystemID" integer NOT NULL,
+    "SecretKey" varchar(50),
+    PRIMARY KEY ("ApiKey")
+);
+
+CREATE TABLE dbo."Flex.ClientsCannotInvoke" (
+    "ApiKey" uuid NOT NULL,
+    "Method" varchar(255) NOT NULL,
+    PRIMARY KEY ("ApiKey", "Method")
+);

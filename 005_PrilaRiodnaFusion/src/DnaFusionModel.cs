@@ -91,6 +91,8 @@ namespace PrilaRio.dnaFusion
         public virtual DbSet<ExtCardFormat> ExtCardFormats { get; set; }
         public virtual DbSet<ExternalSystemDownload> ExternalSystemDownloads { get; set; }
         public virtual DbSet<FlaggedCard> FlaggedCards { get; set; }
+        public virtual DbSet<FlexClient> FlexClients { get; set; }
+        public virtual DbSet<FlexClientsCannotInvoke> FlexClientsCannotInvokes { get; set; }
         public virtual DbSet<Floor> Floors { get; set; }
         public virtual DbSet<FloorGroupFloor> FloorGroupFloors { get; set; }
         public virtual DbSet<FloorGroup> FloorGroups { get; set; }
