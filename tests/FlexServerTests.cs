@@ -40,7 +40,8 @@ namespace BackEnd.Tests
         }
     }
 
-    public class FlexServerTests : IClassFixture<FlexServer>
+    [Collection("Flex server")]
+    public class FlexServerTests
     {
         private class Library : IFlexServiceLibrary
         {

@@ -8,7 +8,7 @@ namespace PrilaRio.SoftwareProtection
     /// <summary>
     /// An extension of the MemoryStream class with some added helper methods.
     /// </summary>
-    internal class Binary : MemoryStream
+    public class Binary : MemoryStream
     {
         #region Constructors
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PrilaRio.dnaFusion.Flex.ServerChannels;
+using PrilaRio.SoftwareProtection;
 
 namespace PrilaRio.dnaFusion.Flex.Common
 {
@@ -13,8 +14,8 @@ namespace PrilaRio.dnaFusion.Flex.Common
     }
 
     /// <summary>
-    /// Runs the Flex server: its service libraries and the HTTP server channel with every dispatcher.
-    /// One per process, through Singleton&lt;ServiceManager&gt;.
+    /// Runs the Flex server: its service libraries, the HTTP server channel with every dispatcher,
+    /// and the licence. One per process, through Singleton&lt;ServiceManager&gt;.
     /// </summary>
     public class ServiceManager
     {
@@ -27,8 +28,30 @@ namespace PrilaRio.dnaFusion.Flex.Common
 
         public HttpSysServerChannel Channel { get; private set; }
 
+        /// <summary>
+        /// The licence the server runs under; when the licence server gives no valid licence, an
+        /// empty one (no features).
+        /// </summary>
+        public License License { get; private set; }
+
+        /// <summary>
+        /// Asks the licence server again.
+        /// </summary>
+        public void LoadLicense()
+        {
+            var provider = new NRegsrvLicenseProvider();
+            provider.Validate();
+            LoadLicense(provider.License);
+        }
+
+        public void LoadLicense(License license)
+        {
+            License = license;
+        }
+
         public void Start(Configuration configuration)
         {
+            LoadLicense();
             Channel = new HttpSysServerChannel
             {
                 Prefixes = configuration.Prefixes,

@@ -1,11 +1,12 @@
 using System.Net;
+using RemObjects.SDK.Server;
 
 namespace PrilaRio.dnaFusion.Flex.ServerChannels
 {
     /// <summary>
     /// One request as a dispatcher gets it: the listener context and the channel it came in on.
     /// </summary>
-    public class HttpSysServerChannelInfo
+    public class HttpSysServerChannelInfo : IServerChannelInfo
     {
         public HttpSysServerChannelInfo(object serverChannel, HttpListenerContext context)
         {

@@ -25,8 +25,8 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 if (!provider.Valid)
                 {
                     SiAuto.Main.LogError("License is not valid");
-                    info.Context.Response.StatusDescription = "License is not valid.";
                     info.Context.Response.StatusCode = 401;
+                    info.Context.Response.StatusDescription = "License is not valid.";
                     info.Context.Response.Close();
                     return;
                 }

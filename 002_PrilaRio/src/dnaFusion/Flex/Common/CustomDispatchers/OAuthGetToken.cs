@@ -8,6 +8,8 @@ using PrilaRio.dnaFusion.Flex.Common.OAuth;
 using PrilaRio.dnaFusion.Flex.ServerChannels;
 using PrilaRio.dnaFusion.Operators;
 using PrilaRio.SoftwareProtection;
+using DNAFusionDbContext = PrilaRio.dnaFusion.DnaFusionModel;
+using dboFlexClient = PrilaRio.dnaFusion.FlexClient;
 using SiAuto = Gurock.SmartInspect.SiAuto;
 using Level = Gurock.SmartInspect.Level;
 
@@ -43,6 +45,8 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 }
 
                 var grantType = form.GetValueOrDefault("grant_type", string.Empty);
+                info.Context.Response.AddHeader("Cache-Control", "no-store");
+                info.Context.Response.ContentType = "application/json";
                 using (var context = DNAFusion.DbContext())
                 {
                     switch (grantType)
@@ -63,15 +67,13 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                             audiece.CreateRefreshToken();
                             break;
                         default:
-                            info.Context.Response.StatusDescription = "The provided access grant type is invalid";
                             info.Context.Response.StatusCode = (int)HttpStatusCode.NotImplemented;
+                            info.Context.Response.StatusDescription = "The provided access grant type is invalid";
                             info.Context.Response.Close();
                             return;
                     }
                 }
 
-                info.Context.Response.AddHeader("Cache-Control", "no-store");
-                info.Context.Response.ContentType = "application/json";
                 info.Context.Response.Close();
             }
             catch (Exception ex)
@@ -146,7 +148,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 return null;
             }
 
-            var client = context.dboFlexClients.FirstOrDefault(p => p.ApiKey == apiGuid);
+            var client = context.FlexClients.FirstOrDefault(p => p.ApiKey == apiGuid);
             if (client == null)
             {
                 message = "ApiKey doesn't exist";
@@ -163,7 +165,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
             return client;
         }
 
-        private DNAOperator ValidateOperator(DNAFusionDbContext context, string username, string password, out string message)
+        private Operators.DNAOperator ValidateOperator(DNAFusionDbContext context, string username, string password, out string message)
         {
             var enforceWebLimits = true;
             var featureWebusers = ((License)Singleton<ServiceManager>.Instance.License)["WebUsers"];
@@ -173,13 +175,13 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 return null;
             }
 
-            if (context.dboDNAOperators.Count(p => p.OperatorAllowWebUse == 1) > featureWebusers.AsInt32)
+            if (context.DNAOperators.Count(p => p.OperatorAllowWebUse == 1) > featureWebusers.AsInt32)
             {
                 message = "More operators are enabled than licensed for. Web access needs to be disabled to bring it back in line with licensing.";
                 return null;
             }
 
-            var op = new DNAOperator(username);
+            var op = new Operators.DNAOperator(username);
             var valid = op.Login(username, password, out message);
             if (valid)
             {

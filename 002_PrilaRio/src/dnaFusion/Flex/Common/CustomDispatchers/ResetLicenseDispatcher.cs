@@ -23,8 +23,8 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 var serviceManager = Singleton<ServiceManager>.Instance;
                 serviceManager.LoadLicense();
 
-                info.Context.Response.StatusDescription = "License has been reset.";
                 info.Context.Response.StatusCode = 200;
+                info.Context.Response.StatusDescription = "License has been reset.";
                 info.Context.Response.Close();
             }
             catch (Exception ex)
