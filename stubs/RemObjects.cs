@@ -473,6 +473,7 @@ namespace RemObjects.SDK
     internal static class Services
     {
         private static readonly ConcurrentDictionary<string, MethodInfo> Invokers = new ConcurrentDictionary<string, MethodInfo>();
+        private static readonly ConcurrentDictionary<string, Type> Activators = new ConcurrentDictionary<string, Type>();
 
         internal static IEnumerable<Type> Types()
         {
@@ -505,8 +506,9 @@ namespace RemObjects.SDK
 
         internal static IServiceActivator Activator(string interfaceName)
         {
-            Type type = Types().FirstOrDefault(t => t.Name == interfaceName + "_Activator" && typeof(IServiceActivator).IsAssignableFrom(t)
-                                                    && t.IsDefined(typeof(ActivatorAttribute), false));
+            Type type = Activators.GetOrAdd(interfaceName, key =>
+                Types().FirstOrDefault(t => t.Name == interfaceName + "_Activator" && typeof(IServiceActivator).IsAssignableFrom(t)
+                                            && t.IsDefined(typeof(ActivatorAttribute), false)));
             if (type == null)
                 throw new ServerException(string.Format("Unknown service {0}.", interfaceName));
             return (IServiceActivator)System.Activator.CreateInstance(type);
