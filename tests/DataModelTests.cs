@@ -9,8 +9,6 @@ namespace BackEnd.Tests
     // Both drivers reach the database through DNAFusion.DbContext(): 001 types it as
     // EFData.dnaModel, 006 as DnaFusionModel. These run the drivers' own queries and saves on the
     // PostgreSQL database that .ci/run loads from 005_PrilaRiodnaFusion/sql/schema.sql.
-    // Engage sites: the Engage driver test replaces the site list when it differs from the portal's.
-    [Collection("Engage sites")]
     public class DataModelTests
     {
         [Fact]

@@ -24,7 +24,6 @@ namespace BackEnd.Tests
     /// as it does them, then the steps after it and Start(), against CI's database and bus, with
     /// a portal on this machine that knows the test's site.
     /// </summary>
-    [Collection("Engage sites")]
     public class EngageDriverTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -47,6 +46,8 @@ namespace BackEnd.Tests
             var siteReference = Guid.NewGuid().ToString();
             var crypt = new OoEncryption();
             var settingName = "ENGAGE DebugMode";
+            var webHost = System.Configuration.ConfigurationManager.AppSettings["WebHostAddress"];
+            var portalAddress = System.Configuration.ConfigurationManager.AppSettings["PortalAddress"];
             using (DnaFusionModel db = DNAFusion.DbContext())
             {
                 db.DNASettings.RemoveRange(db.DNASettings.Where(s => s.SettingName == settingName));
@@ -60,18 +61,22 @@ namespace BackEnd.Tests
                 db.SaveChanges();
             }
 
-            // The portal's site list, as RefreshSitesFromEngagePortal reads it.
+            // The portal's site list, as RefreshSitesFromEngagePortal reads it: the sites of the
+            // database (a list of another length would make the driver drop them all).
             var portal = new HttpListener();
-            portal.Prefixes.Add(System.Configuration.ConfigurationManager.AppSettings["PortalAddress"]);
+            portal.Prefixes.Add(portalAddress);
             portal.Start();
             var portalTask = Task.Run(async () =>
             {
                 while (portal.IsListening)
                 {
                     var context = await portal.GetContextAsync();
-                    var body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath == "/engage/sites"
-                        ? $"[{{\"s\":\"{siteReference}\",\"sk\":\"{Convert.ToBase64String(new byte[32])}\",\"n\":\"Engage test\",\"p\":\"555 0100\",\"AT\":\"SAMv6\"}}]"
-                        : "[]");
+                    string[] references;
+                    using (DnaFusionModel db = DNAFusion.DbContext())
+                        references = db.EngageSites.Select(x => x.SiteReference).ToArray();
+                    var body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath != "/engage/sites" ? "[]" :
+                        "[" + string.Join(",", references.Select(r =>
+                            $"{{\"s\":\"{r}\",\"sk\":\"{Convert.ToBase64String(new byte[32])}\",\"n\":\"Engage test\",\"p\":\"555 0100\",\"AT\":\"SAMv6\"}}")) + "]");
                     context.Response.ContentType = "application/json";
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
@@ -97,7 +102,7 @@ namespace BackEnd.Tests
                 var client = (IHttpHandler)Activator.CreateInstance(
                     typeof(EngageManager).Assembly.GetType("PrilaRio.dnaFusion.Engage.EngageHttpHandler"),
                     new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }), tokenSource.Token, "Manager");
-                client.BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings["PortalAddress"]);
+                client.BaseAddress = new Uri(portalAddress);
                 client.Timeout = TimeSpan.FromSeconds(45);
                 Set(manager, "_client", client);
 
@@ -122,7 +127,6 @@ namespace BackEnd.Tests
                 }
 
                 // The web host: a gateway's new credentials are taken, an unknown path is not.
-                var webHost = System.Configuration.ConfigurationManager.AppSettings["WebHostAddress"];
                 using (var http = new HttpClient())
                 {
                     var login = await http.PostAsync(webHost + "/engage/newCredentials",
@@ -152,7 +156,6 @@ namespace BackEnd.Tests
             finally
             {
                 listening.Cancel();
-                MessageQueueFactory.Delete(status);
                 portal.Close();
                 using (DnaFusionModel db = DNAFusion.DbContext())
                 {
