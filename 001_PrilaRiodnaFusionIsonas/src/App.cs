@@ -124,7 +124,7 @@ namespace PrilaRio.dnaFusion.Isonas
     {
         public ControlSubOptions()
         {
-            Name = "PrilaRio.dnaFusion.Flex";
+            Name = "PrilaRio.dnaFusion.Isonas";
             Timeout = 5000;
         }
 

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Gurock.SmartInspect;
 using PrilaRio.Interfaces;
-using PrilaRio.dnaFusion.Isonas.Messages;
 using PrilaRio.dnaFusion.Isonas.Status;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;

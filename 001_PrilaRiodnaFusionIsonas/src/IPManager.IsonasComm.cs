@@ -1,5 +1,4 @@
 using PrilaRio.dnaFusion.Isonas;
-using SmartInspect;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

@@ -3899,7 +3899,7 @@ namespace PrilaRio.dnaFusion.Isonas
             {
                 // Last byte of a start time: low three minute bits in 0xE0, DSA flag in 0x10,
                 // special-action flag in 0x01.
-                b = (byte)((((moment.Minute & 0x07) << 5) | (byte)(crdInfo.IsonasDSA ?? false ? 0x01 : 0x00) << 4) | (byte)(crdInfo.IsonasSpecAction ?? false ? 0x01 : 0x00));
+                b = (byte)((((moment.Minute & 0x07) << 5) | (byte)((crdInfo.IsonasDSA ?? 0) != 0 ? 0x01 : 0x00) << 4) | (byte)((crdInfo.IsonasSpecAction ?? 0) != 0 ? 0x01 : 0x00));
             }
             else
             {

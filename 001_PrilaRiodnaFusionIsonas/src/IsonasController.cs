@@ -7,7 +7,8 @@ using System.Net.Sockets;
 using System.Threading;
 using PrilaRio.dnaFusion.EFData;
 using PrilaRio.dnaFusion.Isonas.Status;
-using PrilaRio.dnaFusion.Isonas.Command;
+using Command;
+using Message = Command.Message;
 using System.Threading.Tasks;
 using PrilaRio.dnaFusion;
 using System.IO;
@@ -35,7 +36,7 @@ namespace PrilaRio.dnaFusion.Isonas
         internal int StrikeTime { get; set; }
         internal int HeldOpenTime { get; set; }
         public bool AutoUnlockActive { get; set; }
-        public AutoUnlockState UnlockState { get; set; } = AutoUnlockState.AutoUnlockInactive;
+        public AutoUnlockState UnlockState { get; set; } = AutoUnlockState.Off;
         public bool ReportedLockdownStatus { get; set; }
         public bool ReportedRelayActiveStatus { get; set; }
         public bool ReportedAuxInputActiveStatus { get; set; }
@@ -534,13 +535,13 @@ namespace PrilaRio.dnaFusion.Isonas
                     ReportedRelayActiveStatus ? (MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Unlocked) :
                     (MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Locked),
                 RelayStatus = ReportedRelayActiveStatus,
-                AUXStatus = ReportedAuxInputActiveStatus ? AUXStatus.Inactive : AUXStatus.Active,
+                AUXStatus = ReportedAuxInputActiveStatus ? AUXStatus.None : AUXStatus.Alarm1,
                 TTL1Status = ReportedTTL1ActiveStatus,
                 TTL2Status = ReportedTTL2ActiveStatus,
                 BuzzerStatus = ReportedBuzzerActiveStatus,
                 LED1Status = ReportedLED1Status,
                 LED2Status = ReportedLED2Status,
-                DoorTamperState = ReportedTamperActiveStatus ? DoorTamperState.DeviceCaseTamperOrDoorTamper : DoorTamperState.Normal,
+                DoorTamperState = ReportedTamperActiveStatus ? DoorTamperState.TamperDetected : DoorTamperState.NotInTamper,
                 DoorAlarmState = ReportedDoorAlarmState,
                 DoorPhysicalState = dposState ? (ReportedDposActiveStatus ? DoorPhysicalState.Closed : DoorPhysicalState.Open) : (ReportedDposActiveStatus ? DoorPhysicalState.Open : DoorPhysicalState.Closed),
                 KeypadDisabled = ReportedKeypadDisabled,

@@ -46,7 +46,7 @@ namespace PrilaRio.dnaFusion.Isonas
                          TcpListener? tcpListener = null;
                          try
                          {
-                             tcpListener = new TcpListener( IPAddress.Any, _listeningPort );
+                             tcpListener = new TcpListener( Util.BindAddress, _listeningPort );
                              tcpListener.Start();
                              while ( true )
                              {

@@ -25,9 +25,7 @@ using System.Data.Entity.Infrastructure;
 using Newtonsoft.Json.Linq;
 using System.Data.Entity;
 using System.Diagnostics;
-using Command = PrilaRio.Messages.Command;
-using Event = PrilaRio.Messages.Event;
-using Status = PrilaRio.Messages.Status;
+using Message = PrilaRio.Messaging.Specification.Message;
 using PrilaRio.dnaFusion.Isonas;
 
 namespace PrilaRio.dnaFusion.Isonas

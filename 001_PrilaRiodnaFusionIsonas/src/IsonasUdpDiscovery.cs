@@ -8,7 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using LukeSkywalker.IPNetwork;
+using IPNetwork = System.Net.IPNetwork2;
 using PrilaRio.dnaFusion.EFData;
 
 namespace PrilaRio.dnaFusion.Isonas
@@ -39,7 +39,7 @@ namespace PrilaRio.dnaFusion.Isonas
 		public IsonasUdpDiscovery()
 		{
 			IsCancelled = false;
-			_thisIpAddress = GetLocalIPv4(NetworkInterfaceType.Ethernet);
+			_thisIpAddress = Util.LocalAddress ?? GetLocalIPv4(NetworkInterfaceType.Ethernet);
 		}
 
 		/// <summary>
@@ -141,7 +141,7 @@ namespace PrilaRio.dnaFusion.Isonas
 		{
 			Task.Run(async () =>
 			{
-				IPEndPoint senderEndPoint = new IPEndPoint(IPAddress.Any, IsonasDiscPort);
+				IPEndPoint senderEndPoint = new IPEndPoint(Util.BindAddress, IsonasDiscPort);
 				while (!IsCancelled)
 				{
 					// Open client port
@@ -297,7 +297,7 @@ namespace PrilaRio.dnaFusion.Isonas
 					// Byte 4 holds the number of host bits, so the prefix is 32 minus it. For
 					// example, a value of 8 gives /24, which is 255.255.255.0. The outgoing
 					// configuration builders write the same encoding.
-					IPAddress readerSubnetMask = IPNetwork.ToNetmask((byte)(32 - receivedBytes[4]));
+					IPAddress readerSubnetMask = IPNetwork.ToNetmask((byte)(32 - receivedBytes[4]), AddressFamily.InterNetwork);
 					IPAddress readerGateway = IPAddress.Parse(Util.IPAddressFromBytes(receivedBytes, 20));
 					IPAddress controllerIpReported = IPAddress.Parse(Util.IPAddressFromBytes(receivedBytes, 16));
 					Log.WriteVerbose($"UDP F7 {controllerMac} Received IP: {receivedIpAddress} Subnet: {readerSubnetMask} Gateway: {readerGateway}");

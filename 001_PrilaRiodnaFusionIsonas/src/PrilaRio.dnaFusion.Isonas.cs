@@ -20,6 +20,7 @@ using PrilaRio.dnaFusion.EFData;
 using PrilaRio.dnaFusion.Isonas.Status.Json;
 using PrilaRio.Interfaces;
 using PrilaRio.Messaging.Specification;
+using Message = PrilaRio.Messaging.Specification.Message;
 using PrilaRio.Utility;
 using CommandLine;
 

@@ -45,7 +45,7 @@ namespace PrilaRio.dnaFusion.Isonas
                 UniqueKey = controller.UniqueGuid,
                 Type = IsonasStatusType.Door,
                 Online = (controller.ConnState == ConnectionState.Running),
-                DoorMode = (controller.ReportedLockdownStatus ? DoorMode.Lockdown : (controller.ReportedRelayActiveStatus ? (controller.MomentaryAccessUnderway ? DoorMode.MomentaryUnlock : DoorMode.Unlocked) : (controller.MomentaryAccessUnderway ? DoorMode.MomentaryUnlock : DoorMode.Locked))),
+                DoorMode = (controller.ReportedLockdownStatus ? DoorMode.LockedDown : (controller.ReportedRelayActiveStatus ? (controller.MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Unlocked) : (controller.MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Locked))),
                 KeypadDisabled = (pseudoReportedKeypadDisabled != null) ? (bool)pseudoReportedKeypadDisabled : controller.ReportedKeypadDisabled,
                 PendingDownloads = controller.PendingCountForStatus(),
                 AutoUnlockTZ = (int)controller.AutoUnlockTimeZone,

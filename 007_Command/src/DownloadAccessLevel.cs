@@ -6,7 +6,7 @@ namespace Command
     /// <summary>
     /// Both bool fields are independent and take part in IMessageVersionCheck.
     /// </summary>
-    public class DownloadAccessLevel : IMessage, IMessageVersionCheck
+    public class DownloadAccessLevel : Message, IMessageVersionCheck
     {
         public Guid UniqueKey { get; set; }
 
@@ -14,6 +14,10 @@ namespace Command
         /// Nullable, so null (unset) is distinct from an explicit false.
         /// </summary>
         public bool? DownloadCredentials { get; set; }
+        /// <summary>
+        /// The Isonas driver's: the access level (Isonas.Levels.UniqueKey).
+        /// </summary>
+        public int LevelKey { get; set; }
 
         public DateTime? Expires { get; set; }
 

@@ -3,12 +3,17 @@ using System;
 
 namespace Command
 {
-    public class DownloadCredential : IMessage
+    public class DownloadCredential : Message
     {
         /// <summary>
         /// An unset id is 0. There is no validation here.
         /// </summary>
         public int KeycardId { get; set; }
+        /// <summary>
+        /// The Isonas driver's: the door (Isonas.Controller ID), and the PIN the card had before, whose stored entry is replaced.
+        /// </summary>
+        public int UniqueKey { get; set; }
+        public int? OriginalPIN { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

@@ -6,8 +6,12 @@ namespace Command
     /// <summary>
     /// Bulk form, with no id. It has only the common fields.
     /// </summary>
-    public class DownloadCredentials : IMessage
+    public class DownloadCredentials : Message
     {
+        /// <summary>
+        /// The Isonas driver's: the door (Isonas.Controller ID).
+        /// </summary>
+        public int UniqueKey { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

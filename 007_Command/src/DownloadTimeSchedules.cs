@@ -6,8 +6,14 @@ namespace Command
     /// <summary>
     /// Has no payload beyond Expires, Station and Tag.
     /// </summary>
-    public class DownloadTimeSchedules : IMessage
+    public class DownloadTimeSchedules : Message
     {
+        /// <summary>
+        /// The Isonas driver's: the door (Isonas.Controller ID, 0: every door of the set), the time schedule set and the schedule (0: all).
+        /// </summary>
+        public int UniqueKey { get; set; }
+        public int TimeScheduleSet { get; set; }
+        public int TimeScheduleId { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Command
 {
-    public class RemoveAccessLevel : IMessage
+    public class RemoveAccessLevel : Message
     {
         /// <summary>
         /// Pairs one access-level key with an array of keycard ids, which may be null.

@@ -3,12 +3,12 @@ using System;
 
 namespace Command
 {
-    public class RemoveDoor : IMessage
+    public class RemoveDoor : Message
     {
         /// <summary>
         /// Identifies the door by UniqueKey only.
         /// </summary>
-        public Guid UniqueKey { get; set; }
+        public int UniqueKey { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Command
 {
-    public class SendStatus : IMessage
+    public class SendStatus : Message
     {
         /// <summary>
         /// UniqueKey is nullable here, so null is distinct from Guid.Empty.

@@ -6,7 +6,7 @@ namespace Command
     /// <summary>
     /// Carries no time value of its own, only the common fields.
     /// </summary>
-    public class SetDateTime : IMessage
+    public class SetDateTime : Message
     {
         public DateTime? Expires { get; set; }
         public int Station { get; set; }

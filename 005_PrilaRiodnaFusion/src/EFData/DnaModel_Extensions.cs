@@ -29,9 +29,12 @@ namespace PrilaRio.dnaFusion.EFData
         }
 
         /// <summary>
-        /// Of the sets in dnaModel.Context.cs (out of the build), the one a driver uses that
-        /// DnaFusionModel, which this context derives from, lacks.
+        /// Of the sets in dnaModel.Context.cs (out of the build), the ones a driver uses that
+        /// DnaFusionModel, which this context derives from, lacks: the Isonas doors, and the Isonas
+        /// access levels with the doors and time zones they grant (the card downloads).
         /// </summary>
         public virtual DbSet<Isonas_Controller> Isonas_Controller { get; set; }
+        public virtual DbSet<Isonas_Levels> Isonas_Levels { get; set; }
+        public virtual DbSet<Isonas_Levels_Doors> Isonas_Levels_Doors { get; set; }
     }
 }
