@@ -68,6 +68,7 @@ namespace PrilaRio.dnaFusion.Isonas
 
             _downloadQueue = MessageQueueFactory.CreateInbound(SystemDownloadQueueName, MessagePattern.PubSub);
             _downloadQueue.Listen(OnMessageReceived, _cancellationTokenSource.Token);
+            Log.WriteLine($"Listening on queues {_queue.Address} and {_downloadQueue.Address}");
 
             //
             // This is the start of creating the thread that will drive the periodic card, time and holiday syncs

@@ -158,8 +158,10 @@ namespace PrilaRio.dnaFusion.Isonas
 							// Passing a zero value to SIO_UDP_CONNRESET stops an ICMP
 							// port-unreachable from a earlier send being raised as a
 							// ConnectionReset on later receives. Without it, one send to an absent
-							// device would break the socket for all later traffic.
-							udpClient.Client.IOControl((IOControlCode)SIO_UDP_CONNRESET, new byte[] { 0, 0, 0, 0 }, null);
+							// device would break the socket for all later traffic. The control code is
+							// Windows' own; elsewhere an unconnected UDP socket raises no such error.
+							if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+								udpClient.Client.IOControl((IOControlCode)SIO_UDP_CONNRESET, new byte[] { 0, 0, 0, 0 }, null);
 							Log.WriteLine("Starting UDP Broadcast on: {0}", remoteSendEp);
 
 							var state = new UdpState();

@@ -307,11 +307,7 @@ namespace PrilaRio.dnaFusion.Isonas
                             hasHandle = IsMutexAvailable(mutex);
                             if (!hasHandle) return;
 
-                            var app = new App();
-                            app.InitializeComponent();
-                            app.MainWindow = new MainWindow();
-                            app.MainWindow.Show();
-                            app.Run();
+                            RunWindow();
                         }
                         else
                         {
@@ -319,6 +315,7 @@ namespace PrilaRio.dnaFusion.Isonas
                             if (!hasHandle) return;
 
                             ServiceBase.Run(new ServiceBase[] { new Service1() });
+                            EndProcessAfterHost();
                         }
                     }
                     finally
@@ -332,12 +329,43 @@ namespace PrilaRio.dnaFusion.Isonas
             catch (Exception e)
             {
                 SiAuto.Main.LogException(e);
-                MessageBox.Show(e.Message);
+                ShowError(e.Message);
             }
             finally
             {
                 SiAuto.Main.LeaveProcess("dnaFusion Isonas");
             }
+        }
+
+        // The window (WPF) is used in these two methods only, so Main itself names no WPF type:
+        // Mono, which has no WPF, compiles Main for the service path.
+        private static void RunWindow()
+        {
+            var app = new App();
+            app.InitializeComponent();
+            app.MainWindow = new MainWindow();
+            app.MainWindow.Show();
+            app.Run();
+        }
+
+        private static void ShowError(string message)
+        {
+            MessageBox.Show(message);
+        }
+
+        /// <summary>
+        /// Under Mono the message bus (System.Messaging on its RabbitMQ provider) keeps foreground
+        /// connection threads that outlive the stopped service, so the process would not end. Once
+        /// the service host has returned (mono-service removes its lock file then), the process is
+        /// ended.
+        /// </summary>
+        private static void EndProcessAfterHost()
+        {
+            new Thread(() =>
+            {
+                Thread.Sleep(1000);
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         private static bool IsMutexAvailable(Mutex mutex)
