@@ -25,7 +25,8 @@ namespace BackEnd.Tests
         /// <summary>
         /// Service1.OnStart and OnStop: a confirmed door in the database is loaded, the inbound TCP
         /// listener takes connections, and a command on the "system" queue reaches the door: its
-        /// status comes back on "status".
+        /// status comes back on "status". The door is decommissioned, so it is not dialled and
+        /// sends no offline event into the event queue other tests read.
         /// </summary>
         [Fact]
         public async Task StartLoadsDoorsAndListensOnTheSystemQueue()
@@ -35,7 +36,7 @@ namespace BackEnd.Tests
                 context.Isonas_Controller.Add(new Isonas_Controller
                 {
                     Site = 1, ID = DoorId, Name = "Test door", Confirmed = 1, mac_address = "", ip_address = "127.0.0.1",
-                    ip_port = 1, UniqueKey = Guid.NewGuid()
+                    ip_port = 1, Decommissioned = 1, UniqueKey = Guid.NewGuid()
                 });
                 context.SaveChanges();
             }
@@ -80,6 +81,7 @@ namespace BackEnd.Tests
                 Assert.Same(statuses.Task, await Task.WhenAny(statuses.Task, Task.Delay(TimeSpan.FromSeconds(30))));
                 var status = await statuses.Task;
                 Assert.False(status.Online);
+                Assert.True(status.Decommissioned);
                 Assert.Equal(IsonasStatusType.Door, status.Type);
             }
             finally
