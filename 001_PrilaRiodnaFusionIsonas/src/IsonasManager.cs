@@ -25,9 +25,7 @@ using System.Data.Entity.Infrastructure;
 using Newtonsoft.Json.Linq;
 using System.Data.Entity;
 using System.Diagnostics;
-using Command = PrilaRio.Messages.Command;
-using Event = PrilaRio.Messages.Event;
-using Status = PrilaRio.Messages.Status;
+using Message = PrilaRio.Messaging.Specification.Message;
 using PrilaRio.dnaFusion.Isonas;
 
 namespace PrilaRio.dnaFusion.Isonas
@@ -70,6 +68,7 @@ namespace PrilaRio.dnaFusion.Isonas
 
             _downloadQueue = MessageQueueFactory.CreateInbound(SystemDownloadQueueName, MessagePattern.PubSub);
             _downloadQueue.Listen(OnMessageReceived, _cancellationTokenSource.Token);
+            Log.WriteLine($"Listening on queues {_queue.Address} and {_downloadQueue.Address}");
 
             //
             // This is the start of creating the thread that will drive the periodic card, time and holiday syncs
