@@ -163,16 +163,16 @@ namespace PrilaRio.dnaFusion.Engage
                             break;
                         case Command.DownloadCredentials downloadCreds:
                             SmLog.WriteLine(
-                                $"Manager:Command Received (DownloadCredentials): Site: {downloadCreds.Site}, Door Reference: {downloadCreds.UniqueKey}");
+                                $"Manager:Command Received (DownloadCredentials): Site: {downloadCreds.Site}, Door Reference: {downloadCreds.DoorReference}");
                             try
                             {
-                                var gw = GetControllerByLocksetDeviceReference(downloadCreds.UniqueKey);
+                                var gw = GetControllerByLocksetDeviceReference(downloadCreds.DoorReference);
                                 if (gw != null)
                                 {
-                                    await gw.QueueCredentialsDownload(downloadCreds.UniqueKey);
+                                    await gw.QueueCredentialsDownload(downloadCreds.DoorReference);
                                 } else
                                 {
-                                    EngageEdgeDevice.GetObjectBaseForCredentialsDownload(downloadCreds.UniqueKey,
+                                    EngageEdgeDevice.GetObjectBaseForCredentialsDownload(downloadCreds.DoorReference,
                                         out _);
                                 }
                             } catch (Exception ex) 
@@ -182,13 +182,13 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.DownloadTimeSchedules downloadTimeSchedules:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.UniqueKey}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
+                            SmLog.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.DoorReference}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
                             try
                             {
-                                var gw = GetControllerByLocksetDeviceReference(downloadTimeSchedules.UniqueKey);
+                                var gw = GetControllerByLocksetDeviceReference(downloadTimeSchedules.DoorReference);
                                 if (gw != null)
                                 {
-                                    await gw.QueueTimeSchedulesDownload(downloadTimeSchedules.UniqueKey);
+                                    await gw.QueueTimeSchedulesDownload(downloadTimeSchedules.DoorReference);
                                 }
                                 else
                                 {
