@@ -151,7 +151,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException("Error updating EngageDoorCredentials for access level " + accessLevelId, ex);
+        Log.WriteException("Error updating EngageDoorCredentials for access level " + accessLevelId, ex);
       }
 
       accessLevelDownloadMessage = new ObjectBase

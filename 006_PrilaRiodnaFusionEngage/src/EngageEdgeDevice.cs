@@ -116,7 +116,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException(
+        Log.WriteException(
           longSerialNumber + ": ProcessEdgeDeviceAudits() - Exception Reading From Engage.Doors Table:", ex);
       }
     }
@@ -133,7 +133,7 @@ public partial class EngageEdgeDevice
         }
         catch (Exception ex)
         {
-          SmLog.WriteException(
+          Log.WriteException(
             longSerialNumber + ": ProcessEdgeDeviceAudits() - Exception Reading From Engage.Doors Table:", ex);
         }
       }
@@ -178,7 +178,7 @@ public partial class EngageEdgeDevice
           }
           else
           {
-            SmLog.LogWarning(dbEdgeDevice.Name + " - Credential Audit occurred with no associated Access audit - EventKey: " + ek);
+            Log.WriteWarning(dbEdgeDevice.Name + " - Credential Audit occurred with no associated Access audit - EventKey: " + ek);
           }
         }
         else
@@ -394,7 +394,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("GetCredentialNumberFromId", ex);
+      Log.WriteException("GetCredentialNumberFromId", ex);
     }
   }
 
@@ -422,13 +422,13 @@ public partial class EngageEdgeDevice
           }
           else
           {
-            SmLog.LogWarning("GetSiteKeyByLongSerialNumber(): Unable to find Site: " + dbEdgeDevice.SiteReference +
+            Log.WriteWarning("GetSiteKeyByLongSerialNumber(): Unable to find Site: " + dbEdgeDevice.SiteReference +
                              " for edge device " + lockSerialNumber + " ");
           }
         }
         else
         {
-          SmLog.LogWarning("GetSiteKeyByLongSerialNumber(): Unable to find Site for Edge Device Serial: " +
+          Log.WriteWarning("GetSiteKeyByLongSerialNumber(): Unable to find Site for Edge Device Serial: " +
                            lockSerialNumber);
         }
       }
@@ -439,7 +439,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("GetSiteKeyByLongSerialNumber(" + lockSerialNumber + ")", ex);
+      Log.WriteException("GetSiteKeyByLongSerialNumber(" + lockSerialNumber + ")", ex);
       return null;
     }
   }
@@ -466,13 +466,13 @@ public partial class EngageEdgeDevice
           }
           else
           {
-            SmLog.LogWarning("GetSiteKeyByDeviceReference(): Unable to find Site: " + dbEdgeDevice.SiteReference +
+            Log.WriteWarning("GetSiteKeyByDeviceReference(): Unable to find Site: " + dbEdgeDevice.SiteReference +
                              " for edge device " + deviceReference + " ");
           }
         }
         else
         {
-          SmLog.LogWarning("GetSiteKeyByDeviceReference(): Unable to find Site for Edge Device reference: " +
+          Log.WriteWarning("GetSiteKeyByDeviceReference(): Unable to find Site for Edge Device reference: " +
                            deviceReference);
         }
       }
@@ -481,7 +481,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("GetSiteKeyByDeviceReference(" + deviceReference + ")", ex);
+      Log.WriteException("GetSiteKeyByDeviceReference(" + deviceReference + ")", ex);
       return null;
     }
   }
@@ -533,7 +533,7 @@ public partial class EngageEdgeDevice
             lastConfigTime != DateTime.MinValue, srcRequest).Serialize()
         : "";
     }
-    SmLog.WriteLine("Engage Wifi:Download-" + longSerialNumber + ":" + messageToSend);
+    Log.WriteLine("Engage Wifi:Download-" + longSerialNumber + ":" + messageToSend);
     return messageToSend;
   }
 
@@ -607,7 +607,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteError("Error Adding/Removing EngageDoorCredentials in full Wifi Lock (" + uniqueKey +
+        Log.WriteError("Error Adding/Removing EngageDoorCredentials in full Wifi Lock (" + uniqueKey +
                          ") download: " + ex.Message);
       }
 
@@ -650,7 +650,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("Error retrieving credentials to add for Wifi lock (" + uniqueKey + ") download", ex);
+      Log.WriteException("Error retrieving credentials to add for Wifi lock (" + uniqueKey + ") download", ex);
     }
 
     return credentialsToAdd.ToArray();
@@ -675,7 +675,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("Error retrieving credentials to update for Wifi lock (" + uniqueKey + ") download", ex);
+      Log.WriteException("Error retrieving credentials to update for Wifi lock (" + uniqueKey + ") download", ex);
     }
 
     return credentialsToUpdate.ToArray();
@@ -737,7 +737,7 @@ public partial class EngageEdgeDevice
           }
           else
           {
-            SmLog.WriteError(string.Format("CredentialsToDelete({0}): Invalid credential encoding: Fmt: {1}, Key: {2}, FC: {3}",
+            Log.WriteError(string.Format("CredentialsToDelete({0}): Invalid credential encoding: Fmt: {1}, Key: {2}, FC: {3}",
               uniqueKey, credentialFormat, keyNumber, facilityCode));
           }
 
@@ -754,14 +754,14 @@ public partial class EngageEdgeDevice
         }
         else
         {
-          SmLog.WriteError(
+          Log.WriteError(
             "Unable to remove credential because system did not have enough information to encode it.");
         }
       }
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("Error retrieving credentials to delete for Wifi lock (" + uniqueKey + ") download", ex);
+      Log.WriteException("Error retrieving credentials to delete for Wifi lock (" + uniqueKey + ") download", ex);
     }
 
     return credentialsToDelete.ToArray();
@@ -993,7 +993,7 @@ public partial class EngageEdgeDevice
             if (Utility.GetFirmwareFiles(firmwareUrlPath).Result.TryGetValue(lockInDb.DeviceType, out var ff))
               url = ff.Url;
             else
-              SmLog.WriteError("Lock: " + lockInDb.Name + " was unable to configure firmware update as firmware for lock type (" + lockInDb.DeviceType + ") was not available");
+              Log.WriteError("Lock: " + lockInDb.Name + " was unable to configure firmware update as firmware for lock type (" + lockInDb.DeviceType + ") was not available");
 
           if (!string.IsNullOrEmpty(url) && lockInDb.fwNextUpdate != null)
           {
@@ -1369,7 +1369,7 @@ public partial class EngageEdgeDevice
                 }
                 else
                 {
-                  SmLog.WriteLine(string.Format("QueueSingleCredentialDownload(): card {0} has TZs: {1}",
+                  Log.WriteLine(string.Format("QueueSingleCredentialDownload(): card {0} has TZs: {1}",
                     cardRec.KeyNumber, tz));
                   // A card already tracked for this lock is sent as an update; otherwise it is
                   // sent as an add.
@@ -1386,7 +1386,7 @@ public partial class EngageEdgeDevice
           {
             if (!list.Any())
             {
-              SmLog.WriteLine(string.Format("QueueSingleCredentialDownload(): DELETING card {0}",
+              Log.WriteLine(string.Format("QueueSingleCredentialDownload(): DELETING card {0}",
                 cardRec.KeyNumber));
               var sendPinsAsCredential = AppSettings.SendPinsAsCredential && Utility.UsesKeypad(doorRef);
               var facilityCode = (uint)(cardRec.FacilityCode ?? 0);
@@ -1417,7 +1417,7 @@ public partial class EngageEdgeDevice
                 }
                 else
                 {
-                  SmLog.WriteError(string.Format(
+                  Log.WriteError(string.Format(
                     "GetObjectBaseForSingleCredentialDownload: Invalid credential encoding: Fmt: {0}, Key: {1}, FC: {2}",
                     credentialFormat, keyNumber, facilityCode));
                 }
@@ -1458,7 +1458,7 @@ public partial class EngageEdgeDevice
         }
         catch (Exception ex)
         {
-          SmLog.WriteException("Error updating EngageDoorCredentials", ex);
+          Log.WriteException("Error updating EngageDoorCredentials", ex);
         }
       }
 
@@ -1480,7 +1480,7 @@ public partial class EngageEdgeDevice
         }
         catch (Exception ex)
         {
-          SmLog.WriteException("Error Adding EngageDoorCredentials:", ex);
+          Log.WriteException("Error Adding EngageDoorCredentials:", ex);
         }
       }
 
@@ -1523,7 +1523,7 @@ public partial class EngageEdgeDevice
         }
         catch (Exception ex)
         {
-          SmLog.WriteException("Error Removing EngageDoorCredentials", ex);
+          Log.WriteException("Error Removing EngageDoorCredentials", ex);
         }
       }
 
@@ -1548,7 +1548,7 @@ public partial class EngageEdgeDevice
   {
     var credentialsToDelete = new List<DeleteUser>();
     {
-      SmLog.WriteLine(string.Format("QueueRemoveSingleCredential(): DELETING card {0}", command.KeyNumber));
+      Log.WriteLine(string.Format("QueueRemoveSingleCredential(): DELETING card {0}", command.KeyNumber));
     }
 
     using (var context = DNAFusion.DbContext())
@@ -1589,7 +1589,7 @@ public partial class EngageEdgeDevice
       }
       else
       {
-        SmLog.WriteError(string.Format(
+        Log.WriteError(string.Format(
           "GetObjectBaseForRemoveSingleCredential({0}): Invalid credential encoding: Fmt: {1}, Key: {2}, FC: {3}",
           doorRef, command.CredentialFormat, command.KeyNumber, command.FacilityCode));
       }
@@ -1646,7 +1646,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException("Error Removing EngageDoorCredentials from QueueRemoveSingleCredential", ex);
+        Log.WriteException("Error Removing EngageDoorCredentials from QueueRemoveSingleCredential", ex);
       }
     }
   }
@@ -1661,7 +1661,7 @@ public partial class EngageEdgeDevice
     out ObjectBase removeSingleCredentialMessage)
   {
     var credentialsToDelete = new List<DeleteUser>();
-    SmLog.WriteLine("QueueRemoveSinglePin(): DELETING card " + command.Pin);
+    Log.WriteLine("QueueRemoveSinglePin(): DELETING card " + command.Pin);
 
     // Remains null, meaning nothing is sent, when keypad PINs are not in use or the PIN is empty.
     removeSingleCredentialMessage = null;
@@ -1704,7 +1704,7 @@ public partial class EngageEdgeDevice
     }
     else
     {
-      SmLog.WriteError("GetObjectBaseForRemovePin(" + doorRef + "): Unable to remove PIN " + command.Pin +
+      Log.WriteError("GetObjectBaseForRemovePin(" + doorRef + "): Unable to remove PIN " + command.Pin +
                        " due to Controller not supporting Keypads");
     }
   }
@@ -1750,7 +1750,7 @@ public partial class EngageEdgeDevice
           }
           else
           {
-            SmLog.WriteError(string.Format(
+            Log.WriteError(string.Format(
               "GetAllDeleteUserRecordsForAccessLevel({0}): Invalid credential encoding: Fmt: {1}, Key: {2}, FC: {3}",
               doorRef, credentialFormat, keyNumber, facilityCode));
           }
@@ -1827,7 +1827,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException("Error Adding/Removing EngageDoorCredentials in full download:", ex);
+        Log.WriteException("Error Adding/Removing EngageDoorCredentials in full download:", ex);
       }
 
       downloadCredentialsMessage = new ObjectBase
@@ -1945,7 +1945,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException("GetObjectBaseForAccessLevelEditDoorRemoved():", ex);
+        Log.WriteException("GetObjectBaseForAccessLevelEditDoorRemoved():", ex);
       }
     }
   }
@@ -2052,7 +2052,7 @@ public partial class EngageEdgeDevice
       }
       catch (Exception ex)
       {
-        SmLog.WriteException("GetObjectBaseForAccessLevelRemoved():", ex);
+        Log.WriteException("GetObjectBaseForAccessLevelRemoved():", ex);
       }
     }
   }
@@ -2120,7 +2120,7 @@ public partial class EngageEdgeDevice
     }
     catch (Exception ex)
     {
-      SmLog.WriteException("EngageEdgeDevice:SendLockStatus", ex);
+      Log.WriteException("EngageEdgeDevice:SendLockStatus", ex);
     }
   }
 }

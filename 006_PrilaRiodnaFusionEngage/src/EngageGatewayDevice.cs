@@ -122,7 +122,7 @@ namespace PrilaRio.dnaFusion.Engage
                 }
                 catch (Exception ex)
                 {
-                    SmLog.LogWarning("Gateway:DiscoverGateways: no ARP table: " + ex.Message);
+                    Log.WriteWarning("Gateway:DiscoverGateways: no ARP table: " + ex.Message);
                     return;
                 }
 
@@ -137,7 +137,7 @@ namespace PrilaRio.dnaFusion.Engage
                         DiscoveredAddresses[gateway.FriendlyName ?? gateway.DeviceReference] = entry.Ip;
                         if (gateway.ip_address != entry.Ip)
                         {
-                            SmLog.WriteLine($"Gateway:DiscoverGateways: {gateway.FriendlyName} found at {entry.Ip}");
+                            Log.WriteLine($"Gateway:DiscoverGateways: {gateway.FriendlyName} found at {entry.Ip}");
                             gateway.ip_address = entry.Ip;
                         }
                     }
@@ -240,7 +240,7 @@ namespace PrilaRio.dnaFusion.Engage
                 return Task.CompletedTask;
             if (!_linkedDevices.TryGetValue(deviceReference, out var device))
             {
-                SmLog.LogWarning($"Gateway {FriendlyName}: no linked device {deviceReference}; download dropped");
+                Log.WriteWarning($"Gateway {FriendlyName}: no linked device {deviceReference}; download dropped");
                 return Task.CompletedTask;
             }
             lock (device.DownloadDbQueue)
@@ -365,7 +365,7 @@ namespace PrilaRio.dnaFusion.Engage
 
         private async Task Communicate(CancellationToken token)
         {
-            SmLog.WriteLine($"Gateway {FriendlyName}: communications started with {IpAddress}");
+            Log.WriteLine($"Gateway {FriendlyName}: communications started with {IpAddress}");
             while (!token.IsCancellationRequested)
             {
                 var online = DeviceOnline;
@@ -413,7 +413,7 @@ namespace PrilaRio.dnaFusion.Engage
                 {
                     online = false;
                     CommunicationsState = EngageDeviceCommunicationState.Connecting;
-                    SmLog.LogWarning($"Gateway {FriendlyName}: {ex.Message}");
+                    Log.WriteWarning($"Gateway {FriendlyName}: {ex.Message}");
                 }
 
                 if (online != DeviceOnline)
@@ -432,7 +432,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
             DeviceOnline = false;
             CommunicationsState = EngageDeviceCommunicationState.Idle;
-            SmLog.WriteLine($"Gateway {FriendlyName}: communications stopped");
+            Log.WriteLine($"Gateway {FriendlyName}: communications stopped");
         }
 
         private void UpdateLinks(EdgeDeviceLinkList links)
@@ -482,12 +482,12 @@ namespace PrilaRio.dnaFusion.Engage
                     state = LockState.frozenSecure;
                     break;
                 default:
-                    SmLog.LogWarning($"Gateway {FriendlyName}: control command {command.GetType().Name} not handled");
+                    Log.WriteWarning($"Gateway {FriendlyName}: control command {command.GetType().Name} not handled");
                     return;
             }
             if (!_linkedDevices.TryGetValue(deviceReference, out var device))
             {
-                SmLog.LogWarning($"Gateway {FriendlyName}: no linked device {deviceReference}");
+                Log.WriteWarning($"Gateway {FriendlyName}: no linked device {deviceReference}");
                 return;
             }
             await PutAsync($"edgeDevice/{device.LinkId}/lockControl",

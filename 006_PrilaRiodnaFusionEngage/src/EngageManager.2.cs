@@ -555,7 +555,7 @@ namespace PrilaRio.dnaFusion.Engage {
                     // here is the provider's row count for the batch, not a count of steps
                     // applied. It stays small or negative when only DDL ran, for example on a
                     // database that is already current.
-                    SmLog.WriteLine($"Updated Database Schema for latest version ({retVal})");
+                    Log.WriteLine($"Updated Database Schema for latest version ({retVal})");
                     // No entities are attached or modified on this context before this point, so
                     // this call does not carry the raw script's changes. Those changes were
                     // already sent by ExecuteSqlCommand and are not tracked by the context. Keep
@@ -580,7 +580,7 @@ namespace PrilaRio.dnaFusion.Engage {
                     // The logged number is the total of rows rewritten across both tables, not
                     // split per table. For example, 2 gateways and 3 doors with empty keys would
                     // log 5.
-                    SmLog.WriteLine($"Updated V8 UniqueKey for incorrect values ({retVal})");
+                    Log.WriteLine($"Updated V8 UniqueKey for incorrect values ({retVal})");
                     // Runs last, after the schema and key fixes, so its statements can rely on the
                     // new columns and on non-empty UniqueKey values. It is skipped entirely if
                     // either raw script above throws.
@@ -593,7 +593,7 @@ namespace PrilaRio.dnaFusion.Engage {
                     // that the schema may be behind. The log entry is the only record of which
                     // step failed. The exception includes the SQL Server message, which names the
                     // failing statement's object.
-                    SmLog.WriteException("Manager:Error updating database", ex);
+                    Log.WriteException("Manager:Error updating database", ex);
                 }
             }
         }

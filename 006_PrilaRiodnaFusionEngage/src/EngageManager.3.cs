@@ -407,7 +407,7 @@ namespace PrilaRio.dnaFusion.Engage
                     executeResult = context.Database.ExecuteSqlCommand(cmd);
                     // This logs the count before SaveChanges runs. A logged count therefore shows
                     // that the SQL ran, not that the later save succeeded.
-                    SmLog.WriteLine($"Updated Database With Non DDL related changes ({executeResult})");
+                    Log.WriteLine($"Updated Database With Non DDL related changes ({executeResult})");
                     // The raw SQL does not go through the change tracker, so it has nothing to
                     // save here. This call only commits changes already pending on the passed
                     // context. If it throws, executeResult still holds the batch count, even
@@ -417,7 +417,7 @@ namespace PrilaRio.dnaFusion.Engage
                     // Any failure, whether from the connection, the SQL or the save, ends up here
                     // only as a log entry. The caller cannot tell a failure from a run that
                     // changed nothing except by the returned value.
-                    SmLog.WriteException("Manager:Error updating database", ex);
+                    Log.WriteException("Manager:Error updating database", ex);
                 }
 
                 // This is 0 when ExecuteSqlCommand threw, because the assignment never happened.

@@ -22,7 +22,7 @@ namespace PrilaRio.dnaFusion.Engage
     {
         private void RemoveSite(Command.RemoveSite command)
         {
-            SmLog.WriteLine("Manager:Command Received (RemoveSite) UniqueKey: " + command.UniqueKey);
+            Log.WriteLine("Manager:Command Received (RemoveSite) UniqueKey: " + command.UniqueKey);
             int siteNum = 0;
             var defSiteOp = "";
 
@@ -45,7 +45,7 @@ namespace PrilaRio.dnaFusion.Engage
             {
                 if (!DNAFusion.ExtractEngageAuthenticationData(out var siteUser, out _))
                 {
-                    SmLog.WriteLine("Manager:RemoveSite: Error extracting User/Pwd. Reverting to Default Site Users");
+                    Log.WriteLine("Manager:RemoveSite: Error extracting User/Pwd. Reverting to Default Site Users");
                     siteUser = defSiteOp;
                 }
 
@@ -61,7 +61,7 @@ namespace PrilaRio.dnaFusion.Engage
                         response = _client.DeleteAsync($"/engage/sites/operators/{op.OperatorId}").Result;
                         if (response.IsSuccessStatusCode)
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Successfully removed operator {op.UserName} from site {command.UniqueKey}");
+                            Log.WriteLine($"Manager:RemoveSite: Successfully removed operator {op.UserName} from site {command.UniqueKey}");
                         }
                     }
                 }
@@ -83,7 +83,7 @@ namespace PrilaRio.dnaFusion.Engage
                     response = _client.DeleteAsync(deleteDeviceCmd).Result;
                     if (!response.IsSuccessStatusCode)
                     {
-                        SmLog.WriteLine($"Manager:RemoveSite: Error removing device ({device.DeviceType}) {device.DeviceReference}");
+                        Log.WriteLine($"Manager:RemoveSite: Error removing device ({device.DeviceType}) {device.DeviceReference}");
                     }
 
                     // Gateway models and lock models are cleared from the database by different
@@ -139,7 +139,7 @@ namespace PrilaRio.dnaFusion.Engage
 
                         if (levels.Any())
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Removed {levels.Count()} level doors");
+                            Log.WriteLine($"Manager:RemoveSite: Removed {levels.Count()} level doors");
                             db.EngageLevelsDoors.RemoveRange(levels);
                         }
 
@@ -152,7 +152,7 @@ namespace PrilaRio.dnaFusion.Engage
 
                         if (hostBasedCommands.Any())
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Removed {hostBasedCommands.Count()} Host Based Commands");
+                            Log.WriteLine($"Manager:RemoveSite: Removed {hostBasedCommands.Count()} Host Based Commands");
                             db.EngageHostBasedCommands.RemoveRange(hostBasedCommands);
                         }
 
@@ -165,7 +165,7 @@ namespace PrilaRio.dnaFusion.Engage
 
                         if (credentials.Any())
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Removed {credentials.Count()} Door Credentials.");
+                            Log.WriteLine($"Manager:RemoveSite: Removed {credentials.Count()} Door Credentials.");
                             db.EngageDoorCredentials.RemoveRange(credentials);
                         }
 
@@ -173,7 +173,7 @@ namespace PrilaRio.dnaFusion.Engage
                         var doors = db.EngageDoors.Where(d => d.SiteReference == command.UniqueKey);
                         if (doors.Any())
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Removed {doors.Count()} doors.");
+                            Log.WriteLine($"Manager:RemoveSite: Removed {doors.Count()} doors.");
                             db.EngageDoors.RemoveRange(doors);
                         }
 
@@ -181,7 +181,7 @@ namespace PrilaRio.dnaFusion.Engage
                         var gateways = db.EngageGateways.Where(g => g.SiteReference == command.UniqueKey);
                         if (gateways.Any())
                         {
-                            SmLog.WriteLine($"Manager:RemoveSite: Removed {gateways.Count()} gateways.");
+                            Log.WriteLine($"Manager:RemoveSite: Removed {gateways.Count()} gateways.");
                             db.EngageGateways.RemoveRange(gateways);
                         }
 
@@ -199,12 +199,12 @@ namespace PrilaRio.dnaFusion.Engage
                         }
                     }
 
-                    SmLog.WriteLine("Manager:RemoveSite: Successfully removed site: " + command.UniqueKey);
+                    Log.WriteLine("Manager:RemoveSite: Successfully removed site: " + command.UniqueKey);
                 }
             }
             else
             {
-                SmLog.WriteLine("Manager:RemoveSite: Unable to pull operators from site " + command.UniqueKey);
+                Log.WriteLine("Manager:RemoveSite: Unable to pull operators from site " + command.UniqueKey);
             }
 
             SendStatus(new EngageStatus { Site = siteNum, SiteReference = command.UniqueKey, Model = DeviceModelEnum.ste, Removed = removed, SiteRemoveState = removed ? SiteRemoveStatus.RemoveFinished : SiteRemoveStatus.RemoveFailed });
@@ -212,12 +212,12 @@ namespace PrilaRio.dnaFusion.Engage
 
         private void RestoreBackup(Command.RestoreBackup command)
         {
-            SmLog.WriteLine($"Manager:Command Received (RestoreBackup) BackupFile: {command.BackupFile}");
+            Log.WriteLine($"Manager:Command Received (RestoreBackup) BackupFile: {command.BackupFile}");
         }
 
         private void BackupList(Command.BackupList command)
         {
-            SmLog.WriteLine("Manager:Command Received (BackupList)");
+            Log.WriteLine("Manager:Command Received (BackupList)");
 
             var backupFolder = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments),
@@ -269,7 +269,7 @@ namespace PrilaRio.dnaFusion.Engage
             var inviteFailure = false;
             var emailAddress = _ooEncrypt.Decrypt(command.EmailAddress);
 
-            SmLog.WriteLine($"Manager:Command Received (EditSite): Site: {command.SiteName}({command.UniqueKey}), Email: {emailAddress})");
+            Log.WriteLine($"Manager:Command Received (EditSite): Site: {command.SiteName}({command.UniqueKey}), Email: {emailAddress})");
 
             try
             {
@@ -309,17 +309,17 @@ namespace PrilaRio.dnaFusion.Engage
 
                                 if (opFound)
                                 {
-                                    SmLog.WriteLine($"Manager:Site Edit({command.UniqueKey}): {emailAddress} already exists - not inviting.");
+                                    Log.WriteLine($"Manager:Site Edit({command.UniqueKey}): {emailAddress} already exists - not inviting.");
                                 }
                                 else
                                 {
-                                    SmLog.WriteLine($"Manager:Site Edit({command.UniqueKey}): Inviting new user {emailAddress}");
+                                    Log.WriteLine($"Manager:Site Edit({command.UniqueKey}): Inviting new user {emailAddress}");
                                     inviteCmd = JsonConvert.SerializeObject(new SamApiEngageSiteInvite { SiteReference = command.UniqueKey, Role = "SiteAdmin", Email = emailAddress });
                                     response = _client.PostAsync("/engage/sites/invite", inviteCmd).Result;
                                     if (response.IsSuccessStatusCode)
                                     {
                                         var inviteRef = response.Content.ReadAsStringAsync().Result.Replace("\"", "");
-                                        SmLog.WriteLine($"Manager:Edit Site {command.UniqueKey}: Invite Reference: {inviteRef}");
+                                        Log.WriteLine($"Manager:Edit Site {command.UniqueKey}: Invite Reference: {inviteRef}");
 
                                         // The encrypted form from the command is what gets stored,
                                         // not the decrypted address.
@@ -337,7 +337,7 @@ namespace PrilaRio.dnaFusion.Engage
                                             SiteEditState = SiteEditStatus.EditOperatorFailed,
                                         };
 
-                                        SmLog.WriteLine($"Manager:Failed to Invite User: {emailAddress} - ({response.StatusCode}/{response.ReasonPhrase})");
+                                        Log.WriteLine($"Manager:Failed to Invite User: {emailAddress} - ({response.StatusCode}/{response.ReasonPhrase})");
                                         SendStatus(status);
                                     }
                                 }
@@ -363,7 +363,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
             catch (Exception ex)
             {
-                SmLog.WriteException("Manager:Exception in EditSite", ex);
+                Log.WriteException("Manager:Exception in EditSite", ex);
                 SendStatus(new EngageStatus
                 {
                     Site = command.Site,
@@ -378,18 +378,18 @@ namespace PrilaRio.dnaFusion.Engage
         {
             var emailAddress = _ooEncrypt.Decrypt(command.Email);
 
-            SmLog.WriteLine($"Manager:Command Received (InviteNewUser): SiteReference: {command.UniqueKey}, Email: {emailAddress},  Role: {command.Role})");
+            Log.WriteLine($"Manager:Command Received (InviteNewUser): SiteReference: {command.UniqueKey}, Email: {emailAddress},  Role: {command.Role})");
 
             var inviteCmd = JsonConvert.SerializeObject(new SamApiEngageSiteInvite { SiteReference = command.UniqueKey, Role = command.Role, Email = emailAddress });
             var response = _client.PostAsync("/engage/sites/invite", inviteCmd).Result;
             if (response.IsSuccessStatusCode)
             {
                 var inviteRef = response.Content.ReadAsStringAsync().Result.Replace("\"", "");
-                SmLog.WriteLine($"Manager:Invite New User {command.UniqueKey}: Invite Reference: {inviteRef}");
+                Log.WriteLine($"Manager:Invite New User {command.UniqueKey}: Invite Reference: {inviteRef}");
             }
             else
             {
-                SmLog.WriteError($"Manager:Failed to Invite User: {emailAddress} - ({response.StatusCode}/{response.ReasonPhrase})");
+                Log.WriteError($"Manager:Failed to Invite User: {emailAddress} - ({response.StatusCode}/{response.ReasonPhrase})");
             }
         }
 
@@ -397,7 +397,7 @@ namespace PrilaRio.dnaFusion.Engage
         {
             var emailAddress = _ooEncrypt.Decrypt(command.EmailAddress);
 
-            SmLog.WriteLine($"Manager:Command Received (CreateSite): Site: {command.SiteName}, Email: {emailAddress})");
+            Log.WriteLine($"Manager:Command Received (CreateSite): Site: {command.SiteName}, Email: {emailAddress})");
 
             try
             {
@@ -415,7 +415,7 @@ namespace PrilaRio.dnaFusion.Engage
                 response.EnsureSuccessStatusCode();
 
                 var siteRef = response.Content.ReadAsStringAsync().Result.Replace("\"", "");
-                SmLog.WriteLine($"Manager:Created Site: {siteRef}");
+                Log.WriteLine($"Manager:Created Site: {siteRef}");
 
                 var inviteCmd = JsonConvert.SerializeObject(new SamApiEngageSiteInvite { SiteReference = siteRef, Role = "SiteAdmin", Email = emailAddress });
                 response = _client.PostAsync("/engage/sites/invite", inviteCmd).Result;
@@ -423,7 +423,7 @@ namespace PrilaRio.dnaFusion.Engage
                 if (response.IsSuccessStatusCode)
                 {
                     var inviteRef = response.Content.ReadAsStringAsync().Result.Replace("\"", "");
-                    SmLog.WriteLine($"Manager:Site {siteRef}: Invite Reference: {inviteRef}");
+                    Log.WriteLine($"Manager:Site {siteRef}: Invite Reference: {inviteRef}");
 
                     using (var db = DNAFusion.DbContext())
                     {
@@ -442,7 +442,7 @@ namespace PrilaRio.dnaFusion.Engage
                         });
 
                         db.SaveChanges();
-                        SmLog.WriteLine($"Manager:Site Successfully created: {siteRef}");
+                        Log.WriteLine($"Manager:Site Successfully created: {siteRef}");
                         // The site cache is reloaded after the save so that the new site number
                         // can be found by later commands.
                         LoadSites().Wait();
@@ -473,13 +473,13 @@ namespace PrilaRio.dnaFusion.Engage
                     response = _client.DeleteAsync($"/engage/sites/{siteRef}").Result;
                     if (response.IsSuccessStatusCode)
                     {
-                        SmLog.WriteLine($"Manager:Successfully removed site: {siteRef}");
+                        Log.WriteLine($"Manager:Successfully removed site: {siteRef}");
                     }
                 }
             }
             catch (Exception ex)
             {
-                SmLog.WriteException("Manager:Exception in CreateSite", ex);
+                Log.WriteException("Manager:Exception in CreateSite", ex);
                 SendStatus(new EngageStatus
                 {
                     Site = 0,
@@ -491,7 +491,7 @@ namespace PrilaRio.dnaFusion.Engage
 
         private void ResyncHardware(Command.Resync command)
         {
-            SmLog.WriteLine($"Manager:Command Received (Resync): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (Resync): Site: {command.Site}, Reference: {command.UniqueKey}");
             // This reloads the gateways and waits for it to finish, so the Resync status is sent
             // only after the reload. A cancellation ends the wait with an exception.
             LoadGateways(true, false).Wait(_cancelToken);
@@ -511,18 +511,18 @@ namespace PrilaRio.dnaFusion.Engage
         {
             if (AppSettings.SuppressClientRefresh)
             {
-                SmLog.WriteLine($"Manager:Command Received (RefreshSiteStatus): Site: {command.Site}, Reference: {command.UniqueKey} - Ignored due to settings");
+                Log.WriteLine($"Manager:Command Received (RefreshSiteStatus): Site: {command.Site}, Reference: {command.UniqueKey} - Ignored due to settings");
             }
             else
             {
-                SmLog.WriteLine($"Manager:Command Received (RefreshSiteStatus): Site: {command.Site}, Reference: {command.UniqueKey}");
+                Log.WriteLine($"Manager:Command Received (RefreshSiteStatus): Site: {command.Site}, Reference: {command.UniqueKey}");
 
                 try
                 {
                     // When no test count is given, each gateway gets one status command. A higher
                     // count queues the same command object that many times.
                     var iterations = command.TestIterations ?? 1;
-                    SmLog.WriteLine($"Manager:RefreshSiteStatus Iterations: {iterations}");
+                    Log.WriteLine($"Manager:RefreshSiteStatus Iterations: {iterations}");
 
                     foreach (var gw in _gateways.Where(gw => gw.Value.SiteReference == command.UniqueKey))
                     {
@@ -546,7 +546,7 @@ namespace PrilaRio.dnaFusion.Engage
 
         private void RefreshGatewayStatus(Command.RefreshGatewayStatus command)
         {
-            SmLog.WriteLine($"Manager:Command Received (RefreshGatewayStatus): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (RefreshGatewayStatus): Site: {command.Site}, Reference: {command.UniqueKey}");
 
             try
             {
@@ -566,7 +566,7 @@ namespace PrilaRio.dnaFusion.Engage
 
         private void BackupSites(Command.BackupSites command)
         {
-            SmLog.WriteLine($"Manager:Command Received (Backup Sites): Site: {command.Site}, Description: {command.Description}, Operator: {command.Operator}");
+            Log.WriteLine($"Manager:Command Received (Backup Sites): Site: {command.Site}, Description: {command.Description}, Operator: {command.Operator}");
 
             var backupData = new EngageBackup();
             backupData.Version = 1;
@@ -610,19 +610,19 @@ namespace PrilaRio.dnaFusion.Engage
                 }
                 catch (Exception ex)
                 {
-                    SmLog.WriteException($"Manager:Error creating Engage Backup", ex);
+                    Log.WriteException($"Manager:Error creating Engage Backup", ex);
                 }
             }
         }
 
         private void CardOnlyMode(Command.CardOnlyMode command)
         {
-            SmLog.WriteLine($"Manager:Command Received (Card Only): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (Card Only): Site: {command.Site}, Reference: {command.UniqueKey}");
         }
 
         private void LockDoor(Command.LockDoor command)
         {
-            SmLog.WriteLine($"Manager:Command Received (Lock Door): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (Lock Door): Site: {command.Site}, Reference: {command.UniqueKey}");
 
             // The gateway is found through the lock's device reference. The lock's own model is
             // then read from that gateway.
@@ -634,7 +634,7 @@ namespace PrilaRio.dnaFusion.Engage
                 // queued. The same check guards unlock and lockdown.
                 if (Utility.IsControlLock(modelType))
                 {
-                    SmLog.WriteLine($"Manager:Discarded LockDoor command because device does not support it: {command.UniqueKey}");
+                    Log.WriteLine($"Manager:Discarded LockDoor command because device does not support it: {command.UniqueKey}");
                     return;
                 }
 
@@ -642,13 +642,13 @@ namespace PrilaRio.dnaFusion.Engage
             }
             else
             {
-                SmLog.WriteError($"Unable to queue control LockDoor command for device {command.UniqueKey}");
+                Log.WriteError($"Unable to queue control LockDoor command for device {command.UniqueKey}");
             }
         }
 
         private void UnlockDoor(Command.UnlockDoor command)
         {
-            SmLog.WriteLine($"Manager:Command Received (Unlock Door): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (Unlock Door): Site: {command.Site}, Reference: {command.UniqueKey}");
 
             var gw = GetControllerByLocksetDeviceReference(command.UniqueKey);
             if (gw != null)
@@ -656,7 +656,7 @@ namespace PrilaRio.dnaFusion.Engage
                 var modelType = gw.LinkedDeviceModel(command.UniqueKey);
                 if (Utility.IsControlLock(modelType))
                 {
-                    SmLog.WriteLine($"Manager:Discarded Unlock command because device does not support it: {command.UniqueKey}");
+                    Log.WriteLine($"Manager:Discarded Unlock command because device does not support it: {command.UniqueKey}");
                     return;
                 }
 
@@ -664,13 +664,13 @@ namespace PrilaRio.dnaFusion.Engage
             }
             else
             {
-                SmLog.WriteError($"Unable to queue control UnlockDoor command for device {command.UniqueKey}");
+                Log.WriteError($"Unable to queue control UnlockDoor command for device {command.UniqueKey}");
             }
         }
 
         private void LockDownDoor(Command.LockDown command)
         {
-            SmLog.WriteLine($"Manager:Command Received (LockDown Door): Site: {command.Site}, Reference: {command.UniqueKey}");
+            Log.WriteLine($"Manager:Command Received (LockDown Door): Site: {command.Site}, Reference: {command.UniqueKey}");
 
             var gw = GetControllerByLocksetDeviceReference(command.UniqueKey);
             if (gw != null)
@@ -678,7 +678,7 @@ namespace PrilaRio.dnaFusion.Engage
                 var modelType = gw.LinkedDeviceModel(command.UniqueKey);
                 if (Utility.IsControlLock(modelType))
                 {
-                    SmLog.WriteLine($"Manager:Discarded LockDown command because device does not support it: {command.UniqueKey}");
+                    Log.WriteLine($"Manager:Discarded LockDown command because device does not support it: {command.UniqueKey}");
                     return;
                 }
 
@@ -686,7 +686,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
             else
             {
-                SmLog.WriteError($"Unable to queue control Lockdown command for device {command.UniqueKey}");
+                Log.WriteError($"Unable to queue control Lockdown command for device {command.UniqueKey}");
             }
         }
     }

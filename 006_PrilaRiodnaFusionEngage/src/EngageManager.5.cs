@@ -78,7 +78,7 @@ namespace PrilaRio.dnaFusion.Engage
                     _cardFormats[cardFormat.CardFormatID] = cardFormat;
                 }
             }
-            SmLog.WriteLine($"Manager:Loaded {_cardFormats.Count} card formats");
+            Log.WriteLine($"Manager:Loaded {_cardFormats.Count} card formats");
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace PrilaRio.dnaFusion.Engage
             {
                 _sites[site.SiteNumber] = new EngageSiteInMemory(site, _ooEncrypt);
             }
-            SmLog.WriteLine($"Manager:Loaded {_sites.Count} sites");
+            Log.WriteLine($"Manager:Loaded {_sites.Count} sites");
             return Task.CompletedTask;
         }
 
@@ -111,7 +111,7 @@ namespace PrilaRio.dnaFusion.Engage
                 }
             }
             EngageEdgeDevice.SetAuditMap(_auditMap);
-            SmLog.WriteLine($"Manager:Loaded {_auditMap.Count} audit event mappings");
+            Log.WriteLine($"Manager:Loaded {_auditMap.Count} audit event mappings");
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace PrilaRio.dnaFusion.Engage
                 host.StopAsync().Wait();
                 host.Dispose();
             });
-            SmLog.WriteLine("Manager:Web host listening on " + urls);
+            Log.WriteLine("Manager:Web host listening on " + urls);
             return WebSocketService.Instance;
         }
 
@@ -174,10 +174,10 @@ namespace PrilaRio.dnaFusion.Engage
                 }
                 catch (Exception ex)
                 {
-                    SmLog.WriteException("Manager:ProcessScheduledDownloads", ex);
+                    Log.WriteException("Manager:ProcessScheduledDownloads", ex);
                 }
             }
-            SmLog.WriteLine("Manager:Exiting the ProcessScheduledDownloads loop");
+            Log.WriteLine("Manager:Exiting the ProcessScheduledDownloads loop");
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace PrilaRio.dnaFusion.Engage
             }
             catch (Exception ex)
             {
-                SmLog.WriteException("Manager:SendStatus", ex);
+                Log.WriteException("Manager:SendStatus", ex);
             }
         }
 

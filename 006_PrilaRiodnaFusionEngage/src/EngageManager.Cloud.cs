@@ -47,13 +47,13 @@ namespace PrilaRio.dnaFusion.Engage
                     }
                     catch (Exception e)
                     {
-                        SmLog.LogWarning("Manager:RefreshSitesFromEngagePortal(): " + egw.Description + " Exception: " + e.Message);
+                        Log.WriteWarning("Manager:RefreshSitesFromEngagePortal(): " + egw.Description + " Exception: " + e.Message);
                     }
                 }
             }
             catch (Exception e)
             {
-                SmLog.WriteException("Manager:RefreshSitesFromEngagePortal", e);
+                Log.WriteException("Manager:RefreshSitesFromEngagePortal", e);
                 throw;
             }
 
@@ -76,22 +76,22 @@ namespace PrilaRio.dnaFusion.Engage
                         Version installVer = Utility.InstalledDnaVersion();
                         hasRC = (installVer >= controllerMinVer);
                         if(!hasRC)
-                          SmLog.WriteLine(string.Format("Manager:Disallow any reader-controller devices due to the install version of DNAFusion being {0}", installVer));
+                          Log.WriteLine(string.Format("Manager:Disallow any reader-controller devices due to the install version of DNAFusion being {0}", installVer));
                     }
 
                     // With reader-controllers disallowed, only gwe devices count as controllers,
                     // so rc models are neither added as gateways nor kept from removal below.
                     DeviceModelEnum[] ctrlDevices = hasRC ? new DeviceModelEnum[] { DeviceModelEnum.gwe, DeviceModelEnum.rc11, DeviceModelEnum.rc15, DeviceModelEnum.rck15 } : new DeviceModelEnum[] { DeviceModelEnum.gwe };
                     int gwCount = deviceRecs.Count(d => ctrlDevices.Contains(d.DeviceType));
-                    SmLog.WriteLine($"Manager:Retrieved {gwCount} gateway records from Engage Cloud database");
+                    Log.WriteLine($"Manager:Retrieved {gwCount} gateway records from Engage Cloud database");
                     foreach (SamApiEngageDevice deviceRec in deviceRecs.Where(d => ctrlDevices.Contains(d.DeviceType)))
                     {
-                        SmLog.WriteLine(string.Format("Manager:LoadControllerDevices ({0}:{1}) found on ENGAGE server", deviceRec.DeviceType, deviceRec.FriendlyName));
+                        Log.WriteLine(string.Format("Manager:LoadControllerDevices ({0}:{1}) found on ENGAGE server", deviceRec.DeviceType, deviceRec.FriendlyName));
                         // Portal devices are matched to local gateways by DeviceReference only.
                         if (context.EngageGateways.Count(egw => egw.DeviceReference == deviceRec.DeviceReference) == 0)
                         {
                             //somehow, the gateway record doesn't exist locally. Let's recover.
-                            SmLog.LogWarning("Manager:LoadControllerDevices(): WARNING " + deviceRec.FriendlyName + " found on ENGAGE server, but not in DNA database.  Adding...");
+                            Log.WriteWarning("Manager:LoadControllerDevices(): WARNING " + deviceRec.FriendlyName + " found on ENGAGE server, but not in DNA database.  Adding...");
                             EngageGateway dnaAiGateway = new EngageGateway();
                             // The new ID is one above the highest existing ID, for example 7
                             // becomes 8. An empty table starts at 1.
@@ -141,16 +141,16 @@ namespace PrilaRio.dnaFusion.Engage
                             if (_gateways.TryRemove(table.ID, out gwd))
                             {
                                 gwd.StopCommunications();
-                                SmLog.LogWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " Communications stopped (if needed)");
+                                Log.WriteWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " Communications stopped (if needed)");
 
                             }
-                            SmLog.LogWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " removed from memory");
+                            Log.WriteWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " removed from memory");
                             SendStatus(new Status.EngageStatus[] { new Status.EngageStatus() { Site = table.Site, Id = table.ID, GatewayId = (int?)table.ID, SiteReference = siteRec.Reference, DeviceReference = table.DeviceReference, SerialNumber = table.SerialNumberShort, Model = Utility.StringToEnum<DeviceModelEnum>(table.DeviceType, DeviceModelEnum.gwe), Removed = true } });
                             context.EngageGateways.Remove(table);
                             await context.SaveChangesAsync(_cancelToken);
                         }
                     else
-                        SmLog.LogWarning("Manager: Skipping Removing Controller Devices that don't match cloud because Debug Mode is on");
+                        Log.WriteWarning("Manager: Skipping Removing Controller Devices that don't match cloud because Debug Mode is on");
 
                     DeviceModelEnum[] rcDevices = { DeviceModelEnum.rc11, DeviceModelEnum.rc15, DeviceModelEnum.rck15 };
                     // Replaced for every site, so after the loop it holds only the last site's
@@ -167,7 +167,7 @@ namespace PrilaRio.dnaFusion.Engage
                         if (context.EngageDoors.Count(d => d.SerialNumberShort.ToUpper() == curLocksetLink.SerialNumberShort.ToUpper()) == 0)
                         {
                             //it doesn't exist in the database - add
-                            SmLog.WriteLine("Manager:LoadControllerDevices(): new lockset " + curLocksetLink.FriendlyName + "/" + curLocksetLink.SerialNumberShort);
+                            Log.WriteLine("Manager:LoadControllerDevices(): new lockset " + curLocksetLink.FriendlyName + "/" + curLocksetLink.SerialNumberShort);
                             EngageDoor dnaAIDoorTbl = new EngageDoor { Site = siteRec.ID };
                             //pull the gateway for this device
                             if (rcDevices.Contains(curLocksetLink.DeviceType))
@@ -213,7 +213,7 @@ namespace PrilaRio.dnaFusion.Engage
                             // Saved before the comparison below, so a newly added door is found by
                             // the DeviceReference lookup and refreshed in the same pass.
                             await context.SaveChangesAsync(_cancelToken);
-                            SmLog.WriteLine("Manager:LoadControllerDevices(): Successfully added " + curLocksetLink.FriendlyName + "/" + curLocksetLink.SerialNumberShort + " to Doors table.");
+                            Log.WriteLine("Manager:LoadControllerDevices(): Successfully added " + curLocksetLink.FriendlyName + "/" + curLocksetLink.SerialNumberShort + " to Doors table.");
 
                             //send it to network
                             SendStatus(new Status.EngageStatus[] { new Status.EngageStatus() { Site = dnaAIDoorTbl.Site, SiteReference = dnaAIDoorTbl.SiteReference, DeviceReference = dnaAIDoorTbl.DeviceReference, SerialNumber = dnaAIDoorTbl.SerialNumberShort, GatewayId = 0, Model = (DeviceModelEnum)Enum.Parse(typeof(DeviceModelEnum), dnaAIDoorTbl.DeviceType, true), Resync = true } });
@@ -263,7 +263,7 @@ namespace PrilaRio.dnaFusion.Engage
                             // whenever either one differs.
                             if (!dnaAILockRow.Name.Equals(curLocksetLink.FriendlyName) || !dnaAILockRow.FriendlyName.Equals(curLocksetLink.FriendlyName))
                             {
-                                SmLog.WriteLine("Before SaveChangesAsync - curLocksetLink.FriendlyName is " + curLocksetLink.FriendlyName);
+                                Log.WriteLine("Before SaveChangesAsync - curLocksetLink.FriendlyName is " + curLocksetLink.FriendlyName);
                                 dnaAILockRow.FriendlyName = curLocksetLink.FriendlyName;
                                 dnaAILockRow.Name = curLocksetLink.FriendlyName;
                                 await context.SaveChangesAsync(_cancelToken);
@@ -283,12 +283,12 @@ namespace PrilaRio.dnaFusion.Engage
                         IEnumerable<EngageDoor> missingLocks = context.EngageDoors.Where(d => !commissionedLockIds.Contains(d.DeviceReference) && d.SiteReference == siteRec.Reference);
                         foreach (EngageDoor table in missingLocks)
                         {
-                            SmLog.LogWarning("Manager:LoadGateways(): " + table.SerialNumberShort + "-" + table.Name + " door exists in the database but is not registered to this site");
+                            Log.WriteWarning("Manager:LoadGateways(): " + table.SerialNumberShort + "-" + table.Name + " door exists in the database but is not registered to this site");
                             await RemoveLockFromDatabase(table.DeviceReference);
                         }
                     }
                     else
-                      SmLog.LogWarning("Manager: Skipping removing locksets because DebugMode is turned on");
+                      Log.WriteWarning("Manager: Skipping removing locksets because DebugMode is turned on");
 
                     deviceRecs = null;
                 }
@@ -298,10 +298,10 @@ namespace PrilaRio.dnaFusion.Engage
                     // exception message alone does not include these details.
                     foreach (System.Data.Entity.Validation.DbEntityValidationResult vr in ea.EntityValidationErrors)
                     {
-                        SmLog.WriteError(string.Format("Entity of type \"{0}\" in state \"{1}\" has the following validation errors:", vr.Entry.Entity.GetType().Name, vr.Entry.State));
+                        Log.WriteError(string.Format("Entity of type \"{0}\" in state \"{1}\" has the following validation errors:", vr.Entry.Entity.GetType().Name, vr.Entry.State));
                         foreach (System.Data.Entity.Validation.DbValidationError ve in vr.ValidationErrors)
                         {
-                            SmLog.WriteError(string.Format("\tProperty: \"{0}\", Error: \"{1}\"", ve.PropertyName, ve.ErrorMessage));
+                            Log.WriteError(string.Format("\tProperty: \"{0}\", Error: \"{1}\"", ve.PropertyName, ve.ErrorMessage));
                         }
                     }
                     // Validation errors end the whole sync, and the remaining sites are not
@@ -312,7 +312,7 @@ namespace PrilaRio.dnaFusion.Engage
                 {
                     // Any other failure skips only the rest of this site. Changes already saved
                     // for it stay in place.
-                    SmLog.WriteException("Manager:LoadGateways() - Exception: " + ex.Message + " ", ex);
+                    Log.WriteException("Manager:LoadGateways() - Exception: " + ex.Message + " ", ex);
                 }
             }
         }

@@ -37,11 +37,11 @@ namespace PrilaRio.dnaFusion.Engage
                         continue;
                     }
                     // Count is read after the dequeue, so it excludes the command being handled.
-                    SmLog.WriteLine($"Manager:Dequeued a command in ProcessDeviceDownloads - Batch No: {loopCount} - Items Left in Queue: {this._doorDownloads.Count}");
+                    Log.WriteLine($"Manager:Dequeued a command in ProcessDeviceDownloads - Batch No: {loopCount} - Items Left in Queue: {this._doorDownloads.Count}");
                     switch (nextCommand)
                     {
                         case Command.DownloadAll fullDownload:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadAll Door): Site: {fullDownload.Site}, Reference: {fullDownload.UniqueKey}");
                             // Every case catches and logs its own exceptions, so one failing
                             // command never stops the loop or the commands after it.
@@ -68,7 +68,7 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.DownloadCredential downloadCredential:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.KeycardId}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
+                            Log.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.KeycardId}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
                             try
                             {
                                 List<string> landingPads;
@@ -99,7 +99,7 @@ namespace PrilaRio.dnaFusion.Engage
 
                                 foreach (var doorReference in landingPads)
                                 {
-                                    SmLog.WriteLine($"Manager:DownloadCredential: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:DownloadCredential: DoorReference {doorReference}");
                                     // Each door reference is resolved to a controller on its own,
                                     // so one credential may be queued on several controllers and
                                     // edge devices.
@@ -116,12 +116,12 @@ namespace PrilaRio.dnaFusion.Engage
                             {
                                 // An exception part way through the door list leaves the earlier
                                 // doors queued and skips the rest of them.
-                                SmLog.WriteException($"Manager:DownloadCredential: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadCredential: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.RemovePin removePin:
-                            SmLog.WriteLine($"Manager:Command Received (RemovePin): Site: {removePin.Site}, KeyCardId: {removePin.UniqueKey}, Door Count: {(removePin.DoorReferences == null ? 0 : removePin.DoorReferences.Count)}");
+                            Log.WriteLine($"Manager:Command Received (RemovePin): Site: {removePin.Site}, KeyCardId: {removePin.UniqueKey}, Door Count: {(removePin.DoorReferences == null ? 0 : removePin.DoorReferences.Count)}");
                             try
                             {
                                 List<string> landingPads;
@@ -144,7 +144,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                                 foreach (var doorReference in landingPads)
                                 {
-                                    SmLog.WriteLine($"Manager:RemovePin: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:RemovePin: DoorReference {doorReference}");
                                     var rcController = this.GetControllerByLocksetDeviceReference(doorReference);
                                     // PIN removal is only queued on controllers where IsRcDevice
                                     // is true. There is no edge-device fallback, so doors without
@@ -157,12 +157,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex) 
                             {
-                                SmLog.WriteException($"Manager:RemovePin: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:RemovePin: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadCredentials downloadCreds:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadCredentials): Site: {downloadCreds.Site}, Door Reference: {downloadCreds.DoorReference}");
                             try
                             {
@@ -177,12 +177,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex) 
                             { 
-                                SmLog.WriteException($"Manager:DownloadCredentials: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadCredentials: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadTimeSchedules downloadTimeSchedules:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.DoorReference}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
+                            Log.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.DoorReference}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
                             try
                             {
                                 var gw = GetControllerByLocksetDeviceReference(downloadTimeSchedules.DoorReference);
@@ -210,12 +210,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex) 
                             { 
-                                SmLog.WriteException($"Manager:DownloadTimeSchedules: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadTimeSchedules: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadAccessLevel downloadAccessLevel:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadAccessLevel): Site: {downloadAccessLevel.Site}, Access Level: {downloadAccessLevel.LevelKey}");
                             // The context is opened before the try, so it is disposed whether or
                             // not the door loop throws. It stays open while the awaited downloads
@@ -244,7 +244,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
@@ -260,13 +260,13 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:DownloadAccessLevel: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:DownloadAccessLevel: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;
                             break;
                         case Command.DownloadDoorSettings downloadDoorSettings:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadDoorSettings Door): Site: {downloadDoorSettings.Site}, Reference: {downloadDoorSettings.UniqueKey}");
                             try
                             {
@@ -281,12 +281,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex)
                             {
-                                SmLog.WriteException($"Manager:DownloadDoorSettings: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadDoorSettings: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.AddAccessLevel addAccessLevel:
-                            SmLog.WriteLine($"Manager:Command Received (AddAccessLevel): Site: {addAccessLevel.Site}, Access Level: {addAccessLevel.UniqueKey}");
+                            Log.WriteLine($"Manager:Command Received (AddAccessLevel): Site: {addAccessLevel.Site}, Access Level: {addAccessLevel.UniqueKey}");
                             try
                             {
                                 List<string> doorRefs;
@@ -309,7 +309,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                                 foreach (var doorReference in doorRefs)
                                 {
-                                    SmLog.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
                                     var gw = GetControllerByLocksetDeviceReference(doorReference);
                                     if (gw != null)
                                     {
@@ -322,12 +322,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex)
                             {
-                                SmLog.WriteException($"Manager:AddAccessLevel: {ex.Message}", ex);
+                                Log.WriteException($"Manager:AddAccessLevel: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.RemoveAccessLevel removeAccessLevel:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.LevelKey}");
+                            Log.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.LevelKey}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -347,7 +347,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:RemoveAccessLevel: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:RemoveAccessLevel: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
@@ -378,13 +378,13 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:RemoveAccessLevel: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:RemoveAccessLevel: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;
                             break;
                         case Command.RemoveCredential removeCredential:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.KeycardId}");
+                            Log.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.KeycardId}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -425,7 +425,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:RemoveCredential: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:RemoveCredential: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
@@ -438,7 +438,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:RemoveCredential: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:RemoveCredential: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;

@@ -75,11 +75,11 @@ namespace PrilaRio.dnaFusion.Engage
 
             if (!DNAFusion.ExtractEngageAuthenticationData(out string _user, out string _password))
             {
-                SmLog.WriteError("Manager:Unable to retrieve logon information from license file.  Program Aborting");
+                Log.WriteError("Manager:Unable to retrieve logon information from license file.  Program Aborting");
                 throw new Exception("Manager:Unable to retrieve logon information from license file. No user/pwd in the license file.");
             }
 
-            SmLog.WriteVerbose("Manager:Basic Authentication: [" + _user + "]/[********]");
+            Log.WriteVerbose("Manager:Basic Authentication: [" + _user + "]/[********]");
             var basicAuthHeaderValue = new BasicAuthenticationHeaderValue(_user, _password);
             _client.DefaultRequestHeaders.Authorization = basicAuthHeaderValue;
             InitializeDatabase();
@@ -116,7 +116,7 @@ namespace PrilaRio.dnaFusion.Engage
                     }
                     else
                     {
-                        SmLog.LogWarning("Manager:GetSiteKeyFromSerial: Unable to find the SiteKey from serial: " + serialNumber);
+                        Log.WriteWarning("Manager:GetSiteKeyFromSerial: Unable to find the SiteKey from serial: " + serialNumber);
                     }
 
                     return siteKey;
@@ -149,12 +149,12 @@ namespace PrilaRio.dnaFusion.Engage
                         }
                         else
                         {
-                            SmLog.LogWarning("Manager:GetSiteKey: Unable to find Site: " + dbLock.SiteReference);
+                            Log.WriteWarning("Manager:GetSiteKey: Unable to find Site: " + dbLock.SiteReference);
                         }
                     }
                     else
                     {
-                        SmLog.LogWarning("Manager:GetSiteKey: Unable to find Site for Lock Serial: " + serialNumber);
+                        Log.WriteWarning("Manager:GetSiteKey: Unable to find Site for Lock Serial: " + serialNumber);
                     }
 
                     return siteKey;
@@ -365,21 +365,21 @@ namespace PrilaRio.dnaFusion.Engage
                                 var siteKey = _ooEncrypt.DecryptHexStringToBase64(dbSite.SiteKey);
                                 var ed = new EngageGatewayDevice(gw, token);
                                 _gateways.TryAdd(gw.ID, ed);
-                                SmLog.WriteLine("Manager:AddIpClientDevice: IPClient " + gw.DeviceType + " (" +longSerial + ") was added to internal list.");
+                                Log.WriteLine("Manager:AddIpClientDevice: IPClient " + gw.DeviceType + " (" +longSerial + ") was added to internal list.");
                             }
                             else
                             {
-                                SmLog.WriteError("Manager:AddIpClientDevice: IPClient " + gw.DeviceType + " (" + longSerial + ") not added to internal list because site (" + gw.SiteReference + ") could not be found.");
+                                Log.WriteError("Manager:AddIpClientDevice: IPClient " + gw.DeviceType + " (" + longSerial + ") not added to internal list because site (" + gw.SiteReference + ") could not be found.");
                             }
                         }
                         else
                         {
-                            SmLog.WriteLine("Manager:AddIpClientDevice: IPClient Gateway (" + longSerial + ") already added to internal list: " + gw.Name);
+                            Log.WriteLine("Manager:AddIpClientDevice: IPClient Gateway (" + longSerial + ") already added to internal list: " + gw.Name);
                             if (_gateways.TryGetValue(gw.ID, out var ed))
                             {
                                 if (ed.ConnectionType != HostConnectionTypeEnum.ipClient)
                                 {
-                                    SmLog.LogWarning($"Manager:AddIpClientDevice: {ed.FriendlyName} was set to Server Mode - Switching to IP Client");
+                                    Log.WriteWarning($"Manager:AddIpClientDevice: {ed.FriendlyName} was set to Server Mode - Switching to IP Client");
                                     ed.ConnectionType = HostConnectionTypeEnum.ipClient;
                                     ed.StopCommunications();
                                     Stopwatch sw = new Stopwatch();
@@ -404,12 +404,12 @@ namespace PrilaRio.dnaFusion.Engage
                     }
                     else
                     {
-                        SmLog.LogWarning("Manager:AddIpClientDevice: IP Client device (" + longSerial + ") connected but not found in database.");
+                        Log.WriteWarning("Manager:AddIpClientDevice: IP Client device (" + longSerial + ") connected but not found in database.");
                     }
                 }
                 catch (Exception exception)
                 {
-                    SmLog.LogWarning("Manager:AddIpClientDevice: Device (" + longSerial + ") could not be added to internal list. " + exception.Message);
+                    Log.WriteWarning("Manager:AddIpClientDevice: Device (" + longSerial + ") could not be added to internal list. " + exception.Message);
                 }
             }
         }
@@ -446,13 +446,13 @@ namespace PrilaRio.dnaFusion.Engage
                     if (s.SiteKey == "")
                     {
                         s.SiteKey = encSiteKey;
-                        SmLog.WriteLine("Manager: Updated site. " + s.SiteReference + " change=sitekey");
+                        Log.WriteLine("Manager: Updated site. " + s.SiteReference + " change=sitekey");
                     }
                     // Hex output is compared case-insensitively, so a key that differs only in
                     // letter case is not treated as changed.
                     if (!s.SiteKey.Equals(encSiteKey, StringComparison.OrdinalIgnoreCase))
                     {
-                        SmLog.WriteLine("Manager: SiteKey changed. Updated site. change=sitekey");
+                        Log.WriteLine("Manager: SiteKey changed. Updated site. change=sitekey");
                         s.SiteKey = encSiteKey;
                     }
                     // Only the host site's name follows the portal. Other site names are left as
@@ -461,7 +461,7 @@ namespace PrilaRio.dnaFusion.Engage
                         !s.Name.Equals(engageSite.n, StringComparison.OrdinalIgnoreCase))
                     {
                         s.Name = engageSite.n;
-                        SmLog.WriteLine("Manager: Updated site. " + engageSite.n + " change=name");
+                        Log.WriteLine("Manager: Updated site. " + engageSite.n + " change=name");
                     }
                     // A null portal phone is stored as an empty string, so the column never
                     // receives null from here.
@@ -485,20 +485,20 @@ namespace PrilaRio.dnaFusion.Engage
                                 s.SiteType = SiteTypeConst.ENGAGERD;
                                 s.SiteID = EngageSite.HostSiteId;
                             }
-                            SmLog.WriteLine("Manager:Updated site type. " + engageSite.n + " change=sitetype");
+                            Log.WriteLine("Manager:Updated site type. " + engageSite.n + " change=sitetype");
                             break;
                         case SiteTypeConst.ENGAGERD:
                             if (engageSite.AT.Equals("SAMv6", StringComparison.OrdinalIgnoreCase))
                             {
                                 s.SiteType = SiteTypeConst.ENGAGE;
-                                SmLog.WriteLine("Manager: Updated site type. " + engageSite.n + " change=sitetype");
+                                Log.WriteLine("Manager: Updated site type. " + engageSite.n + " change=sitetype");
                             }
                             break;
                         case SiteTypeConst.ENGAGE:
                             if (!engageSite.AT.Equals("SAMv6", StringComparison.OrdinalIgnoreCase))
                             {
                                 s.SiteType = SiteTypeConst.ENGAGERD;
-                                SmLog.WriteLine("Manager: Updated site type. " + engageSite.n + " change=sitetype");
+                                Log.WriteLine("Manager: Updated site type. " + engageSite.n + " change=sitetype");
                             }
                             break;
                     }

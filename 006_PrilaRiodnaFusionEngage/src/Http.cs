@@ -80,23 +80,23 @@ namespace PrilaRio.dnaFusion.Engage {
 		}
 
 		public async Task<HttpResponseMessage> GetAsync(string requestUri, HttpCompletionOption completionOption) {
-			SmLog.WriteLine(_logPrefix + ":HttpGet():Attempting to send GET to " + requestUri + ".");
+			Log.WriteLine(_logPrefix + ":HttpGet():Attempting to send GET to " + requestUri + ".");
 			bool wasLocked=false;
 			// This check is only for logging; the semaphore below does the actual exclusion.
 			if(_waitingOnResponse) {
-				SmLog.LogWarning(_logPrefix + ":HttpGet():WaitingOnResponse already set");
+				Log.WriteWarning(_logPrefix + ":HttpGet():WaitingOnResponse already set");
 				wasLocked = true;
 			}
 			bool lockTaken=false;
 			try {
 				DateTime entryTime = DateTime.Now;
-				SmLog.WriteLine($"THREAD Entry: {Thread.CurrentThread.ManagedThreadId}");
+				Log.WriteLine($"THREAD Entry: {Thread.CurrentThread.ManagedThreadId}");
 				// Returns false on timeout; a cancelled token throws instead, and then lockTaken
 				// stays false so nothing is released.
 				lockTaken = await _httpSemaphore.WaitAsync((int)_httpLockTimeout.TotalMilliseconds, _cancellationToken);
 				if(lockTaken) {
 					if(wasLocked) {
-						SmLog.LogWarning(_logPrefix + ":HttpGet():Lock Released - Waited for " + (DateTime.Now - entryTime));
+						Log.WriteWarning(_logPrefix + ":HttpGet():Lock Released - Waited for " + (DateTime.Now - entryTime));
 					}
 					_waitingOnResponse = true;
 					HttpResponseMessage response=null;
@@ -105,7 +105,7 @@ namespace PrilaRio.dnaFusion.Engage {
 						// The whole body is read here for logging; the response is still returned
 						// to the caller after this.
 						string responseContent = await response.Content.ReadAsStringAsync();
-						SmLog.WriteLine($"{_logPrefix}:HttpGet():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
+						Log.WriteLine($"{_logPrefix}:HttpGet():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
 					} catch(AggregateException agg) {
 						// An HttpRequestException inside an AggregateException is rethrown
 						// directly so callers see the request error itself.
@@ -116,13 +116,13 @@ namespace PrilaRio.dnaFusion.Engage {
 						// The first inner exception is logged and the whole aggregate rethrown;
 						// the loop never reaches a second item.
 						foreach(Exception ex in agg.InnerExceptions) {
-							SmLog.WriteException(_logPrefix + ":HttpGet() Exception: " + ex.Message, ex);
+							Log.WriteException(_logPrefix + ":HttpGet() Exception: " + ex.Message, ex);
 							throw;
 						}
 					} catch(Exception e) {
-						SmLog.WriteException(_logPrefix + ":HttpGet():Exception", e);
+						Log.WriteException(_logPrefix + ":HttpGet():Exception", e);
 						if(e.InnerException != null) {
-							SmLog.WriteException(_logPrefix + ":HttpGet():InnerException", e.InnerException);
+							Log.WriteException(_logPrefix + ":HttpGet():InnerException", e.InnerException);
 						}
 						throw;
 					} finally {
@@ -132,7 +132,7 @@ namespace PrilaRio.dnaFusion.Engage {
 					}
 					return response;
 				}
-				SmLog.LogWarning($"{_logPrefix}:GetAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
+				Log.WriteWarning($"{_logPrefix}:GetAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
 				throw new Exception("Unable to acquire HTTP lock in the required amount of time");
 			}
 			finally
@@ -141,7 +141,7 @@ namespace PrilaRio.dnaFusion.Engage {
 				// let two requests run at once.
 				if (lockTaken)
 				{
-					SmLog.WriteLine($"THREAD Exit: {Thread.CurrentContext}/{Thread.CurrentThread.ManagedThreadId}");
+					Log.WriteLine($"THREAD Exit: {Thread.CurrentContext}/{Thread.CurrentThread.ManagedThreadId}");
 					_httpSemaphore.Release();
 				}
 			}
@@ -153,10 +153,10 @@ namespace PrilaRio.dnaFusion.Engage {
 			string logStr = Regex.IsMatch(content, @"^username=(?<u>.*)&password=(?<p>.*)\z")
 				? "username=********&password=********"
 				: content;
-			SmLog.WriteLine($"{_logPrefix}:HttpGet():Attempting to send POST to {requestUri}.");
+			Log.WriteLine($"{_logPrefix}:HttpGet():Attempting to send POST to {requestUri}.");
 			bool wasLocked = false;
 			if(_waitingOnResponse) {
-				SmLog.LogWarning(_logPrefix + ":PostAsync():WaitingOnResponse already set");
+				Log.WriteWarning(_logPrefix + ":PostAsync():WaitingOnResponse already set");
 				wasLocked = true;
 			}
 			bool lockTaken=false;
@@ -166,19 +166,19 @@ namespace PrilaRio.dnaFusion.Engage {
 				if(lockTaken) {
 					if (wasLocked)
 					{
-						SmLog.LogWarning(_logPrefix + ":HttpPost():Lock Released - Waited for " + (DateTime.Now - entryTime));
+						Log.WriteWarning(_logPrefix + ":HttpPost():Lock Released - Waited for " + (DateTime.Now - entryTime));
 					}
 					_waitingOnResponse = true;
 					HttpResponseMessage response;
 					try {
-						SmLog.WriteLine(_logPrefix + ":PostAsync():Sending POST to [" + requestUri + "], Content:" + _contentPre + logStr);
+						Log.WriteLine(_logPrefix + ":PostAsync():Sending POST to [" + requestUri + "], Content:" + _contentPre + logStr);
 						response = await _client.PostAsync(requestUri, new StringContent(content, Encoding.UTF8, "application/json"), _cancellationToken);
 						string responseContent = await response.Content.ReadAsStringAsync();
-						SmLog.WriteLine($"{_logPrefix}:PostAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
+						Log.WriteLine($"{_logPrefix}:PostAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
 					} catch(Exception e) {
-						SmLog.WriteException(_logPrefix + ":PostAsync():Exception", e);
+						Log.WriteException(_logPrefix + ":PostAsync():Exception", e);
 						if(e.InnerException != null) {
-							SmLog.WriteException(_logPrefix + ":PostAsync():InnerException", e.InnerException);
+							Log.WriteException(_logPrefix + ":PostAsync():InnerException", e.InnerException);
 						}
 						throw;
 					} finally {
@@ -186,7 +186,7 @@ namespace PrilaRio.dnaFusion.Engage {
 					}
 					return response;
 				}
-				SmLog.LogWarning($"{_logPrefix}:PostAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
+				Log.WriteWarning($"{_logPrefix}:PostAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
 				throw new Exception("Unable to acquire HTTP lock in the required amount of time");
 			}
 			finally
@@ -199,10 +199,10 @@ namespace PrilaRio.dnaFusion.Engage {
 		}
 
 		async Task<HttpResponseMessage> IHttpHandler.PutAsync(string requestUri, string content) {
-			SmLog.WriteLine(_logPrefix + ":PutAsync(): Attempting to send PUT to [" + requestUri + "], Content:" + _contentPre + content);
+			Log.WriteLine(_logPrefix + ":PutAsync(): Attempting to send PUT to [" + requestUri + "], Content:" + _contentPre + content);
 			bool wasLocked = false;
 			if(_waitingOnResponse) {
-				SmLog.LogWarning(_logPrefix + ":PutAsync():WaitingOnResponse already set");
+				Log.WriteWarning(_logPrefix + ":PutAsync():WaitingOnResponse already set");
 				wasLocked = true;
 			}
 			bool lockTaken=false;
@@ -211,7 +211,7 @@ namespace PrilaRio.dnaFusion.Engage {
 				lockTaken = await _httpSemaphore.WaitAsync((int)_httpLockTimeout.TotalMilliseconds, _cancellationToken);
 				if(lockTaken) {
 					if(wasLocked) {
-						SmLog.LogWarning(_logPrefix + ":PutAsync():Lock Released - Waited for " + (DateTime.Now - entryTime));
+						Log.WriteWarning(_logPrefix + ":PutAsync():Lock Released - Waited for " + (DateTime.Now - entryTime));
 					}
 					_waitingOnResponse = true;
 					HttpResponseMessage response;
@@ -231,7 +231,7 @@ namespace PrilaRio.dnaFusion.Engage {
 								string originalValue = content.Substring(quoteIndex + 1, 14);
 								string newValue=DateTime.Now.ToString("yyyyMMddHHmmss");
 								if(originalValue != newValue) {
-									SmLog.LogWarning(_logPrefix + ":PutAsync():rtcTime Property out of sync and replaced. " + originalValue + "-" + newValue);
+									Log.WriteWarning(_logPrefix + ":PutAsync():rtcTime Property out of sync and replaced. " + originalValue + "-" + newValue);
 									// Only those 14 characters are replaced; the text before and
 									// after, including the closing quote, is kept.
 									content = content.Substring(0, quoteIndex + 1) + newValue +
@@ -241,11 +241,11 @@ namespace PrilaRio.dnaFusion.Engage {
 						}
 						response = await _client.PutAsync(requestUri, new StringContent(content, Encoding.UTF8, "application/json"), _cancellationToken);
 						string responseContent = await response.Content.ReadAsStringAsync();
-						SmLog.WriteLine($"{_logPrefix}:PutAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
+						Log.WriteLine($"{_logPrefix}:PutAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
 					} catch(Exception e) {
-						SmLog.WriteException(_logPrefix + ":PutAsync():Exception", e);
+						Log.WriteException(_logPrefix + ":PutAsync():Exception", e);
 						if(e.InnerException != null) {
-							SmLog.WriteException(_logPrefix + ":PutAsync():InnerException", e.InnerException);
+							Log.WriteException(_logPrefix + ":PutAsync():InnerException", e.InnerException);
 						}
 						throw;
 					} finally {
@@ -253,7 +253,7 @@ namespace PrilaRio.dnaFusion.Engage {
 					}
 					return response;
 				}
-				SmLog.LogWarning($"{_logPrefix}:PutAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
+				Log.WriteWarning($"{_logPrefix}:PutAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
 				throw new Exception("Unable to acquire HTTP lock in the required amount of time");
 			}
 			finally
@@ -266,10 +266,10 @@ namespace PrilaRio.dnaFusion.Engage {
 		}
 
 		async Task<HttpResponseMessage> IHttpHandler.DeleteAsync(string requestUri) {
-			SmLog.WriteLine(_logPrefix + ":DeleteAsync(): Attempting to send DELETE to [" + requestUri + "]");
+			Log.WriteLine(_logPrefix + ":DeleteAsync(): Attempting to send DELETE to [" + requestUri + "]");
 			bool wasLocked = false;
 			if(_waitingOnResponse) {
-				SmLog.LogWarning(_logPrefix + ":DeleteAsync():WaitingOnResponse already set");
+				Log.WriteWarning(_logPrefix + ":DeleteAsync():WaitingOnResponse already set");
 				wasLocked = true;
 			}
 			bool lockTaken=false;
@@ -278,19 +278,19 @@ namespace PrilaRio.dnaFusion.Engage {
 				lockTaken = await _httpSemaphore.WaitAsync((int)_httpLockTimeout.TotalMilliseconds, _cancellationToken);
 				if(lockTaken) {
 					if(wasLocked) {
-						SmLog.LogWarning(_logPrefix + ":DeleteAsync():Lock Released - Waited for " + (DateTime.Now - entryTime));
+						Log.WriteWarning(_logPrefix + ":DeleteAsync():Lock Released - Waited for " + (DateTime.Now - entryTime));
 					}
 					_waitingOnResponse = true;
 					HttpResponseMessage response;
 					try {
-						SmLog.WriteLine(_logPrefix + ":DeleteAsync():Sending DELETE to [" + requestUri + "]");
+						Log.WriteLine(_logPrefix + ":DeleteAsync():Sending DELETE to [" + requestUri + "]");
 						response = await _client.DeleteAsync(requestUri, _cancellationToken);
 						string responseContent = await response.Content.ReadAsStringAsync();
-						SmLog.WriteLine($"{_logPrefix}:DeleteAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
+						Log.WriteLine($"{_logPrefix}:DeleteAsync():Response:Status code:[{response.StatusCode}], Content:{_contentPre}{responseContent}");
 					} catch(Exception e) {
-						SmLog.WriteException(_logPrefix + ":DeleteAsync():Exception", e);
+						Log.WriteException(_logPrefix + ":DeleteAsync():Exception", e);
 						if(e.InnerException != null) {
-							SmLog.WriteException(_logPrefix + ":DeleteAsync():InnerException", e.InnerException);
+							Log.WriteException(_logPrefix + ":DeleteAsync():InnerException", e.InnerException);
 						}
 						throw;
 					} finally {
@@ -298,7 +298,7 @@ namespace PrilaRio.dnaFusion.Engage {
 					}
 					return response;
 				}
-				SmLog.LogWarning($"{_logPrefix}:DeleteAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
+				Log.WriteWarning($"{_logPrefix}:DeleteAsync(): Unable to acquire HTTP lock in {_httpLockTimeout.TotalSeconds} seconds.");
 				throw new Exception("DeleteAsync:Unable to acquire HTTP lock in the required amount of time");
 			}
 			finally

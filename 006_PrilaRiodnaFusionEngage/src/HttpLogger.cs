@@ -64,7 +64,7 @@ namespace PrilaRio.dnaFusion.Engage
                         }
                         catch (Exception e)
                         {
-                            SmLog.WriteException($"Error logging Http Data: {e.Message}", e);
+                            Log.WriteException($"Error logging Http Data: {e.Message}", e);
                         }
 
                         logWriter.Close();

@@ -71,6 +71,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 new Service1()
                             };
                             ServiceBase.Run(ServicesToRun);
+                            EndProcessAfterHost();
                         }
                     }
                     finally
@@ -106,6 +107,20 @@ namespace PrilaRio.dnaFusion.Engage
         private static void ShowMessage(string message)
         {
             MessageBox.Show(message);
+        }
+
+        /// <summary>
+        /// Under Mono the message bus (System.Messaging on its RabbitMQ provider) keeps foreground
+        /// connection threads that outlive the stopped service, so the process would not end. Once
+        /// the service host has returned, the process is ended.
+        /// </summary>
+        private static void EndProcessAfterHost()
+        {
+            new Thread(() =>
+            {
+                Thread.Sleep(1000);
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         private static bool IsMutexAvailable(Mutex mutex)

@@ -96,18 +96,18 @@ public static class AppSettings
         }
         // Logging happens outside the using block, after the connection is disposed; reading the
         // properties here does not reload because the loaded flag is already set.
-        SmLog.WriteLine($"AppSetting AutoSyncOverride: {AutoSyncOverride}");
-        SmLog.WriteLine("AppSetting AutoSyncGateways: " + (AutoSyncGateways ? "On" : "Off"));
-        SmLog.WriteLine("AppSetting AutoSyncDoors: " + (AutoSyncDoors ? "On" : "Off"));
-        SmLog.WriteLine($"AppSetting HTTPTimeoutMinutes: {HttpTimeoutMinutes}");
-        SmLog.WriteLine("AppSetting DebugMode: " + (DebugMode ? "On" : "Off"));
-        SmLog.WriteLine("AppSetting VerboseEncodingLog: " + (VerboseEncodingLog ? "On" : "Off"));
-        SmLog.WriteLine("AppSetting SendPinsAsCredential: " + (SendPinsAsCredential ? "On" : "Off"));
-        SmLog.WriteLine("AppSetting IgnoreDnaVersionCheck: " + (IgnoreDnaVersionCheck ? "On" : "Off"));
-        SmLog.WriteLine($"AppSetting DbDownloadGapInSeconds: {DbDownloadGapInSeconds}");
-        SmLog.WriteLine($"AppSetting WebSocketResponseTimeout: {WebSocketResponseTimeout}");
-        SmLog.WriteLine($"AppSetting IgnoreMsgExpirationDate: {IgnoreMsgExpirationDate}");
-        SmLog.WriteLine($"AppSetting SuppressResyncOnDbUpdate: {SuppressResyncOnDbUpdate}");
-        SmLog.WriteLine($"AppSetting SuppressClientRefresh: : {SuppressClientRefresh}");
+        Log.WriteLine($"AppSetting AutoSyncOverride: {AutoSyncOverride}");
+        Log.WriteLine("AppSetting AutoSyncGateways: " + (AutoSyncGateways ? "On" : "Off"));
+        Log.WriteLine("AppSetting AutoSyncDoors: " + (AutoSyncDoors ? "On" : "Off"));
+        Log.WriteLine($"AppSetting HTTPTimeoutMinutes: {HttpTimeoutMinutes}");
+        Log.WriteLine("AppSetting DebugMode: " + (DebugMode ? "On" : "Off"));
+        Log.WriteLine("AppSetting VerboseEncodingLog: " + (VerboseEncodingLog ? "On" : "Off"));
+        Log.WriteLine("AppSetting SendPinsAsCredential: " + (SendPinsAsCredential ? "On" : "Off"));
+        Log.WriteLine("AppSetting IgnoreDnaVersionCheck: " + (IgnoreDnaVersionCheck ? "On" : "Off"));
+        Log.WriteLine($"AppSetting DbDownloadGapInSeconds: {DbDownloadGapInSeconds}");
+        Log.WriteLine($"AppSetting WebSocketResponseTimeout: {WebSocketResponseTimeout}");
+        Log.WriteLine($"AppSetting IgnoreMsgExpirationDate: {IgnoreMsgExpirationDate}");
+        Log.WriteLine($"AppSetting SuppressResyncOnDbUpdate: {SuppressResyncOnDbUpdate}");
+        Log.WriteLine($"AppSetting SuppressClientRefresh: : {SuppressClientRefresh}");
     }
 }

@@ -37,13 +37,13 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
             if (string.IsNullOrEmpty(login?.credentials?.usr) || login.credentials.pwd == null)
             {
-                SmLog.LogWarning("/engage/newCredentials: no user and password in the request");
+                Log.WriteWarning("/engage/newCredentials: no user and password in the request");
                 context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
                 return;
             }
 
             loginsAndPasswords[login.credentials.usr] = login.credentials.pwd;
-            SmLog.WriteLine("/engage/newCredentials: credentials stored for " + login.credentials.usr);
+            Log.WriteLine("/engage/newCredentials: credentials stored for " + login.credentials.usr);
             context.Response.StatusCode = (int)HttpStatusCode.OK;
         }
 
@@ -55,7 +55,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             var path = Path.Combine(Utility.FirmwareFolder, Path.GetFileName(fileName));
             if (!File.Exists(path))
             {
-                SmLog.LogWarning("Firmware file not found: " + path);
+                Log.WriteWarning("Firmware file not found: " + path);
                 context.Response.StatusCode = (int)HttpStatusCode.NotFound;
                 return;
             }

@@ -45,7 +45,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
             app.Use(async (context, next) =>
             {
-                SmLog.WriteLine(
+                Log.WriteLine(
                     $"Websockets: {context.Request.Scheme}://{context.Request.Host} {context.Request.Method}: {context.Request.Path}");
                 await next();
             });
@@ -57,7 +57,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                     if (_baseURL == null)
                         _baseURL = (new Uri($"{context.Request.Scheme}://{context.Request.Host}{context.Request.PathBase}"))
                         .ToString();
-                    SmLog.WriteLine("Received POST to /engage/newCredentials: baseURL=" + _baseURL + " ");
+                    Log.WriteLine("Received POST to /engage/newCredentials: baseURL=" + _baseURL + " ");
 
                     await EngageController.Login(context, loginsAndPasswords);
                 }
@@ -71,12 +71,12 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             {
                 if (context.Request.Path == "/engageWS")
                 {
-                    SmLog.WriteLine("/engageWS: Incoming WebSockets upgrade request");
+                    Log.WriteLine("/engageWS: Incoming WebSockets upgrade request");
                     if (context.WebSockets.IsWebSocketRequest)
                     {
                         var basicAuthCredentials = context.Request.Headers["Authorization"].ToString();
 
-                        SmLog.WriteLine(
+                        Log.WriteLine(
                             "/engageWS: Authorization header received");
 
                         string decodedString = basicAuthCredentials
@@ -84,7 +84,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                             .FromBase64()
                             .ToStr();
 
-                        SmLog.WriteLine("/engageWS: Basic Auth string decoded");
+                        Log.WriteLine("/engageWS: Basic Auth string decoded");
 
                         // Decode and split the bearer token
                         int tokenSplitIndex = decodedString.IndexOf(':');
@@ -96,7 +96,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
                             if (password.Equals(foundPassword))
                             {
-                                SmLog.WriteLine(
+                                Log.WriteLine(
                                     "/engageWS: Successful upgrade to WebSockets connection for serial number " +
                                     username);
 
@@ -104,7 +104,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                             }
                             else
                             {
-                                SmLog.WriteLine(
+                                Log.WriteLine(
                                     "/engageWS: Failure to upgrade to WebSockets connection for serial number " +
                                     username);
 
@@ -132,7 +132,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                         .ToString();
                     string authenticationString = context.Request.Headers["Authorization"].ToString();
 
-                    SmLog.WriteLine($"{context.Request.Path}: Authorization header received");
+                    Log.WriteLine($"{context.Request.Path}: Authorization header received");
 
                     try
                     {
@@ -206,7 +206,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                         .ToString();
                     string authenticationString = context.Request.Headers["Authorization"].ToString();
 
-                    SmLog.WriteLine($"{context.Request.Path}: Authorization header received");
+                    Log.WriteLine($"{context.Request.Path}: Authorization header received");
 
                     try
                     {
@@ -223,7 +223,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                             {
                                 bodyText = await reader.ReadToEndAsync();
 
-                                SmLog.WriteLine("/swordfish/lock/audit: " + bodyText);
+                                Log.WriteLine("/swordfish/lock/audit: " + bodyText);
 
                                 EdgeDeviceAudits auditsToProcess =
                                     SerializableObject.Deserialize<EdgeDeviceAudits>(bodyText);
@@ -278,7 +278,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                         .ToString();
                     string authenticationString = context.Request.Headers["Authorization"].ToString();
 
-                    SmLog.WriteLine($"{context.Request.Path}: Authorization header received");
+                    Log.WriteLine($"{context.Request.Path}: Authorization header received");
 
                     try
                     {
@@ -295,7 +295,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                             {
                                 bodyText = await reader.ReadToEndAsync();
 
-                                SmLog.WriteLine("/swordfish/lock/config: " + bodyText);
+                                Log.WriteLine("/swordfish/lock/config: " + bodyText);
 
                                 EdgeDeviceConfig configReceived =
                                     SerializableObject.Deserialize<EdgeDeviceConfig>(bodyText);
@@ -351,7 +351,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                     }
                     string authenticationString = context.Request.Headers["Authorization"].ToString();
 
-                    SmLog.WriteLine($"{context.Request.Path}: Authorization header received");
+                    Log.WriteLine($"{context.Request.Path}: Authorization header received");
 
                     try
                     {
@@ -422,7 +422,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
                             }
                             catch (Exception ex)
                             {
-                                SmLog.WriteException("WiFi Lock Writing LastSeen Date - Exception: " + ex.Message + " ", ex);
+                                Log.WriteException("WiFi Lock Writing LastSeen Date - Exception: " + ex.Message + " ", ex);
                             }
                         }
                         else
@@ -456,14 +456,14 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
             app.Use(async (context, next) =>
             {
-                SmLog.WriteLine("Checking URL for engage/firmware - Path is : " + context.Request.Path.ToString() + " ");
+                Log.WriteLine("Checking URL for engage/firmware - Path is : " + context.Request.Path.ToString() + " ");
 
                 if (context.Request.Path.ToString().StartsWith("/engage/firmware/") && context.Request.Method == "GET")
                 {
                     try
                     {
                         string fileName = context.Request.Path.ToString().Split('/').ToList().Last();
-                        SmLog.WriteLine("Received Wifi Lock Firmware Request for " + fileName);
+                        Log.WriteLine("Received Wifi Lock Firmware Request for " + fileName);
 
                         await EngageController.GetFirmwareFile(context, fileName);
                     }

@@ -59,13 +59,13 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
         public void Close()
         {
-            SmLog.WriteLine("Closing WebSocket Sessions");
+            Log.WriteLine("Closing WebSocket Sessions");
             _tokenSource.Cancel();
             foreach (var session in _sessions.Values)
             {
                 if (session != null)
                 {
-                    SmLog.WriteLine("Closing WebSocket Session: " + session.Id);
+                    Log.WriteLine("Closing WebSocket Session: " + session.Id);
                     session.Disconnect();
                 }
             }
@@ -96,14 +96,14 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             if (_sessions.TryGetValue(id, out var wsConnection))
             {
                 _sessions.TryRemove(id, out _);
-                SmLog.WriteLine("Websocket: DisconnectConnection for id " + id + " - [" + ((wsConnection == null) ? "No device found" : wsConnection.DeviceSerialNumber) + "] ");
+                Log.WriteLine("Websocket: DisconnectConnection for id " + id + " - [" + ((wsConnection == null) ? "No device found" : wsConnection.DeviceSerialNumber) + "] ");
                 wsConnection?.Disconnect();
             }
         }
 
         public async Task SendMessage(string id, string payload)
         {
-            SmLog.WriteVerbose("WebSocket:SendMessage[" + id + "]: " + payload);
+            Log.WriteVerbose("WebSocket:SendMessage[" + id + "]: " + payload);
             
             var buff = Encoding.UTF8.GetBytes(payload);
             await SendMessage(id, buff, WebSocketMessageType.Text);
@@ -142,7 +142,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
 
         void ClientDisconnect(string id)
         {
-            SmLog.LogWarning("WebSocket:ClientDisconnect Id " + id);
+            Log.WriteWarning("WebSocket:ClientDisconnect Id " + id);
 
             if (_sessions.ContainsKey(id))
             {
@@ -152,7 +152,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             }
             else
             {
-                SmLog.LogWarning("WebSocket:ClientDisconnect Id " + id + " - Session Id not found");
+                Log.WriteWarning("WebSocket:ClientDisconnect Id " + id + " - Session Id not found");
             }
         }
     }

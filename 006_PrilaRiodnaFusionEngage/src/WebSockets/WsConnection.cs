@@ -43,14 +43,14 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             WebSocketReceiveResult res;
             do
             {
-                SmLog.WriteVerbose("Websocket::InternalReceive Start of ReceiveAsync");
+                Log.WriteVerbose("Websocket::InternalReceive Start of ReceiveAsync");
                 res = await _webSock.ReceiveAsync(new ArraySegment<byte>(buffer), _cancelToken);
                 if (!_cancelToken.IsCancellationRequested)
                 {
                     message.AddRange(new ArraySegment<byte>(buffer, 0, res.Count));
                 }
             } while (!_cancelToken.IsCancellationRequested && !res.EndOfMessage);
-            SmLog.WriteVerbose($"Websocket::InternalReceive Complete ({message.Count})");
+            Log.WriteVerbose($"Websocket::InternalReceive Complete ({message.Count})");
 
             res = new WebSocketReceiveResult(message.Count, res.MessageType, endOfMessage: true, res.CloseStatus,res.CloseStatusDescription);
 
@@ -81,7 +81,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             {
                 if (!(e.InnerException is OperationCanceledException))
                 {
-                    SmLog.WriteException("WebSockets:Exception in WsConnection::StartReceiveLoop", e);
+                    Log.WriteException("WebSockets:Exception in WsConnection::StartReceiveLoop", e);
                 }
                 return;
             }
