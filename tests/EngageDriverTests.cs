@@ -142,8 +142,20 @@ namespace BackEnd.Tests
                         resynced.TrySetResult(s[0]);
                     return Task.CompletedTask;
                 }, listening.Token);
-                MessageQueueFactory.CreateOutbound("system", MessagePattern.PointToPoint)
-                    .Send(new Message { Params = new Command.Resync { Site = siteNumber, UniqueKey = siteReference } });
+                // Mono's RabbitMQ provider may drop a pooled connection under another user: send again.
+                for (var attempt = 0; ; attempt++)
+                {
+                    try
+                    {
+                        MessageQueueFactory.CreateOutbound("system", MessagePattern.PointToPoint)
+                            .Send(new Message { Params = new Command.Resync { Site = siteNumber, UniqueKey = siteReference } });
+                        break;
+                    }
+                    catch (Exception) when (attempt < 5)
+                    {
+                        await Task.Delay(500);
+                    }
+                }
                 Assert.Same(resynced.Task, await Task.WhenAny(resynced.Task, Task.Delay(Wait)));
 
                 manager.Stop();
