@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Web;
 
 namespace PrilaRio.dnaFusion.Flex.Common.Internal
 {
@@ -21,13 +20,17 @@ namespace PrilaRio.dnaFusion.Flex.Common.Internal
         }
 
         /// <summary>
-        /// The fields of an application/x-www-form-urlencoded body.
+        /// The fields of an application/x-www-form-urlencoded body. (Not through System.Web's
+        /// HttpUtility: under Mono it swaps in the web configuration, and a program that is no
+        /// web application then reads no appSettings.)
         /// </summary>
         public static Dictionary<string, string> GetFormValues(this HttpListenerRequest self)
         {
             using (var reader = new StreamReader(self.InputStream, self.ContentEncoding))
             {
-                return HttpUtility.ParseQueryString(reader.ReadToEnd()).ToDictionary();
+                return reader.ReadToEnd().Split('&').Where(field => field.Length > 0).Select(field => field.Split(new[] { '=' }, 2))
+                    .GroupBy(field => WebUtility.UrlDecode(field[0]), field => field.Length > 1 ? WebUtility.UrlDecode(field[1]) : string.Empty)
+                    .ToDictionary(group => group.Key, group => string.Join(",", group));
             }
         }
 
