@@ -42,7 +42,7 @@ namespace BackEnd.Tests
         [Fact]
         public async Task StartsBehindTheLicenceCheckServesAndStops()
         {
-            var siteNumber = 9000 + new Random().Next(999);
+            int siteNumber;
             var siteReference = Guid.NewGuid().ToString();
             var crypt = new OoEncryption();
             var settingName = "ENGAGE DebugMode";
@@ -50,6 +50,7 @@ namespace BackEnd.Tests
             var portalAddress = System.Configuration.ConfigurationManager.AppSettings["PortalAddress"];
             using (DnaFusionModel db = DNAFusion.DbContext())
             {
+                siteNumber = (db.EngageSites.Select(s => (int?)s.SiteNumber).Max() ?? 0) + 1;
                 db.DNASettings.RemoveRange(db.DNASettings.Where(s => s.SettingName == settingName));
                 db.DNASettings.Add(new DNASetting { KeyName = "ENGAGE", SettingName = settingName, StationName = "test", OperatorName = "test", DateSetting = DateTime.Now, ValueSetting1 = 1 });
                 db.CardFormats.Add(new CardFormat { Description = "Engage test 26 bit", FacilityCode = 12 });
@@ -142,20 +143,8 @@ namespace BackEnd.Tests
                         resynced.TrySetResult(s[0]);
                     return Task.CompletedTask;
                 }, listening.Token);
-                // Mono's RabbitMQ provider may drop a pooled connection under another user: send again.
-                for (var attempt = 0; ; attempt++)
-                {
-                    try
-                    {
-                        MessageQueueFactory.CreateOutbound("system", MessagePattern.PointToPoint)
-                            .Send(new Message { Params = new Command.Resync { Site = siteNumber, UniqueKey = siteReference } });
-                        break;
-                    }
-                    catch (Exception) when (attempt < 5)
-                    {
-                        await Task.Delay(500);
-                    }
-                }
+                MessageQueueFactory.CreateOutbound("system", MessagePattern.PointToPoint)
+                    .Send(new Message { Params = new Command.Resync { Site = siteNumber, UniqueKey = siteReference } });
                 Assert.Same(resynced.Task, await Task.WhenAny(resynced.Task, Task.Delay(Wait)));
 
                 manager.Stop();

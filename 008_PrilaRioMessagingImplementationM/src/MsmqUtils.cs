@@ -21,9 +21,9 @@ namespace PrilaRio.Messaging.Implementation.Msmq
 
             try
             {
-                // DIRECT=OS with "." addresses the private queue on this machine by path, without
-                // a directory lookup.
-                var messageQ = new MessageQueue("FormatName:DIRECT=OS:.\\private$\\" + queueName)
+                // The private queue on this machine, by its path: Mono's RabbitMQ provider takes no
+                // format name, and opening one resets the connection its other queues share.
+                var messageQ = new MessageQueue(".\\private$\\" + queueName)
                 {
                     MessageReadPropertyFilter = new MessagePropertyFilter { Body = true }
                 };
