@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Timers;
-using PrilaRio.Messages.Engage.Messages;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 using Microsoft.AspNetCore.WebSockets;
@@ -14,21 +13,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Primitives;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
-using Raltara.dnaFusion.Context.Export;
-using Raltara.dnaFusion.Model;
-using Raltara.dnaFusion.Model.Engage;
-using Raltara.dnaFusion.Utils;
-using PrilaRio.Customer;
 using PrilaRio.dnaFusion;
-using PrilaRio.dnaFusion.Context.Export;
-using PrilaRio.dnaFusion.Interfaces;
-using PrilaRio.dnaFusion.Messages;
-using PrilaRio.dnaFusion.Model;
-using PrilaRio.dnaFusion.Options;
-using PrilaRio.dnaFusion.Utils;
-using SmartInspect;
-using Zeroconf;
-using MessageType = PrilaRio.dnaFusion.Messages.MessageType;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -422,7 +407,7 @@ namespace PrilaRio.dnaFusion.Engage
                     executeResult = context.Database.ExecuteSqlCommand(cmd);
                     // This logs the count before SaveChanges runs. A logged count therefore shows
                     // that the SQL ran, not that the later save succeeded.
-                    SmLog.WriteLine($"Updated Database With Non DDL related changes ({executeResult})");
+                    Log.WriteLine($"Updated Database With Non DDL related changes ({executeResult})");
                     // The raw SQL does not go through the change tracker, so it has nothing to
                     // save here. This call only commits changes already pending on the passed
                     // context. If it throws, executeResult still holds the batch count, even
@@ -432,7 +417,7 @@ namespace PrilaRio.dnaFusion.Engage
                     // Any failure, whether from the connection, the SQL or the save, ends up here
                     // only as a log entry. The caller cannot tell a failure from a run that
                     // changed nothing except by the returned value.
-                    SmLog.WriteException("Manager:Error updating database", ex);
+                    Log.WriteException("Manager:Error updating database", ex);
                 }
 
                 // This is 0 when ExecuteSqlCommand threw, because the assignment never happened.

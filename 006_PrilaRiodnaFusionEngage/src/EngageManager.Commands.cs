@@ -1,14 +1,10 @@
 using PrilaRio.Messaging;
-using PrilaRio.Messages.MessageClasses;
 using Gurock.SmartInspect;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using PrilaRio.Messages.MessageClasses.Opto;
-using PrilaRio.Messages.MessageClasses.Arm;
-using PrilaRio.Messages.MessageClasses.Arc;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -17,7 +13,7 @@ namespace PrilaRio.dnaFusion.Engage
         /// <summary>
         /// Processes the queued device download commands
         /// </summary>
-        private async void ProcessDeviceDownloads()
+        private async Task ProcessDeviceDownloads()
         {
             // Runs until cancellation. Commands still queued at that point stay in the queue
             // unprocessed. Cancellation is only checked between batches, so a batch already
@@ -41,11 +37,11 @@ namespace PrilaRio.dnaFusion.Engage
                         continue;
                     }
                     // Count is read after the dequeue, so it excludes the command being handled.
-                    SmLog.WriteLine($"Manager:Dequeued a command in ProcessDeviceDownloads - Batch No: {loopCount} - Items Left in Queue: {this._doorDownloads.Count}");
+                    Log.WriteLine($"Manager:Dequeued a command in ProcessDeviceDownloads - Batch No: {loopCount} - Items Left in Queue: {this._doorDownloads.Count}");
                     switch (nextCommand)
                     {
                         case Command.DownloadAll fullDownload:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadAll Door): Site: {fullDownload.Site}, Reference: {fullDownload.UniqueKey}");
                             // Every case catches and logs its own exceptions, so one failing
                             // command never stops the loop or the commands after it.
@@ -72,7 +68,7 @@ namespace PrilaRio.dnaFusion.Engage
                             loopCount++;
                             break;
                         case Command.DownloadCredential downloadCredential:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.UniqueKey}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
+                            Log.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.KeycardId}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
                             try
                             {
                                 List<string> landingPads;
@@ -83,7 +79,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 // keycard lookup happens.
                                 if (downloadCredential.DoorReferences == null || downloadCredential.DoorReferences.Count <= 1)
                                 {
-                                    landingPads = this.DoorReferencesForKeycard(downloadCredential.UniqueKey);
+                                    landingPads = this.DoorReferencesForKeycard(downloadCredential.KeycardId);
                                     if (downloadCredential.DoorReferences != null)
                                     {
                                         foreach (var dr in downloadCredential.DoorReferences)
@@ -103,29 +99,29 @@ namespace PrilaRio.dnaFusion.Engage
 
                                 foreach (var doorReference in landingPads)
                                 {
-                                    SmLog.WriteLine($"Manager:DownloadCredential: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:DownloadCredential: DoorReference {doorReference}");
                                     // Each door reference is resolved to a controller on its own,
                                     // so one credential may be queued on several controllers and
                                     // edge devices.
                                     var singleController = this.GetControllerByLocksetDeviceReference(doorReference);
                                     if (singleController != null)
                                     {
-                                        await singleController.QueueSingleCredentialDownload(doorReference, downloadCredential.UniqueKey);
+                                        await singleController.QueueSingleCredentialDownload(doorReference, downloadCredential.KeycardId);
                                     } else
                                     {
-                                        EngageEdgeDevice.GetObjectBaseForSingleCredentialDownload(doorReference, downloadCredential.UniqueKey, out _, true);
+                                        EngageEdgeDevice.GetObjectBaseForSingleCredentialDownload(doorReference, downloadCredential.KeycardId, out _, true);
                                     }
                                 }
                             } catch (Exception ex) 
                             {
                                 // An exception part way through the door list leaves the earlier
                                 // doors queued and skips the rest of them.
-                                SmLog.WriteException($"Manager:DownloadCredential: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadCredential: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.RemovePin removePin:
-                            SmLog.WriteLine($"Manager:Command Received (RemovePin): Site: {removePin.Site}, KeyCardId: {removePin.UniqueKey}, Door Count: {(removePin.DoorReferences == null ? 0 : removePin.DoorReferences.Count)}");
+                            Log.WriteLine($"Manager:Command Received (RemovePin): Site: {removePin.Site}, KeyCardId: {removePin.UniqueKey}, Door Count: {(removePin.DoorReferences == null ? 0 : removePin.DoorReferences.Count)}");
                             try
                             {
                                 List<string> landingPads;
@@ -148,7 +144,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                                 foreach (var doorReference in landingPads)
                                 {
-                                    SmLog.WriteLine($"Manager:RemovePin: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:RemovePin: DoorReference {doorReference}");
                                     var rcController = this.GetControllerByLocksetDeviceReference(doorReference);
                                     // PIN removal is only queued on controllers where IsRcDevice
                                     // is true. There is no edge-device fallback, so doors without
@@ -161,38 +157,38 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex) 
                             {
-                                SmLog.WriteException($"Manager:RemovePin: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:RemovePin: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadCredentials downloadCreds:
-                            SmLog.WriteLine(
-                                $"Manager:Command Received (DownloadCredentials): Site: {downloadCreds.Site}, Door Reference: {downloadCreds.UniqueKey}");
+                            Log.WriteLine(
+                                $"Manager:Command Received (DownloadCredentials): Site: {downloadCreds.Site}, Door Reference: {downloadCreds.DoorReference}");
                             try
                             {
-                                var gw = GetControllerByLocksetDeviceReference(downloadCreds.UniqueKey);
+                                var gw = GetControllerByLocksetDeviceReference(downloadCreds.DoorReference);
                                 if (gw != null)
                                 {
-                                    await gw.QueueCredentialsDownload(downloadCreds.UniqueKey);
+                                    await gw.QueueCredentialsDownload(downloadCreds.DoorReference);
                                 } else
                                 {
-                                    EngageEdgeDevice.GetObjectBaseForCredentialsDownload(downloadCreds.UniqueKey,
+                                    EngageEdgeDevice.GetObjectBaseForCredentialsDownload(downloadCreds.DoorReference,
                                         out _);
                                 }
                             } catch (Exception ex) 
                             { 
-                                SmLog.WriteException($"Manager:DownloadCredentials: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadCredentials: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadTimeSchedules downloadTimeSchedules:
-                            SmLog.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.UniqueKey}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
+                            Log.WriteLine($"Manager:Command Received (DownloadTimeSchedules): Site: {downloadTimeSchedules.Site}, Reference: {downloadTimeSchedules.DoorReference}, TimeScheduleSet: {downloadTimeSchedules.TimeScheduleSet}, TimeScheduleId : {downloadTimeSchedules.TimeScheduleId}");
                             try
                             {
-                                var gw = GetControllerByLocksetDeviceReference(downloadTimeSchedules.UniqueKey);
+                                var gw = GetControllerByLocksetDeviceReference(downloadTimeSchedules.DoorReference);
                                 if (gw != null)
                                 {
-                                    await gw.QueueTimeSchedulesDownload(downloadTimeSchedules.UniqueKey);
+                                    await gw.QueueTimeSchedulesDownload(downloadTimeSchedules.DoorReference);
                                 }
                                 else
                                 {
@@ -214,13 +210,13 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex) 
                             { 
-                                SmLog.WriteException($"Manager:DownloadTimeSchedules: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadTimeSchedules: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.DownloadAccessLevel downloadAccessLevel:
-                            SmLog.WriteLine(
-                                $"Manager:Command Received (DownloadAccessLevel): Site: {downloadAccessLevel.Site}, Access Level: {downloadAccessLevel.UniqueKey}");
+                            Log.WriteLine(
+                                $"Manager:Command Received (DownloadAccessLevel): Site: {downloadAccessLevel.Site}, Access Level: {downloadAccessLevel.LevelKey}");
                             // The context is opened before the try, so it is disposed whether or
                             // not the door loop throws. It stays open while the awaited downloads
                             // run.
@@ -248,29 +244,29 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
                                             // The final false separates this plain access-level
                                             // download from AddAccessLevel, which passes true for
                                             // the same call.
-                                            await gw.QueueAccessLevelDownload(doorReference, downloadAccessLevel.UniqueKey, false);
+                                            await gw.QueueAccessLevelDownload(doorReference, downloadAccessLevel.LevelKey, false);
                                         }
                                         else
                                         {
-                                            EngageEdgeDevice.GetObjectBaseForAccessLevelDownload(doorReference, downloadAccessLevel.UniqueKey, out _, false);
+                                            EngageEdgeDevice.GetObjectBaseForAccessLevelDownload(doorReference, downloadAccessLevel.LevelKey, out _, false);
                                         }
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:DownloadAccessLevel: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:DownloadAccessLevel: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;
                             break;
                         case Command.DownloadDoorSettings downloadDoorSettings:
-                            SmLog.WriteLine(
+                            Log.WriteLine(
                                 $"Manager:Command Received (DownloadDoorSettings Door): Site: {downloadDoorSettings.Site}, Reference: {downloadDoorSettings.UniqueKey}");
                             try
                             {
@@ -285,12 +281,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex)
                             {
-                                SmLog.WriteException($"Manager:DownloadDoorSettings: Exception occurred: {ex.Message}", ex);
+                                Log.WriteException($"Manager:DownloadDoorSettings: Exception occurred: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.AddAccessLevel addAccessLevel:
-                            SmLog.WriteLine($"Manager:Command Received (AddAccessLevel): Site: {addAccessLevel.Site}, Access Level: {addAccessLevel.UniqueKey}");
+                            Log.WriteLine($"Manager:Command Received (AddAccessLevel): Site: {addAccessLevel.Site}, Access Level: {addAccessLevel.UniqueKey}");
                             try
                             {
                                 List<string> doorRefs;
@@ -313,7 +309,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                                 foreach (var doorReference in doorRefs)
                                 {
-                                    SmLog.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
+                                    Log.WriteLine($"Manager:DownloadAccessLevel: DoorReference {doorReference}");
                                     var gw = GetControllerByLocksetDeviceReference(doorReference);
                                     if (gw != null)
                                     {
@@ -326,12 +322,12 @@ namespace PrilaRio.dnaFusion.Engage
                                 }
                             } catch (Exception ex)
                             {
-                                SmLog.WriteException($"Manager:AddAccessLevel: {ex.Message}", ex);
+                                Log.WriteException($"Manager:AddAccessLevel: {ex.Message}", ex);
                             }
                             loopCount++;
                             break;
                         case Command.RemoveAccessLevel removeAccessLevel:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.UniqueKey}");
+                            Log.WriteLine($"Manager:Command Received (RemoveAccessLevel): Site: {removeAccessLevel.Site}, Access Level: {removeAccessLevel.LevelKey}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -351,7 +347,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:RemoveAccessLevel: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:RemoveAccessLevel: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
@@ -361,9 +357,9 @@ namespace PrilaRio.dnaFusion.Engage
                                             // a removal for just those keycards and does not use
                                             // the access level key. The edge-device branch below
                                             // follows the same split.
-                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Count == 0)
+                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Length == 0)
                                             {
-                                                await gw.QueueAccessLevelEditDoorRemovedDownload(doorReference, removeAccessLevel.UniqueKey);
+                                                await gw.QueueAccessLevelEditDoorRemovedDownload(doorReference, removeAccessLevel.LevelKey);
                                             } else
                                             {
                                                 await gw.QueueAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds);
@@ -371,24 +367,24 @@ namespace PrilaRio.dnaFusion.Engage
                                         }
                                         else
                                         {
-                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Count == 0)
+                                            if (removeAccessLevel.KeycardIds == null || removeAccessLevel.KeycardIds.Length == 0)
                                             {
-                                                EngageEdgeDevice.GetObjectBaseForAccessLevelEditDoorRemoved(doorReference, removeAccessLevel.UniqueKey, out _, true);
+                                                EngageEdgeDevice.GetObjectBaseForAccessLevelEditDoorRemoved(doorReference, removeAccessLevel.LevelKey, out _, true);
                                             } else
                                             {
-                                                EngageEdgeDevice.GetObjectBaseForAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds, out _, true);
+                                                EngageEdgeDevice.GetObjectBaseForAccessLevelRemoved(doorReference, removeAccessLevel.KeycardIds.ToList(), out _, true);
                                             }
                                         }
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:RemoveAccessLevel: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:RemoveAccessLevel: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;
                             break;
                         case Command.RemoveCredential removeCredential:
-                            SmLog.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.UniqueKey}");
+                            Log.WriteLine($"Manager:Command Received (RemoveCredential): Site: {removeCredential.Site}, KeyCardId: {removeCredential.KeycardId}");
                             using (var DB = DNAFusion.DbContext())
                             {
                                 try
@@ -414,7 +410,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     // command is sent on with its values unchanged.
                                     if (removeCredential.CredentialFormat == 0)
                                     {
-                                        var keycard = DB.Keycards.FirstOrDefault(k => k.KeyCardID == removeCredential.UniqueKey);
+                                        var keycard = DB.Keycards.FirstOrDefault(k => k.KeyCardID == removeCredential.KeycardId);
                                         if (keycard != null)
                                         {
                                             removeCredential.CredentialFormat = keycard.CredentialFormat;
@@ -429,7 +425,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                     foreach (var doorReference in doorRefs)
                                     {
-                                        SmLog.WriteLine($"Manager:RemoveCredential: DoorReference {doorReference}");
+                                        Log.WriteLine($"Manager:RemoveCredential: DoorReference {doorReference}");
                                         var gw = GetControllerByLocksetDeviceReference(doorReference);
                                         if (gw != null)
                                         {
@@ -442,7 +438,7 @@ namespace PrilaRio.dnaFusion.Engage
                                     }
                                 } catch (Exception ex)
                                 {
-                                    SmLog.WriteException($"Manager:RemoveCredential: Exception occurred: {ex.Message}", ex);
+                                    Log.WriteException($"Manager:RemoveCredential: Exception occurred: {ex.Message}", ex);
                                 }
                             }
                             loopCount++;

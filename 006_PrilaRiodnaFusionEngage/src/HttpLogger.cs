@@ -4,8 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using PrilaRio.dnaFusion.Engage.Models;
-using PrilaRio.of2ps.Message;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -66,7 +64,7 @@ namespace PrilaRio.dnaFusion.Engage
                         }
                         catch (Exception e)
                         {
-                            SmLog.WriteException($"Error logging Http Data: {e.Message}", e);
+                            Log.WriteException($"Error logging Http Data: {e.Message}", e);
                         }
 
                         logWriter.Close();

@@ -57,12 +57,7 @@ namespace PrilaRio.dnaFusion.Engage
                             if (!hasHandle)
                                 return;
 
-                            App app = new App();
-                            app.InitializeComponent();
-                            app.MainWindow = new MainWindow();
-                            app.MainWindow.Show();
-
-                            app.Run();
+                            RunApp();
                         }
                         else
                         {
@@ -76,6 +71,7 @@ namespace PrilaRio.dnaFusion.Engage
                                 new Service1()
                             };
                             ServiceBase.Run(ServicesToRun);
+                            EndProcessAfterHost();
                         }
                     }
                     finally
@@ -88,12 +84,43 @@ namespace PrilaRio.dnaFusion.Engage
             catch (Exception ex)
             {
                 SiAuto.Main.LogException(ex);
-                MessageBox.Show(ex.Message);
+                ShowMessage(ex.Message);
             }
             finally
             {
                 SiAuto.Main.LeaveProcess("dnaFusion Engage");
             }
+        }
+
+        // The WPF calls stand in methods of their own, so that Main compiles where WPF is missing
+        // (Mono), whose service path does not use them.
+        private static void RunApp()
+        {
+            App app = new App();
+            app.InitializeComponent();
+            app.MainWindow = new MainWindow();
+            app.MainWindow.Show();
+
+            app.Run();
+        }
+
+        private static void ShowMessage(string message)
+        {
+            MessageBox.Show(message);
+        }
+
+        /// <summary>
+        /// Under Mono the message bus (System.Messaging on its RabbitMQ provider) keeps foreground
+        /// connection threads that outlive the stopped service, so the process would not end. Once
+        /// the service host has returned, the process is ended.
+        /// </summary>
+        private static void EndProcessAfterHost()
+        {
+            new Thread(() =>
+            {
+                Thread.Sleep(1000);
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         private static bool IsMutexAvailable(Mutex mutex)

@@ -1,5 +1,6 @@
 using PrilaRio.Messages;
 using System;
+using System.Collections.Generic;
 
 namespace Command
 {
@@ -15,10 +16,15 @@ namespace Command
         /// </summary>
         public bool? DownloadCredentials { get; set; }
         /// <summary>
-        /// The Isonas driver's: the access level (Isonas.Levels.UniqueKey).
+        /// The access level: Isonas.Levels.UniqueKey for the Isonas driver, Engage.Levels.UniqueKey for the Engage driver.
         /// </summary>
         public int LevelKey { get; set; }
 
+        /// <summary>
+        /// The Engage driver's: the site and the doors to send the level to (none: every door).
+        /// </summary>
+        public int Site { get; set; }
+        public List<string> DoorReferences { get; set; }
         public DateTime? Expires { get; set; }
 
         public int Station { get; set; }

@@ -1,5 +1,6 @@
 using PrilaRio.Messages;
 using System;
+using System.Collections.Generic;
 
 namespace Command
 {
@@ -15,6 +16,14 @@ namespace Command
         public int UniqueKey { get; set; }
         public ulong KeyNumber { get; set; }
         public string PINCode { get; set; }
+        /// <summary>
+        /// The Engage driver's: the site, the doors to remove the credential from (none: every
+        /// door), and the credential's encoding with KeyNumber (format 0: read from the keycard).
+        /// </summary>
+        public int Site { get; set; }
+        public List<string> DoorReferences { get; set; }
+        public int CredentialFormat { get; set; }
+        public int FacilityCode { get; set; }
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }
