@@ -25,7 +25,12 @@ namespace PrilaRio.Messaging.Processors
                     try
                     {
                         message = receive();
-                        if (message != null)
+                        if (message != null && cancellationToken.IsCancellationRequested)
+                        {
+                            // Stopped while it waited: the message stays queued for the next listener.
+                            message.Parent.Send(message);
+                        }
+                        else if (message != null)
                         {
                             handler(message).GetAwaiter().GetResult();
                         }
