@@ -1,9 +1,10 @@
 // Starts the device and server stand-ins of this folder by name, for runs by hand (README):
 //   mono stubs/bin/Debug/Stubs.exe <stand-in> [arguments]
-// It runs until it is killed or its input ends.
+// It runs until it is killed or its input ends; a stand-in that takes input gets each line of it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Threading;
 
 namespace Stubs
@@ -12,6 +13,8 @@ namespace Stubs
     {
         private static readonly Dictionary<string, Func<string[], IDisposable>> StandIns = new Dictionary<string, Func<string[], IDisposable>>(StringComparer.OrdinalIgnoreCase)
         {
+            // IsonasReader <address> <port> <MAC, 12 hex digits> [encryption key]
+            { "IsonasReader", a => new IsonasReader(IPAddress.Parse(a[0]), int.Parse(a[1]), a[2], true, a.Length > 3 ? a[3] : null) { Log = Console.Out } },
         };
 
         public static int Main(string[] args)
@@ -22,11 +25,14 @@ namespace Stubs
                 return 1;
             }
 
-            using (start(args.Skip(1).ToArray()))
+            using (var standIn = start(args.Skip(1).ToArray()))
             {
                 Console.WriteLine(args[0] + " running");
-                while (Console.In.ReadLine() != null)
+                string line;
+                while ((line = Console.In.ReadLine()) != null)
                 {
+                    // A stand-in that takes input gets each line.
+                    (standIn as IObserver<string>)?.OnNext(line);
                 }
 
                 Thread.Sleep(Timeout.Infinite);

@@ -1,5 +1,6 @@
 -- One confirmed Isonas door for a run on this machine (README, "The Isonas driver"): controller 1
--- of site 1, an RC-04 that the driver dials at 127.0.0.1:10001 (server mode 0).
+-- of site 1, an RC-04 with a keypad (serial mode 1), auto and badge unlock in time zones 2 and 3,
+-- that the driver dials at 127.0.0.2:10001 (server mode 0), where the stand-in reader listens.
 INSERT INTO dbo."Isonas.Controller" (
     "Site", "ID", "controller_type", "network_timeout", "config_password", "lock_isolator_enabled",
     "lock_isolator_code", "edk_code", "tz_unlock", "tz_enable", "lockdown_disable_reader",
@@ -22,8 +23,8 @@ INSERT INTO dbo."Isonas.Controller" (
     "held_time", "allow_encoding", "TwoFactorMode", "TwoFactorTimeout", "TwoFactorTimeZone",
     "Extended", "AdaInterval"
 ) VALUES (
-    1, 1, 2, 0, '', 0, '36353136', '36353136', 0, 0, 0, 0, 0, 5, 5, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
-    0, 0, 0, 0, '127.0.0.1', '127.0.0.1', '255.0.0.0', '', 0, '', 10001, '127.0.0.1', 0, 0, 0, 0,
+    1, 1, 2, 0, '', 0, '36353136', '36353136', 2, 3, 0, 0, 0, 5, 5, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0,
+    0, 0, 0, 0, '127.0.0.2', '127.0.0.1', '255.0.0.0', '', 0, '', 10001, '127.0.0.1', 0, 0, 0, 0,
     0, 0, '', 0, 0, 1, 1, 0, 0, 0, 'Isonas reader on this machine', 'Front door', '', '', '', 0, 0,
     0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 'UTC', '127.0.0.1', 0, 1, '', 0, 0, 0,
     0, 0, '', 1, 0, 0, 1, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0

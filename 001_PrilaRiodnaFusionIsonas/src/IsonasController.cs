@@ -1788,6 +1788,11 @@ namespace PrilaRio.dnaFusion.Isonas
                             EnableAutoUnlock();
                             pendingCommandCount++;
                             break;
+                        case EnableBadgeUnlock cmd:
+                            Log.WriteLine($"Controller {cmd.UniqueKey} Received Enable Badge Unlock from Controllers Queue");
+                            EnableBadgeUnlock();
+                            pendingCommandCount++;
+                            break;
                         case TwoFactorMode cmd:
                             Log.WriteLine($"Controller {cmd.UniqueKey} Received TwoFactorMode command from Controllers Queue");
                             TwoFactorModeCommand(cmd);
@@ -1928,6 +1933,11 @@ namespace PrilaRio.dnaFusion.Isonas
                                 DownloadHolidays();
                                 Log.WriteLine($"Controller {cmd.UniqueKey} Finished DownloadHolidays from Downloads Queue");
                             });
+                            pendingCommandCount++;
+                            break;
+                        case DownloadHolidayByController cmd:
+                            Log.WriteLine($"Controller {cmd.UniqueKey} Executing DownloadHolidayByController from Downloads Queue");
+                            DownloadHolidays();
                             pendingCommandCount++;
                             break;
                         case Reboot cmd:

@@ -28,15 +28,16 @@ namespace PrilaRio.dnaFusion.Isonas
 
 
         /// <summary>
-        /// The token is not used; the listener loop only ends when a SocketException is raised.
+        /// The listener loop ends when a SocketException is raised, as it is when the manager's
+        /// token is cancelled and the listener stopped.
         /// </summary>
         public void Startup( CancellationToken managerCancellationToken )
         {
-            InboundListeningLoop();
+            InboundListeningLoop( managerCancellationToken );
         }
 
 
-        public void InboundListeningLoop()
+        public void InboundListeningLoop( CancellationToken cancellationToken = default )
         {
             // The task is not awaited, so Startup returns at once and the accept loop runs in the
             // background.
@@ -48,6 +49,7 @@ namespace PrilaRio.dnaFusion.Isonas
                          {
                              tcpListener = new TcpListener( Util.BindAddress, _listeningPort );
                              tcpListener.Start();
+                             cancellationToken.Register( tcpListener.Stop );
                              while ( true )
                              {
                                  Log.WriteLine( "Waiting for an Isonas connection..... on port {0}", _listeningPort );

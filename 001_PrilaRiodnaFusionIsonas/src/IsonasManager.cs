@@ -305,6 +305,7 @@ namespace PrilaRio.dnaFusion.Isonas
             }
 
             _cancellationTokenSource?.Cancel();
+            _isonasDiscovery.CancelComm();
 
             if (_queue != null)
             {
@@ -1068,7 +1069,7 @@ namespace PrilaRio.dnaFusion.Isonas
         private void HandleControlCommand(Command.Message val)
         {
             var commandType = val.GetType().Name;
-            var uniqueKey = val.GetPropValue<int>("UniqueKey");
+            var uniqueKey = DoorId(val);
             Log.WriteLine($"Manager:Control Command Received ({commandType}): Site: {val.GetPropValue<int>("Site")}, Controller No: {uniqueKey}");
             // Commands for IDs that are not in memory, such as unconfirmed or removed doors, are
             // logged and dropped.
@@ -1085,7 +1086,7 @@ namespace PrilaRio.dnaFusion.Isonas
         private void HandleDownloadCommand(Command.Message val)
         {
             var commandType = val.GetType().Name;
-            var uniqueKey = val.GetPropValue<int>("UniqueKey");
+            var uniqueKey = DoorId(val);
             Log.WriteLine($"Manager:Download Received ({commandType}): Site: {val.GetPropValue<int>("Site")}, Controller No: {uniqueKey}");
             if (_controllers.ContainsKey(uniqueKey))
             {
@@ -1095,6 +1096,23 @@ namespace PrilaRio.dnaFusion.Isonas
             {
                 Log.WriteError($"Manager:Unable to queue command ({commandType} ) for device {uniqueKey}");
             }
+        }
+
+        /// <summary>
+        /// The door a control or download command names by its UniqueKey: the door's ID
+        /// (Isonas.Controller.ID), as a number or its digits, or the door's own unique key
+        /// (Isonas.Controller.UniqueKey), as a Guid or its text. 0 when no loaded door has it.
+        /// </summary>
+        private int DoorId(Command.Message val)
+        {
+            var key = val.GetPropValue("UniqueKey");
+            if (key is Guid || Guid.TryParse(key as string, out _))
+            {
+                var guid = key as Guid? ?? Guid.Parse((string)key);
+                return _controllers.Values.FirstOrDefault(c => c.UniqueGuid == guid)?.UniqueKey ?? 0;
+            }
+
+            return Convert.ToInt32(key);
         }
 
         private void HandleMiscCommand(Command.Message val)
@@ -1232,6 +1250,8 @@ namespace PrilaRio.dnaFusion.Isonas
             if (_controllers.TryRemove(command.UniqueKey, out val))
             {
                 val.StopListening();
+                // As Stop does for every door: the reader's connection is closed with it.
+                val.Dispose();
                 using (var context = DNAFusion.DbContext())
                 {
                     // The removed controller is no longer in memory, but its database rows still

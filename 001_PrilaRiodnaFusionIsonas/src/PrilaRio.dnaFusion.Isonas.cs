@@ -971,8 +971,9 @@ namespace PrilaRio.dnaFusion.Isonas.Status.Json
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue,
             JsonSerializer serializer)
         {
-            // Any value other than exactly "On" reads as false.
-            return reader.Value.ToString() == "On";
+            // Any value other than exactly "On" reads as false; null (a status that leaves the
+            // output out) stays null.
+            return reader.Value == null ? (object)null : reader.Value.ToString() == "On";
         }
 
         public override bool CanConvert(Type objectType)

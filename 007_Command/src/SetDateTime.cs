@@ -8,6 +8,11 @@ namespace Command
     /// </summary>
     public class SetDateTime : Message
     {
+        /// <summary>
+        /// The Isonas driver's: the door (Isonas.Controller ID).
+        /// </summary>
+        public int UniqueKey { get; set; }
+
         public DateTime? Expires { get; set; }
         public int Station { get; set; }
         public int Tag { get; set; }
