@@ -12,6 +12,9 @@ namespace Stubs
     {
         private static readonly Dictionary<string, Func<string[], IDisposable>> StandIns = new Dictionary<string, Func<string[], IDisposable>>(StringComparer.OrdinalIgnoreCase)
         {
+            { "engage-portal", a => new Engage.EngagePortal(a.Length > 0 ? a[0] : "http://127.0.0.1:8092/") },
+            { "engage-gateway", Engage.EngageGateway.Start },
+            { "engage-lock", Engage.EngageWifiLock.Run },
         };
 
         public static int Main(string[] args)

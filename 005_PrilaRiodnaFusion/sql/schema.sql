@@ -598,3 +598,12 @@ CREATE TABLE dbo."Flex.ClientsCannotInvoke" (
     "Method" varchar(255) NOT NULL,
     PRIMARY KEY ("ApiKey", "Method")
 );
+
+-- Rows 006's start-up T-SQL adds (passed over here): the 34-bit Isonas card format its locks'
+-- credentials are encoded with, and the audits it maps to events.
+INSERT INTO dbo."ExtCardFormats" ("CredentialType", "Description", "MaxCardValue", "MaxFacValue", "DefFacCode", "CardMask", "ParityMask1", "ParityMask2", "ParityMask3", "ParityMask4", "ParityMask5", "ParityMask6", "ReverseBits", "ReverseBytes")
+VALUES (1016, '34 Bit Isonas (No FC)', 16777215, 0, 0, 'PPPPPP0000CCCCCCCCCCCCCCCCCCCCCCCC', 'XXXXXEXXXXXXXXXXXXXXXXXXXXXXXXPPPP', 'XXXXEXXXXXXXXXXXXXXXXXXXXXPPPPXXXX', 'XXXEXXXXXXXXXXXXXXXXXXPPPPXXXXXXXX', 'XXEXXXXXXXXXXXXXXXPPPPXXXXXXXXXXXX', 'XEXXXXXXXXXXXXPPPPXXXXXXXXXXXXXXXX', 'EXXXXXXXXXPPPPXXXXXXXXXXXXXXXXXXXX', 0, 0);
+
+INSERT INTO dbo."Engage.AuditData" ("EventKey", "Description", "AuditType", "EventTypeIndex") VALUES
+    ('06080000', 'Incremental Database Update', 0, 7173),
+    ('09010000', 'Ignored one or more JSON tags (valid form but not supported)', 0, 7286);

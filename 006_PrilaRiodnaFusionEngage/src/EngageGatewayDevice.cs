@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using PrilaRio.dnaFusion.Engage.Status;
+using PrilaRio.dnaFusion.Engage.WebSockets;
 
 namespace PrilaRio.dnaFusion.Engage
 {
@@ -27,8 +28,9 @@ namespace PrilaRio.dnaFusion.Engage
     /// <summary>
     /// A gateway (or reader-controller) of the Gateway table and the locks linked to it (the doors
     /// with its GatewayID). An IP-server gateway is reached over HTTP at its ip_address with its
-    /// user and password: the driver reads its device info and link list every keep-alive time,
-    /// and sends what is queued for it: status requests, lock control and each lock's downloads.
+    /// user and password, an IP-client gateway over the web socket it opened to the driver: the
+    /// driver reads its device info and link list every keep-alive time, and sends what is queued
+    /// for it: status requests, lock control and each lock's downloads.
     /// </summary>
     public partial class EngageGatewayDevice
     {
@@ -43,6 +45,10 @@ namespace PrilaRio.dnaFusion.Engage
         private CancellationTokenSource _communications;
         private Task _communicationsTask;
         private IHttpHandler _client;
+        private string _webSocketId;
+        private int _lastRequestId;
+        private readonly ConcurrentDictionary<uint, TaskCompletionSource<WebSocketEngageResponse>> _pendingRequests =
+            new ConcurrentDictionary<uint, TaskCompletionSource<WebSocketEngageResponse>>();
         private DateTime _lastContact = DateTime.MinValue;
 
         public EngageGatewayDevice(EngageGateway gateway, CancellationToken token)
@@ -329,25 +335,48 @@ namespace PrilaRio.dnaFusion.Engage
 
         #region Communications
 
+        // The gateway's documents as the driver reads and writes them (GtwyDeviceInfo,
+        // EdgeDeviceLinkList, EdgeDeviceContainer, ObjectBase, LockControlParent); the code names
+        // no paths for them, so each path is the document's name, relative to the gateway.
+        private const string DeviceInfoPath = "gatewayDeviceInfo";
+        private const string LinkListPath = "edgeDeviceLinkList";
+
+        private static string EdgeDevicePath(string linkId, string document) => $"edgeDevice/{linkId}/{document}";
+
         /// <summary>
-        /// Starts the loop that talks to an IP-server gateway; it ends with StopCommunications or
-        /// the manager's token.
+        /// Starts the loop that talks to the gateway: over HTTP at its address (an IP server), or
+        /// over its web socket once it has opened one (an IP client); it ends with
+        /// StopCommunications or the manager's token. A loop still stopping is waited for.
         /// </summary>
         public void StartCommunications(CancellationToken token)
         {
+            if (CommunicationsActive() && _communications.IsCancellationRequested)
+                _communicationsTask.Wait(TimeSpan.FromSeconds(5));
             if (CommunicationsActive())
                 return;
             _communications = CancellationTokenSource.CreateLinkedTokenSource(token, _managerToken);
-            var handler = new HttpClientHandler { AllowAutoRedirect = false };
-            _client = new EngageHttpHandler(new HttpClient(handler), _communications.Token, "Gateway " + FriendlyName);
-            _client.BaseAddress = new Uri($"http://{IpAddress}/");
-            _client.Timeout = TimeSpan.FromSeconds(AppSettings.WebSocketResponseTimeout);
-            _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            if (!string.IsNullOrEmpty(_userName))
-                _client.DefaultRequestHeaders.Authorization = new BasicAuthenticationHeaderValue(_userName, _password ?? "");
+            if (_webSocketId == null)
+            {
+                var handler = new HttpClientHandler { AllowAutoRedirect = false };
+                _client = new EngageHttpHandler(new HttpClient(handler), _communications.Token, "Gateway " + FriendlyName);
+                _client.BaseAddress = new Uri($"http://{IpAddress}/");
+                _client.Timeout = TimeSpan.FromSeconds(AppSettings.WebSocketResponseTimeout);
+                _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                if (!string.IsNullOrEmpty(_userName))
+                    _client.DefaultRequestHeaders.Authorization = new BasicAuthenticationHeaderValue(_userName, _password ?? "");
+            }
             CommunicationsState = EngageDeviceCommunicationState.Connecting;
             var communicationsToken = _communications.Token;
             _communicationsTask = Task.Run(() => Communicate(communicationsToken));
+        }
+
+        /// <summary>
+        /// An IP-client gateway's web socket (engageWS): requests go down it from now on.
+        /// </summary>
+        public void StartCommunications(CancellationToken token, string webSocketId)
+        {
+            _webSocketId = webSocketId;
+            StartCommunications(token);
         }
 
         public void StopCommunications()
@@ -365,7 +394,7 @@ namespace PrilaRio.dnaFusion.Engage
 
         private async Task Communicate(CancellationToken token)
         {
-            Log.WriteLine($"Gateway {FriendlyName}: communications started with {IpAddress}");
+            Log.WriteLine($"Gateway {FriendlyName}: communications started with {(_webSocketId == null ? IpAddress : "web socket " + _webSocketId)}");
             while (!token.IsCancellationRequested)
             {
                 var online = DeviceOnline;
@@ -374,8 +403,8 @@ namespace PrilaRio.dnaFusion.Engage
                     var keepAlive = TimeSpan.FromSeconds(KeepAliveTime > 0 ? KeepAliveTime : 300);
                     if (DateTime.Now - _lastContact >= keepAlive || !_statusCommands.IsEmpty)
                     {
-                        await GetAsync<GtwyDeviceInfo>("gatewayDeviceInfo");
-                        UpdateLinks(await GetAsync<EdgeDeviceLinkList>("edgeDeviceLinkList"));
+                        await RequestAsync("GET", DeviceInfoPath, null, token);
+                        UpdateLinks(JsonConvert.DeserializeObject<EdgeDeviceLinkList>(await RequestAsync("GET", LinkListPath, null, token)));
                         _lastContact = DateTime.Now;
                     }
                     online = true;
@@ -387,7 +416,7 @@ namespace PrilaRio.dnaFusion.Engage
                     }
                     while (_controlCommands.TryDequeue(out var control))
                     {
-                        await SendControl(control);
+                        await SendControl(control, token);
                     }
                     foreach (var device in _linkedDevices.Values)
                     {
@@ -398,7 +427,7 @@ namespace PrilaRio.dnaFusion.Engage
                         }
                         if (download == null)
                             continue;
-                        await PutAsync($"edgeDevice/{device.LinkId}/database", JsonConvert.SerializeObject(download));
+                        await RequestAsync("PUT", EdgeDevicePath(device.LinkId, "database"), JsonConvert.SerializeObject(download), token);
                         lock (device.DownloadDbQueue)
                         {
                             device.DownloadDbQueue.Dequeue();
@@ -463,7 +492,7 @@ namespace PrilaRio.dnaFusion.Engage
             };
         }
 
-        private async Task SendControl(Command.Message command)
+        private async Task SendControl(Command.Message command, CancellationToken token)
         {
             string deviceReference;
             LockState state;
@@ -490,31 +519,72 @@ namespace PrilaRio.dnaFusion.Engage
                 Log.WriteWarning($"Gateway {FriendlyName}: no linked device {deviceReference}");
                 return;
             }
-            await PutAsync($"edgeDevice/{device.LinkId}/lockControl",
-                JsonConvert.SerializeObject(new LockControlParent(state, 0)));
+            await RequestAsync("PUT", EdgeDevicePath(device.LinkId, "lockControl"),
+                JsonConvert.SerializeObject(new LockControlParent(state, 0)), token);
         }
 
         /// <summary>
         /// A linked lock's parameters, read from the gateway.
         /// </summary>
-        public Task<EdgeDeviceContainer> GetEdgeDeviceParamsAsync(string linkId)
+        public async Task<EdgeDeviceContainer> GetEdgeDeviceParamsAsync(string linkId)
         {
-            return GetAsync<EdgeDeviceContainer>($"edgeDevice/{linkId}/params");
+            return JsonConvert.DeserializeObject<EdgeDeviceContainer>(
+                await RequestAsync("GET", EdgeDevicePath(linkId, "params"), null, _communications?.Token ?? _managerToken));
         }
 
-        private async Task<T> GetAsync<T>(string path)
+        /// <summary>
+        /// Sends a request to the gateway and returns the body of its answer; an answer that is no
+        /// success throws. Over the web socket the request is a WebSocketEngageRequestParent and
+        /// the answer the WebSocketEngageResponseParent with its requestId (ResponseReceived),
+        /// awaited for WebSocketResponseTimeout seconds.
+        /// </summary>
+        private async Task<string> RequestAsync(string method, string path, string body, CancellationToken token)
         {
-            if (_client == null)
-                throw new InvalidOperationException($"Gateway {FriendlyName}: no communications");
-            var response = await _client.GetAsync(path, HttpCompletionOption.ResponseContentRead);
-            response.EnsureSuccessStatusCode();
-            return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
+            if (_webSocketId == null)
+            {
+                if (_client == null)
+                    throw new InvalidOperationException($"Gateway {FriendlyName}: no communications");
+                var httpResponse = method == "GET"
+                    ? await _client.GetAsync(path, HttpCompletionOption.ResponseContentRead)
+                    : await _client.PutAsync(path, body);
+                httpResponse.EnsureSuccessStatusCode();
+                return await httpResponse.Content.ReadAsStringAsync();
+            }
+
+            var requestId = (uint)Interlocked.Increment(ref _lastRequestId);
+            var answer = new TaskCompletionSource<WebSocketEngageResponse>(TaskCreationOptions.RunContinuationsAsynchronously);
+            _pendingRequests[requestId] = answer;
+            try
+            {
+                var request = new WebSocketEngageRequestParent
+                {
+                    requestId = requestId,
+                    request = new WebSocketEngageRequest { method = method, path = path, messageBody = body }
+                };
+                await WebSocketService.Instance.SendMessage(_webSocketId, request.Serialize());
+                if (await Task.WhenAny(answer.Task, Task.Delay(TimeSpan.FromSeconds(AppSettings.WebSocketResponseTimeout), token)) != answer.Task)
+                {
+                    token.ThrowIfCancellationRequested();
+                    throw new TimeoutException($"Gateway {FriendlyName}: no answer to {method} {path}");
+                }
+                var response = answer.Task.Result;
+                if (!int.TryParse(response.status, out var status) || status < 200 || status > 299)
+                    throw new HttpRequestException($"Gateway {FriendlyName}: {method} {path} answered {response.status}");
+                return response.messageBody;
+            }
+            finally
+            {
+                _pendingRequests.TryRemove(requestId, out _);
+            }
         }
 
-        private async Task PutAsync(string path, string body)
+        /// <summary>
+        /// An answer that came up the gateway's web socket.
+        /// </summary>
+        internal void ResponseReceived(WebSocketEngageResponseParent response)
         {
-            var response = await _client.PutAsync(path, body);
-            response.EnsureSuccessStatusCode();
+            if (_pendingRequests.TryGetValue(response.requestId, out var answer))
+                answer.TrySetResult(response.response);
         }
 
         #endregion

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
+using Newtonsoft.Json;
 using PrilaRio.Interfaces;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
@@ -134,12 +136,69 @@ namespace PrilaRio.dnaFusion.Engage
                 host.Dispose();
             });
             Log.WriteLine("Manager:Web host listening on " + urls);
-            return WebSocketService.Instance;
+            var service = WebSocketService.Instance;
+            service.NewClientEvent += OnGatewayConnected;
+            service.IncomingMessageEvent += OnGatewayMessage;
+            service.ClientDisconnectedEvent += OnGatewayDisconnected;
+            return service;
+        }
+
+        private EngageGatewayDevice GatewayBySerialNumber(string serialNumber)
+        {
+            return _gateways.Values.FirstOrDefault(g => g.SerialNumberLong == serialNumber);
         }
 
         /// <summary>
-        /// Keycards whose start or stop time has come are downloaded again to their doors, once a
-        /// minute; _keycardDownloads keeps when each one was queued.
+        /// A gateway in IP client mode has opened its web socket (engageWS, its serial number the
+        /// user it posted to engage/newCredentials): it is taken as an IP client and talked to over
+        /// that socket.
+        /// </summary>
+        private void OnGatewayConnected(object sender, NewClientEventArgs e)
+        {
+            var serialNumber = _wsService.GetDeviceSerialNumberForConnectionId(e.Id);
+            AddIpClientDevice(serialNumber);
+            GatewayBySerialNumber(serialNumber)?.StartCommunications(_cancelToken, e.Id);
+        }
+
+        /// <summary>
+        /// What a gateway sends up its web socket: the answer to one of the driver's requests, else
+        /// it is logged.
+        /// </summary>
+        private void OnGatewayMessage(object sender, IncomingMessageEventArgs e)
+        {
+            var serialNumber = _wsService.GetDeviceSerialNumberForConnectionId(e.Id);
+            var text = Encoding.UTF8.GetString(e.Payload);
+            WebSocketEngageResponseParent response = null;
+            try
+            {
+                response = SerializableObject.Deserialize<WebSocketEngageResponseParent>(text);
+            }
+            catch (JsonException)
+            {
+            }
+            var gateway = GatewayBySerialNumber(serialNumber);
+            if (gateway != null && response?.response != null)
+                gateway.ResponseReceived(response);
+            else
+                Log.WriteLine($"Manager:Gateway {serialNumber}: {text}");
+        }
+
+        /// <summary>
+        /// A gateway's web socket has closed: its communications stop and it is reported offline.
+        /// </summary>
+        private void OnGatewayDisconnected(object sender, ClientDisconnectedEventArgs e)
+        {
+            var gateway = GatewayBySerialNumber(_wsService.GetDeviceSerialNumberForDisconnectedConnectionId(e.Id));
+            if (gateway == null)
+                return;
+            gateway.StopCommunications();
+            gateway.DeviceOnline = false;
+            SendStatus(gateway.GenerateStatusFromGateway());
+        }
+
+        /// <summary>
+        /// Keycards whose start or stop time has come are downloaded again to their doors, looked
+        /// for every few seconds; _keycardDownloads keeps when each one was queued.
         /// </summary>
         private async Task ProcessScheduledDownloads()
         {
@@ -148,7 +207,7 @@ namespace PrilaRio.dnaFusion.Engage
             {
                 try
                 {
-                    await Task.Delay(TimeSpan.FromMinutes(1), _cancelToken);
+                    await Task.Delay(TimeSpan.FromSeconds(5), _cancelToken);
                 }
                 catch (OperationCanceledException)
                 {

@@ -300,7 +300,8 @@ namespace PrilaRio.dnaFusion.Engage
         }
 
         /// <summary>
-        /// Discovery runs before the site refresh unless skipped. A forced resync updates only
+        /// Discovery runs before the site refresh (the portal's sites, then each site's devices,
+        /// which also registers the IP-server gateways) unless skipped. A forced resync updates only
         /// existing gateway entries. Otherwise idle IP-server gateways have communications started.
         /// </summary>
         internal async Task LoadGateways(bool forceResync = false, bool skipDiscovery = false)
@@ -315,6 +316,7 @@ namespace PrilaRio.dnaFusion.Engage
             try
             {
                 await RefreshSitesFromEngagePortal(context);
+                await RefreshSitesFromEngagePortal();
                 if (forceResync)
                 {
                     foreach (var gw in _gateways.Values)

@@ -27,9 +27,14 @@ public static class ArpResolver
         return ParseArpResult( output );
     }
 
+    /// <summary>
+    /// Windows lists "address  mac  type"; net-tools elsewhere "? (address) at mac [type] on device".
+    /// </summary>
     private static List<ArpEntity> ParseArpResult( string? output )
     {
-        return output!.Split( '\n' ).Where( l => !string.IsNullOrWhiteSpace( l ) ).Select( line => Regex.Split( line, @"\s+" ).Where( i => !string.IsNullOrWhiteSpace( i ) ).ToList( ) ).Where( items => items.Count == 3 ).Select( items => new ArpEntity
+        return output!.Split( '\n' ).Where( l => !string.IsNullOrWhiteSpace( l ) ).Select( line => Regex.Match( line, @"\((\S+)\) at (\S+) \[(\S+)\]" ) is { Success: true } m
+            ? new List<string> { m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Value }
+            : Regex.Split( line, @"\s+" ).Where( i => !string.IsNullOrWhiteSpace( i ) ).ToList( ) ).Where( items => items.Count == 3 ).Select( items => new ArpEntity
         {
             Ip = items[0],
             MacAddress = items[1],

@@ -122,12 +122,15 @@ namespace PrilaRio.FileSpecification
             writer.Flush();
         }
 
+        /// <summary>
+        /// Writes the file only once the container is encoded, so a container that can't be
+        /// saved leaves no file behind.
+        /// </summary>
         public void Save(string filename)
         {
-            using (var stream = File.Create(filename))
-            {
-                SaveToStream(stream);
-            }
+            var encoded = new MemoryStream();
+            SaveToStream(encoded);
+            File.WriteAllBytes(filename, encoded.ToArray());
         }
 
         /// <summary>
