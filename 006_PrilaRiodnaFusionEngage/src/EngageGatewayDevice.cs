@@ -72,6 +72,9 @@ namespace PrilaRio.dnaFusion.Engage
         public bool DeviceOnline { get; set; }
         public EngageDeviceCommunicationState CommunicationsState { get; private set; }
 
+        /// <summary>The web socket an IP-client gateway is reached over; null for an IP server.</summary>
+        public string WebSocketId => _webSocketId;
+
         private string _userName;
         private string _password;
 
@@ -420,17 +423,20 @@ namespace PrilaRio.dnaFusion.Engage
                     }
                     foreach (var device in _linkedDevices.Values)
                     {
-                        ObjectBase download;
-                        lock (device.DownloadDbQueue)
+                        while (true)
                         {
-                            download = device.DownloadDbQueue.Count > 0 ? device.DownloadDbQueue.Peek() : null;
-                        }
-                        if (download == null)
-                            continue;
-                        await RequestAsync("PUT", EdgeDevicePath(device.LinkId, "database"), JsonConvert.SerializeObject(download), token);
-                        lock (device.DownloadDbQueue)
-                        {
-                            device.DownloadDbQueue.Dequeue();
+                            ObjectBase download;
+                            lock (device.DownloadDbQueue)
+                            {
+                                download = device.DownloadDbQueue.Count > 0 ? device.DownloadDbQueue.Peek() : null;
+                            }
+                            if (download == null)
+                                break;
+                            await RequestAsync("PUT", EdgeDevicePath(device.LinkId, "database"), JsonConvert.SerializeObject(download), token);
+                            lock (device.DownloadDbQueue)
+                            {
+                                device.DownloadDbQueue.Dequeue();
+                            }
                         }
                     }
                 }

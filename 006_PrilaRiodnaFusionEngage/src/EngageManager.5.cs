@@ -184,12 +184,13 @@ namespace PrilaRio.dnaFusion.Engage
         }
 
         /// <summary>
-        /// A gateway's web socket has closed: its communications stop and it is reported offline.
+        /// A gateway's web socket has closed (not one it has since replaced): its communications
+        /// stop and it is reported offline.
         /// </summary>
         private void OnGatewayDisconnected(object sender, ClientDisconnectedEventArgs e)
         {
             var gateway = GatewayBySerialNumber(_wsService.GetDeviceSerialNumberForDisconnectedConnectionId(e.Id));
-            if (gateway == null)
+            if (gateway == null || gateway.WebSocketId != e.Id)
                 return;
             gateway.StopCommunications();
             gateway.DeviceOnline = false;
