@@ -13,8 +13,11 @@ namespace Stubs
     {
         private static readonly Dictionary<string, Func<string[], IDisposable>> StandIns = new Dictionary<string, Func<string[], IDisposable>>(StringComparer.OrdinalIgnoreCase)
         {
-            // IsonasReader <address> <port> <MAC, 12 hex digits> [encryption key]
-            { "IsonasReader", a => new IsonasReader(IPAddress.Parse(a[0]), int.Parse(a[1]), a[2], true, a.Length > 3 ? a[3] : null) { Log = Console.Out } },
+            // isonas-reader <address> <port> <MAC, 12 hex digits> [encryption key]
+            { "isonas-reader", a => new IsonasReader(IPAddress.Parse(a[0]), int.Parse(a[1]), a[2], true, a.Length > 3 ? a[3] : null) { Log = Console.Out } },
+            { "engage-portal", a => new Engage.EngagePortal(a.Length > 0 ? a[0] : "http://127.0.0.1:8092/") },
+            { "engage-gateway", Engage.EngageGateway.Start },
+            { "engage-lock", Engage.EngageWifiLock.Run },
         };
 
         public static int Main(string[] args)
