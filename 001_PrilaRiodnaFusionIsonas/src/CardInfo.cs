@@ -34,6 +34,27 @@ namespace PrilaRio.dnaFusion.Isonas
     public class CardInfoComparer : IComparer<CardInfo>, IComparer
     {
         /// <summary>
+        /// Null sorts before everything; other cards are ordered by their encoded value, forcing
+        /// encoding even though the default suppresses it.
+        /// </summary>
+        public static int EncodedCardSort(CardInfo x, CardInfo y)
+        {
+            if (x == null)
+            {
+                return y == null ? 0 : -1;
+            }
+
+            if (y == null)
+            {
+                return 1;
+            }
+
+            var xx = GenCardFormats.EncodeIsonasCard((ulong)x.Number, (ulong)x.FacilityCode, false);
+            var yy = GenCardFormats.EncodeIsonasCard((ulong)y.Number, (ulong)y.FacilityCode, false);
+            return xx.CompareTo(yy);
+        }
+
+        /// <summary>
         /// Compares Number only, so two cards with the same number but different facility codes
         /// sort as equal. Null arguments throw.
         /// </summary>

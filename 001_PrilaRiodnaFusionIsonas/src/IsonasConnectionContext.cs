@@ -3482,7 +3482,7 @@ namespace PrilaRio.dnaFusion.Isonas
 
             if (GenCardFormats.FormatId > 0 && !_controller.SuppressCardEncoding)
             {
-                cardList.Sort(GenCardFormats.EncodedCardSort);
+                cardList.Sort(CardInfoComparer.EncodedCardSort);
             }
 
             foreach (var crd in cardList)
@@ -3587,7 +3587,7 @@ namespace PrilaRio.dnaFusion.Isonas
 
             if (GenCardFormats.FormatId > 0 && !_controller.SuppressCardEncoding)
             {
-                cardList.Sort(GenCardFormats.EncodedCardSort);
+                cardList.Sort(CardInfoComparer.EncodedCardSort);
             }
 
             foreach (var crd in cardList)

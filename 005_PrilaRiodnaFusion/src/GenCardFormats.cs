@@ -11,6 +11,25 @@ namespace PrilaRio.dnaFusion {
         private static readonly Dictionary<uint, CardEncoder> Encoders;
 
         /// <summary>
+        /// The credential type whose encoding the Isonas readers' cards get; 0 for none.
+        /// </summary>
+        public static uint FormatId { get; set; }
+
+        /// <summary>
+        /// Encodes an Isonas card number in the FormatId format.
+        /// </summary>
+        public static ulong EncodeIsonasCard(ulong keyNumber, ulong facilityCode, bool suppressEncoding = true) {
+            // With no format chosen, or suppression on (the default), the key number passes
+            // through unchanged and facility code is ignored.
+            if (FormatId == 0 || suppressEncoding) {
+                return keyNumber;
+            }
+
+            // An unknown format id falls back to the raw key number instead of failing.
+            return EncodeCard(FormatId, facilityCode, keyNumber, out ulong encoded) ? encoded : keyNumber;
+        }
+
+        /// <summary>
         /// The constructor fills the table, so the first use of this class reads the database.
         /// </summary>
         static GenCardFormats() {
