@@ -36,17 +36,15 @@ namespace PrilaRio.dnaFusion.Flex.Common
         }
 
         /// <summary>
-        /// The client with the API key; FlexPermissionException when there is none or it is
-        /// disabled.
+        /// The client with the API key, as the token endpoint checks it; FlexPermissionException
+        /// with the endpoint's message when there is none or it is disabled.
         /// </summary>
         internal static dnaFusion.FlexClient Client(DnaFusionModel context, string apiKey)
         {
-            Guid key;
-            var client = Guid.TryParse(apiKey, out key) ? context.FlexClients.FirstOrDefault(p => p.ApiKey == key) : null;
+            string message;
+            var client = CustomDispatchers.OAuthGetToken.ValidiateApiKey(context, apiKey, out message);
             if (client == null)
-                throw new FlexPermissionException("ApiKey doesn't exist");
-            if (client.Enabled.HasValue && !client.Enabled.Value)
-                throw new FlexPermissionException("ApiKey has been disabled");
+                throw new FlexPermissionException(message);
             return client;
         }
     }

@@ -138,7 +138,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
             }
         }
 
-        private dboFlexClient ValidiateApiKey(DNAFusionDbContext context, string apiKey, out string message)
+        internal static dboFlexClient ValidiateApiKey(DNAFusionDbContext context, string apiKey, out string message)
         {
             Guid apiGuid;
             message = string.Empty;
