@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Net;
@@ -68,32 +69,24 @@ namespace PrilaRio.dnaFusion.Isonas
         }
 
         /// <summary>
-        /// The model from the two identification bytes of a discovery reply, read as the device
-        /// type report reads them; a bridge reports its number of doors in the reply's last byte.
+        /// The model from the two identification bytes of a discovery reply, read by the device
+        /// type report (the reply has no OEM code: zeros stand in for it); a bridge reports its
+        /// number of doors in the reply's last byte, and with three it is the three-door model.
         /// </summary>
         public static IsonasDeviceType GetIsonasDeviceTypeFromBytes(byte[] typeBytes, byte doorCount)
         {
-            if (typeBytes[0] == 0x50)
+            var deviceType = new DeviceTypeReport(new List<byte> { typeBytes[0], typeBytes[1], 0, 0 }).ReportedDeviceType;
+            if (doorCount == 3 && deviceType == IsonasDeviceType.IPBR2)
             {
-                switch (typeBytes[1])
-                {
-                    case 0x33: return IsonasDeviceType.RC03;
-                    case 0x34: return IsonasDeviceType.RC04;
-                    default: return IsonasDeviceType.RC02;
-                }
+                return IsonasDeviceType.IPBR3;
             }
 
-            if (typeBytes[0] == 0x42 && typeBytes[1] == 0x31)
+            if (doorCount == 3 && deviceType == IsonasDeviceType.IPBRV2_R2)
             {
-                return doorCount == 3 ? IsonasDeviceType.IPBR3 : IsonasDeviceType.IPBR2;
+                return IsonasDeviceType.IPBRV2_R3;
             }
 
-            if (typeBytes[0] == 0x42 && typeBytes[1] == 0x32)
-            {
-                return doorCount == 3 ? IsonasDeviceType.IPBRV2_R3 : IsonasDeviceType.IPBRV2_R2;
-            }
-
-            return IsonasDeviceType.Unknown;
+            return deviceType;
         }
     }
 }
