@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using System.Text;
+using PrilaRio.dnaFusion.Engage.Extensions;
 
 namespace PrilaRio.dnaFusion.Engage.WebSockets
 {
@@ -20,7 +20,7 @@ namespace PrilaRio.dnaFusion.Engage.WebSockets
             string serialNumber, token;
             try
             {
-                var decoded = Encoding.ASCII.GetString(Convert.FromBase64String(authenticationString.Substring("Basic ".Length)));
+                var decoded = authenticationString.Substring("Basic ".Length).FromBase64().ToStr();
                 var split = decoded.IndexOf(':');
                 serialNumber = decoded.Substring(0, split);
                 token = decoded.Substring(split + 1);
