@@ -30,7 +30,7 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             html.AppendLine("</ul>");
 
             html.AppendLine("<h2>Services</h2>").AppendLine("<ul>");
-            foreach (XElement service in Services(serviceName))
+            foreach (XElement service in Services(LoadRodl(), serviceName))
             {
                 html.AppendFormat("<li><b>{0}</b>: {1}</li>", Encode((string)service.Attribute("Name")), Encode((string)service.Element("Documentation"))).AppendLine();
             }
@@ -53,7 +53,8 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
         {
             var html = new StringBuilder();
             AppendHead(html, ServerName + " - Documentation", "", true);
-            foreach (XElement service in Services(serviceName))
+            XElement rodl = LoadRodl();
+            foreach (XElement service in Services(rodl, serviceName))
             {
                 html.AppendFormat("<h2>{0}</h2><p>{1}</p>", Encode((string)service.Attribute("Name")), Encode((string)service.Element("Documentation"))).AppendLine();
                 foreach (XElement operation in service.Descendants("Operation"))
@@ -65,7 +66,7 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             }
 
             html.AppendLine("<h2>Service description</h2>");
-            html.AppendFormat("<pre class=\"brush: xml\">{0}</pre>", Encode(LoadRodl().ToString())).AppendLine();
+            html.AppendFormat("<pre class=\"brush: xml\">{0}</pre>", Encode(rodl.ToString())).AppendLine();
             html.AppendLine("<script type=\"text/javascript\">SyntaxHighlighter.all();</script>");
             return html.AppendLine("</body></html>").ToString();
         }
@@ -98,9 +99,9 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             }
         }
 
-        private static IEnumerable<XElement> Services(string serviceName)
+        private static IEnumerable<XElement> Services(XElement rodl, string serviceName)
         {
-            return LoadRodl().Descendants("Service")
+            return rodl.Descendants("Service")
                 .Where(s => serviceName == null || (string)s.Attribute("Name") == serviceName);
         }
 
