@@ -33,15 +33,15 @@ public partial class EngageEdgeDevice
       var holders = accessLevelId == -1
         ? null
         : context.AccessLevels.Where(al => al.LevelKey == accessLevelId).Select(al => al.KeyCardID).ToList();
+      var wanted = grants.Select(g => g.KeyCardID).Distinct()
+        .Where(id => (keycardIds == null || keycardIds.Contains(id)) && (holders == null || holders.Contains(id)))
+        .ToList();
+      var keycards = context.Keycards.Where(k => wanted.Contains(k.KeyCardID)).ToDictionary(k => k.KeyCardID);
 
       foreach (var keycardGrants in grants.GroupBy(g => g.KeyCardID))
       {
-        if (keycardIds != null && !keycardIds.Contains(keycardGrants.Key))
-          continue;
-        if (holders != null && !holders.Contains(keycardGrants.Key))
-          continue;
-        var keycard = context.Keycards.FirstOrDefault(k => k.KeyCardID == keycardGrants.Key);
-        if (keycard == null || (keycard.StartDate != null && keycard.StartDate > now) ||
+        if (!keycards.TryGetValue(keycardGrants.Key, out var keycard) ||
+            (keycard.StartDate != null && keycard.StartDate > now) ||
             (keycard.StopDate != null && keycard.StopDate <= now))
           continue;
 
