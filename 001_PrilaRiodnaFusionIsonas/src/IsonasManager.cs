@@ -1106,9 +1106,8 @@ namespace PrilaRio.dnaFusion.Isonas
         private int DoorId(Command.Message val)
         {
             var key = val.GetPropValue("UniqueKey");
-            if (key is Guid || Guid.TryParse(key as string, out _))
+            if (key is Guid guid || Guid.TryParse(key as string, out guid))
             {
-                var guid = key as Guid? ?? Guid.Parse((string)key);
                 return _controllers.Values.FirstOrDefault(c => c.UniqueGuid == guid)?.UniqueKey ?? 0;
             }
 
