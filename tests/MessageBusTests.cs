@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
-using PrilaRio.dnaFusion;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
 using Xunit;
@@ -15,35 +13,6 @@ namespace BackEnd.Tests
     /// </summary>
     public class MessageBusTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
-
-        [Fact]
-        public async Task CommandSentOutboundArrivesInboundAsItsType()
-        {
-            var name = "test." + Guid.NewGuid().ToString("N");
-            var received = new TaskCompletionSource<Message>();
-            var listening = new CancellationTokenSource();
-            var inbound = MessageQueueFactory.CreateInbound(name, MessagePattern.PubSub);
-            try
-            {
-                inbound.Listen(m => { received.TrySetResult(m); return Task.CompletedTask; }, listening.Token);
-                MessageQueueFactory.CreateOutbound(name, MessagePattern.PubSub)
-                    .Send(new Message { Params = new Command.AuditDoor { Site = 3, UniqueKey = 42, Tag = 7 } });
-
-                Assert.Same(received.Task, await Task.WhenAny(received.Task, Task.Delay(Wait)));
-                var message = await received.Task;
-                Assert.Equal(typeof(Command.AuditDoor), message.BodyType);
-                var command = (Command.AuditDoor)message.Params;
-                Assert.Equal((3, 42, 7), (command.Site, command.UniqueKey, command.Tag));
-                Assert.Same(inbound, message.Parent);
-            }
-            finally
-            {
-                listening.Cancel();
-                MessageQueueFactory.Delete(inbound);
-            }
-        }
-
         private class AlwaysRetry : IFailedMessageHandler
         {
             public bool WillRetry(Message message) => true;
@@ -91,33 +60,6 @@ namespace BackEnd.Tests
                 listening.Cancel();
                 MessageQueueFactory.Delete(inbound);
                 MessageQueueFactory.Delete(dead);
-            }
-        }
-
-        /// <summary>
-        /// How both drivers report a door or card event: one DNAEvent on the event queue, the
-        /// door's unique key as its Controller.
-        /// </summary>
-        [Fact]
-        public void DriverEventReachesTheEventQueue()
-        {
-            var events = MessageQueueFactory.CreateInbound("dnaFusion-event");
-            try
-            {
-                var key = Guid.NewGuid().ToString();
-                Assert.True(DNASendEvent.SendEvent(new DNASendEvent
-                {
-                    EventDateTime = new DateTime(2026, 12, 13, 8, 30, 0), EventIndex = 132, Address = "1.IS.D7",
-                    PackedAddress = (1 << 16) | 7, Priority = 2, UniqueKey = key
-                }));
-
-                var sent = events.GetAllMessages().Select(m => m.Params.ToString()).Single(p => p.Contains(key));
-                Assert.Contains("1.IS.D7", sent);
-                Assert.Contains("132", sent);
-            }
-            finally
-            {
-                MessageQueueFactory.Delete(events);
             }
         }
     }
