@@ -91,9 +91,7 @@ namespace PrilaRio.dnaFusion.Engage
             DeviceType = gateway.DeviceType;
             IpAddress = gateway.ip_address;
             // host_protocol holds the connection type: 0 unknown, 1 IP server, 2 IP client.
-            ConnectionType = Enum.IsDefined(typeof(HostConnectionTypeEnum), gateway.host_protocol)
-                ? (HostConnectionTypeEnum)gateway.host_protocol
-                : HostConnectionTypeEnum.Unknown;
+            ConnectionType = Utility.IntToEnum(gateway.host_protocol, HostConnectionTypeEnum.Unknown);
             KeepAliveTime = gateway.keep_alive_time;
             _userName = gateway.UserName;
             _password = gateway.Password;
