@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using PrilaRio.Messaging;
 using PrilaRio.Messaging.Specification;
 using Xunit;
@@ -13,6 +14,35 @@ namespace BackEnd.Tests
     /// </summary>
     public class MessageBusTests
     {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        [Fact]
+        public async Task CommandSentOutboundArrivesInboundAsItsType()
+        {
+            var name = "test." + Guid.NewGuid().ToString("N");
+            var received = new TaskCompletionSource<Message>();
+            var listening = new CancellationTokenSource();
+            var inbound = MessageQueueFactory.CreateInbound(name, MessagePattern.PubSub);
+            try
+            {
+                inbound.Listen(m => { received.TrySetResult(m); return Task.CompletedTask; }, listening.Token);
+                MessageQueueFactory.CreateOutbound(name, MessagePattern.PubSub)
+                    .Send(new Message { Params = new Command.AuditDoor { Site = 3, UniqueKey = 42, Tag = 7 } });
+
+                Assert.Same(received.Task, await Task.WhenAny(received.Task, Task.Delay(Wait)));
+                var message = await received.Task;
+                Assert.Equal(typeof(Command.AuditDoor), message.BodyType);
+                var command = (Command.AuditDoor)message.Params;
+                Assert.Equal((3, 42, 7), (command.Site, command.UniqueKey, command.Tag));
+                Assert.Same(inbound, message.Parent);
+            }
+            finally
+            {
+                listening.Cancel();
+                MessageQueueFactory.Delete(inbound);
+            }
+        }
+
         private class AlwaysRetry : IFailedMessageHandler
         {
             public bool WillRetry(Message message) => true;
