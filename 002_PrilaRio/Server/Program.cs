@@ -1,4 +1,6 @@
+using System;
 using System.ServiceProcess;
+using System.Threading;
 using PrilaRio.dnaFusion.Flex.Common;
 
 namespace PrilaRio.dnaFusion.Flex
@@ -7,10 +9,17 @@ namespace PrilaRio.dnaFusion.Flex
     {
         /// <summary>
         /// mono-service runs Main; ServiceBase.Run hands the service to it, which calls OnStart.
+        /// Under Mono the message bus keeps foreground connection threads that outlive the stopped
+        /// service, so once the service host has returned the process is ended, as the drivers do.
         /// </summary>
         static void Main()
         {
             ServiceBase.Run(new ServiceBase[] { new FlexService() });
+            new Thread(() =>
+            {
+                Thread.Sleep(1000);
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
     }
 
