@@ -22,9 +22,10 @@ namespace BackEnd.Tests
     /// <summary>
     /// The Engage driver, started once behind its licence check, on a site the portal stand-in
     /// holds, with the devices the portal lists for it and the database has as the driver finds
-    /// them: an IP-server gateway (a lock linked), a keypad reader-controller in IP client mode
-    /// (it opens its web socket to the driver) and a Wi-Fi lock; two keycards are granted at the
-    /// gateway's lock and the Wi-Fi lock, a third from tomorrow.
+    /// them: an IP-server gateway set up by the operator (its two locks are the portal's only, and
+    /// the driver links them from the gateway's link list), a keypad reader-controller in IP
+    /// client mode (it opens its web socket to the driver) and a Wi-Fi lock; two keycards are
+    /// granted at the gateway's locks and the Wi-Fi lock, a third from tomorrow.
     /// </summary>
     public sealed class EngageJobsFixture : IDisposable
     {
@@ -40,7 +41,7 @@ namespace BackEnd.Tests
         public readonly EngageWifiLock WifiLock;
         public readonly EngageManager Manager;
         public readonly int Site, Level, Card1, Card2, LaterCard;
-        public readonly string SiteReference, ServerGatewayReference, ServerLock, ReaderReference, WifiLockReference;
+        public readonly string SiteReference, ServerGatewayReference, ServerLock, SecondLock, ReaderReference, WifiLockReference;
         public readonly Guid WifiLockKey;
         public readonly byte[] SiteKey = new byte[32];
 
@@ -70,7 +71,8 @@ namespace BackEnd.Tests
                 });
 
                 // The gateway (an IP server at the stand-in's address) and the reader-controller
-                // (a gateway to itself, its door by the same reference), as the portal lists them.
+                // (a gateway to itself, its door by the same reference), as the portal lists them;
+                // the gateway's locks only at the portal.
                 var gatewayId = (db.EngageGateways.Select(g => (int?)g.ID).Max() ?? 0) + 1;
                 var serverGateway = Gateway(gatewayId, "gwe", "Gateway " + suffix, "GW" + suffix);
                 serverGateway.host_protocol = (int)HostConnectionTypeEnum.ipServer;
@@ -82,23 +84,25 @@ namespace BackEnd.Tests
                 ReaderReference = reader.DeviceReference;
 
                 var doorId = (db.EngageDoors.Select(d => (int?)d.DoorID).Max() ?? 0) + 1;
-                var serverLock = Door(doorId, "nde", "Lock " + suffix, "LS" + suffix, serverGateway, "dev00001");
+                var serverLock = Door(doorId, "nde", "Lock " + suffix, "LS" + suffix, null, null);
+                var secondLock = Door(doorId, "nde", "Second lock " + suffix, "LT" + suffix, null, null);
                 var readerDoor = Door(doorId + 1, "rck15", reader.FriendlyName, reader.SerialNumberShort, reader, "dev00000");
                 readerDoor.DeviceReference = reader.DeviceReference;
                 readerDoor.SerialNumberLong = reader.SerialNumberLong;
                 readerDoor.EnablePins = true;
                 var wifiLock = Door(doorId + 2, "nde", "Wi-Fi lock " + suffix, "LW" + suffix, null, null);
                 wifiLock.Wifi = true;
-                db.EngageDoors.AddRange(new[] { serverLock, readerDoor, wifiLock });
+                db.EngageDoors.AddRange(new[] { readerDoor, wifiLock });
                 ServerLock = serverLock.DeviceReference;
+                SecondLock = secondLock.DeviceReference;
                 WifiLockReference = wifiLock.DeviceReference;
                 WifiLockKey = wifiLock.UniqueKey;
                 foreach (var device in new[] { serverGateway, reader })
                     Portal.AddDevice(SiteReference, PortalDevice(device.DeviceReference, device.DeviceType, device.FriendlyName, device.SerialNumberShort, device.SerialNumberLong));
-                foreach (var door in new[] { serverLock, wifiLock })
+                foreach (var door in new[] { serverLock, secondLock, wifiLock })
                     Portal.AddDevice(SiteReference, PortalDevice(door.DeviceReference, door.DeviceType, door.FriendlyName, door.SerialNumberShort, door.SerialNumberLong));
 
-                // Keycards in the 34-bit format, one access level at the gateway's lock and the
+                // Keycards in the 34-bit format, one access level at the gateway's locks and the
                 // Wi-Fi lock.
                 var cards = new[] { 4001, 4002, 4003 }.Select(n => new Keycard { KeyNumber = n, CredentialFormat = 1016, Site = Site, Active = true }).ToArray();
                 cards[2].StartDate = DateTime.Now.AddDays(1);
@@ -108,18 +112,21 @@ namespace BackEnd.Tests
                 Level = 900000 + Site;
                 foreach (var card in cards)
                     db.AccessLevels.Add(new AccessLevel { KeyCardID = card.KeyCardID, LevelKey = Level });
-                foreach (var door in new[] { ServerLock, WifiLockReference })
+                foreach (var door in new[] { ServerLock, SecondLock, WifiLockReference })
                     db.EngageLevelsDoors.Add(new EngageLevelsDoors { LevelKey = Level, DoorReference = door, TimeZoneId = 1 });
                 db.SaveChanges();
             }
 
             ServerGateway = new GatewayStandIn("GW" + suffix + "LONG", "Gateway " + suffix);
-            ServerGateway.Link("dev00001", "LS" + suffix, "Lock " + suffix);
+            // The first link's deviceId in lower case: a row's serial number is matched upper-cased.
+            ServerGateway.Link("dev00001", "ls" + suffix, "Lock " + suffix);
+            ServerGateway.Link("dev00002", "LT" + suffix, "Second lock " + suffix);
             ServerGateway.Listen("http://" + ServerGatewayAddress + "/");
             ReaderController = new GatewayStandIn("RC" + suffix + "LONG", "Reader " + suffix);
             ReaderController.Link("dev00000", "RC" + suffix, "Reader " + suffix);
 
             Manager = EngageDriver.Start().GetAwaiter().GetResult();
+            EngageDriver.Eventually(() => EngageJobsFixture.Door(ServerLock)?.LinkID != null && EngageJobsFixture.Door(SecondLock)?.LinkID != null, "the gateway's locks linked");
             ReaderController.ConnectAsync(new Uri(EngageDriver.WebHost + "/"), "reader-password").GetAwaiter().GetResult();
             WifiLock = new EngageWifiLock(new Uri(EngageDriver.WebHost + "/"), "LW" + suffix + "LONG", SiteKey);
 
@@ -312,6 +319,7 @@ namespace BackEnd.Tests
         public async Task DeviceDownloads()
         {
             var serverLock = _f.ServerGateway.Locks["dev00001"];
+            var secondLock = _f.ServerGateway.Locks["dev00002"];
             var reader = _f.ReaderController.Locks["dev00000"];
             Assert.Equal(200, await _f.WifiLock.DownloadAsync());
             var card3 = new Keycard { KeyNumber = 4004, CredentialFormat = 1016, Site = _f.Site, Active = true };
@@ -330,6 +338,7 @@ namespace BackEnd.Tests
                 {
                     new Command.DownloadAll { Site = _f.Site, UniqueKey = _f.ServerLock },
                     new Command.DownloadCredentials { Site = _f.Site, DoorReference = _f.ServerLock },
+                    new Command.DownloadCredentials { Site = _f.Site, DoorReference = _f.SecondLock },
                     new Command.RemoveCredential { Site = _f.Site, KeycardId = _f.Card2, DoorReferences = server },
                     new Command.DownloadCredential { Site = _f.Site, KeycardId = card3.KeyCardID, DoorReferences = new List<string> { _f.WifiLockReference } },
                     new Command.RemovePin { Site = _f.Site, UniqueKey = _f.Card1, Pin = "1234", DoorReferences = new List<string> { _f.ReaderReference } },
@@ -351,6 +360,7 @@ namespace BackEnd.Tests
                 Assert.Contains(downloads, d => d["db"]?["holidays"] != null && d["db"]["usrRcrd"] == null);
                 Assert.Contains(downloads, d => d["db"] == null && d["config"] != null);
                 Assert.Equal(2, downloads.Count(d => d["db"]?["usrRcrd"]?["update"]?.Any(u => (int)u["usrID"] == _f.Card1) == true));
+                EngageDriver.Eventually(() => EngageJobsFixture.Holders(secondLock).SequenceEqual(new[] { _f.Card1, _f.Card2, card3.KeyCardID }), "the second lock's cards");
                 EngageDriver.Eventually(() => reader.Downloads.Any(d => d["db"]["usrRcrd"]["delete"].Any(u => (string)u["prCrTyp"] == "pin")), "the PIN removed at the reader");
                 Assert.Equal(200, await _f.WifiLock.DownloadAsync());
                 Assert.Contains(card3.KeyCardID, _f.WifiLock.Data.Downloads.Last()["db"]["usrRcrd"]["add"].Select(u => (int)u["usrID"]));
@@ -386,8 +396,9 @@ namespace BackEnd.Tests
 
         /// <summary>
         /// The gateways: the reader-controller that opened its web socket is taken as an IP client
-        /// and reported online, as is the IP-server gateway; their status on request; the door
-        /// commands reach the locks through either; a Resync takes the devices the portal lists
+        /// and reported online, as is the IP-server gateway; the gateway's two locks, added from
+        /// the portal, are linked from its link list; their status on request; the door commands
+        /// reach the locks through either; a Resync takes the devices the portal lists
         /// and the lock's parameters from its gateway; a closed web socket is reported offline.
         /// </summary>
         [Fact]
@@ -396,19 +407,27 @@ namespace BackEnd.Tests
             _f.Status.WaitFor<EngageStatus>(s => s.DeviceReference == _f.ServerGatewayReference && s.StatusClass == StatusClassEnum.Controller && s.Online, "the gateway online");
             _f.Status.WaitFor<EngageStatus>(s => s.DeviceReference == _f.ReaderReference && s.StatusClass == StatusClassEnum.Controller && s.Online, "the reader online");
             using (var db = DNAFusion.DbContext())
+            {
                 Assert.Equal((int)HostConnectionTypeEnum.ipClient, db.EngageGateways.Single(g => g.DeviceReference == _f.ReaderReference).host_protocol);
+                var gatewayId = db.EngageGateways.Single(g => g.DeviceReference == _f.ServerGatewayReference).ID;
+                Assert.Equal(new[] { (gatewayId, _f.ServerGatewayReference, "dev00001"), (gatewayId, _f.ServerGatewayReference, "dev00002") },
+                    new[] { _f.ServerLock, _f.SecondLock }.Select(EngageJobsFixture.Door).Select(d => (d.GatewayID, d.GatewayReference, d.LinkID)));
+            }
 
             EngageDriver.Send("system", new Command.RefreshSiteStatus { Site = _f.Site, UniqueKey = _f.SiteReference });
             _f.Status.WaitFor<EngageStatus>(s => s.DeviceReference == _f.ServerLock && s.Online, "the gateway's lock online");
             _f.Status.WaitFor<EngageStatus>(s => s.DeviceReference == _f.ReaderReference && s.StatusClass == StatusClassEnum.Lockset, "the reader's door");
 
             var serverLock = _f.ServerGateway.Locks["dev00001"];
+            var secondLock = _f.ServerGateway.Locks["dev00002"];
             var readerDoor = _f.ReaderController.Locks["dev00000"];
             EngageDriver.Send("system", new Command.UnlockDoor { Site = _f.Site, UniqueKey = _f.ServerLock });
+            EngageDriver.Send("system", new Command.UnlockDoor { Site = _f.Site, UniqueKey = _f.SecondLock });
             EngageDriver.Send("system", new Command.LockDown { Site = _f.Site, UniqueKey = _f.ReaderReference });
-            EngageDriver.Eventually(() => serverLock.LockState == "passage" && readerDoor.LockState == "frozenSecure", "unlocked, locked down");
+            EngageDriver.Eventually(() => serverLock.LockState == "passage" && secondLock.LockState == "passage" && readerDoor.LockState == "frozenSecure", "unlocked, locked down");
             EngageDriver.Send("system", new Command.LockDoor { Site = _f.Site, UniqueKey = _f.ServerLock });
-            EngageDriver.Eventually(() => serverLock.LockState == "secure", "locked");
+            EngageDriver.Send("system", new Command.LockDoor { Site = _f.Site, UniqueKey = _f.SecondLock });
+            EngageDriver.Eventually(() => serverLock.LockState == "secure" && secondLock.LockState == "secure", "locked");
 
             var found = new EngagePortal.Device { DeviceType = "gwe", FriendlyName = "Found gateway", SerialNumberShort = "GWFOUND", SerialNumberLong = "GWFOUNDLONG" };
             _f.Portal.AddDevice(_f.SiteReference, found);

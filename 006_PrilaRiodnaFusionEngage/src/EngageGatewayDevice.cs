@@ -472,9 +472,33 @@ namespace PrilaRio.dnaFusion.Engage
         {
             foreach (var link in links?.linkList ?? Array.Empty<EdgeDeviceLink>())
             {
-                var device = _linkedDevices.Values.FirstOrDefault(d => d.LinkId == link.linkId);
+                var device = _linkedDevices.Values.FirstOrDefault(d => d.LinkId == link.linkId) ?? LinkDoor(link);
                 if (device != null)
                     device.DeviceOnline = link.linkCommStatus == LinkCommStatusEnum.connected;
+            }
+        }
+
+        /// <summary>
+        /// A link whose lock has a door row of the gateway's site (by its short serial number, the
+        /// link's deviceId) becomes a linked device; the row gets the gateway and the link, as
+        /// Resync stores them for a reader-controller. Null when no row is the link's.
+        /// </summary>
+        private EngageLinkedDevice LinkDoor(EdgeDeviceLink link)
+        {
+            if (string.IsNullOrEmpty(link.deviceId))
+                return null;
+            var serialNumber = link.deviceId.ToUpper();
+            using (var context = DNAFusion.DbContext())
+            {
+                var door = context.EngageDoors.FirstOrDefault(d => d.Site == Site && d.SerialNumberShort.ToUpper() == serialNumber);
+                if (door == null)
+                    return null;
+                door.GatewayID = ID;
+                door.GatewayReference = DeviceReference;
+                door.LinkID = link.linkId;
+                context.SaveChanges();
+                Log.WriteLine($"Gateway {FriendlyName}: {door.FriendlyName}/{door.SerialNumberShort} linked as {link.linkId}");
+                return _linkedDevices[door.DeviceReference] = new EngageLinkedDevice(link, door);
             }
         }
 
