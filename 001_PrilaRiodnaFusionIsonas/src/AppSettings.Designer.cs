@@ -441,7 +441,7 @@ namespace PrilaRio.dnaFusion.Isonas
                 if (r == null) { HostAutoGrant = true; } else { HostAutoGrant = (r.ValueSetting1 == 1 ? true : false); }
 
                 r = db.DNASettings.FirstOrDefault(s => s.SettingName == "ISONAS AutoAudit");
-                if (r == null) { AutoAudit = false; } else { AutoAudit = (r.ValueSetting1 == 0 ? true : false); }
+                if (r == null) { AutoAudit = false; } else { AutoAudit = (r.ValueSetting1 == 1 ? true : false); }
 
                 r = db.DNASettings.FirstOrDefault(s => s.SettingName == "ISONAS DPOSActiveIsClosed");
                 if (r == null) { DposActiveIsClosed = true; } else { DposActiveIsClosed = (r.ValueSetting1 == 1 ? true : false); }
