@@ -209,7 +209,7 @@ namespace PrilaRio.dnaFusion.Isonas
             }
             else
             {
-                shift = (64 - bitSize);
+                shift = Math.Max(0, 64 - bitSize);
                 format = "{0:X16}";
             }
 
@@ -544,8 +544,8 @@ namespace PrilaRio.dnaFusion.Isonas
 
             if (hexString.Length > 16)
             {
-                // Strings over 16 characters keep only the last 15 hex digits before parsing.
-                hexString = hexString.Substring(hexString.Length - 15);  //added to deal with 65 bit format
+                // Strings over 16 characters keep only the last 16 hex digits before parsing.
+                hexString = hexString.Substring(hexString.Length - 16);  //added to deal with 65 bit format
             }
             var cardData = ulong.Parse(hexString, NumberStyles.HexNumber);
 
