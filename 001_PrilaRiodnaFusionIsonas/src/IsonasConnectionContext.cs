@@ -608,7 +608,8 @@ namespace PrilaRio.dnaFusion.Isonas
                                 processedMessageBytes = new List<byte>(_incomingPreprocessedMessageBytes.GetRange(0, actualMesgLength));
                                 if (!RemoveEscapeSequences(processedMessageBytes))
                                 {
-                                    _incomingMessageState = MessageReadState.ReadCompleteError;
+                                    // A frame that runs to the end of the buffer may still be arriving, so wait for more bytes.
+                                    _incomingMessageState = actualMesgLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteError;
                                 }
                                 else
                                 {
@@ -622,7 +623,8 @@ namespace PrilaRio.dnaFusion.Isonas
                                     }
                                     else
                                     {
-                                        _incomingMessageState = MessageReadState.ReadCompleteErrorChecksum;
+                                        // A frame that runs to the end of the buffer may still be arriving, so wait for more bytes.
+                                        _incomingMessageState = actualMesgLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteErrorChecksum;
                                     }
                                 }
                                 break;
@@ -3497,7 +3499,7 @@ namespace PrilaRio.dnaFusion.Isonas
                     if (!credentialList.ContainsKey(encodedCard))
                     {
                         msg.AddRange(crdinfo);
-                        if (isExtended) msgExt.AddRange(crdinfoext);
+                        if (isExtended) msgExt.AddRange(crdinfoext.Count > 0 ? crdinfoext : Enumerable.Repeat<byte>(0, 12).ToList());
                         recordCount++;
 
                         credentialList[encodedCard] = 1;
