@@ -374,6 +374,8 @@ namespace BackEnd.Tests
             {
                 try
                 {
+                    // A range with its end left blank fails alone; the misc commands after it still run.
+                    Send("system", new Command.DiscoverSubnet { Site = 1, StartIpAddress = "127.0.0.5", EndIpAddress = "" });
                     Send("system", new Command.DiscoverSubnet { Site = 1, StartIpAddress = "127.0.0.5", EndIpAddress = "127.0.0.5" });
                     Isonas_Controller found = null;
                     Until(() =>

@@ -98,6 +98,8 @@ namespace PrilaRio.dnaFusion.Isonas
                     if (_cancellationTokenSource.IsCancellationRequested)
                         return;
 
+                    try
+                    {
                     // Intervals are measured from when the previous sync finished, so a slow sync
                     // pushes the next one back.
                     if ((DateTime.Now - lastactDeactSync).TotalMinutes >= AppSettings.CardSyncMinutes)
@@ -119,6 +121,11 @@ namespace PrilaRio.dnaFusion.Isonas
                         // at 00:05 each day.
                         nextHolidaySync = nextHolidaySync.AddDays(1);
                         Log.WriteLine(@"Holidays Synched - Next Holiday Sync time: {0:G}", nextHolidaySync);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.WriteException("Exception in periodic sync", ex);
                     }
 
 
@@ -143,6 +150,8 @@ namespace PrilaRio.dnaFusion.Isonas
                     // time on this single loop.
                     while (_miscCommands.TryDequeue(out var cmd))
                     {
+                        try
+                        {
                         switch (cmd)
                         {
                             case Command.DownloadHolidays holidays:
@@ -176,6 +185,11 @@ namespace PrilaRio.dnaFusion.Isonas
                                 // Unknown command types are logged and discarded.
                                 Log.WriteWarning("Manager:Unhandled message (" + cmd.GetType().Name + ") in MiscCommandHandler");
                                 break;
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            Log.WriteException("Manager:Exception handling (" + cmd.GetType().Name + ") in MiscCommandHandler", ex);
                         }
                     }
                     await Task.Delay(500);
@@ -1369,7 +1383,7 @@ namespace PrilaRio.dnaFusion.Isonas
                 {
                     if (ctrl.door_number == 1)
                     {
-                        var upperDoors = context.Isonas_Controller.Where(isc => isc.mac_address == ctrl.mac_address && isc.door_number > 1);
+                        var upperDoors = context.Isonas_Controller.Where(isc => isc.mac_address == ctrl.mac_address && isc.door_number > 1).ToList();
                         foreach (var upperDoor in upperDoors)
                         {
                             upperDoor.ip_address = ctrl.ip_address;
@@ -1472,6 +1486,8 @@ namespace PrilaRio.dnaFusion.Isonas
                     var now = DateTime.Now;
                     Parallel.ForEach(controllers, pOptions, (ctrl, state) =>
                     {
+                        try
+                        {
                         // Controllers that still need a connection are skipped here;
                         // ProcessOfflineControllers reconnects them.
                         if (ctrl.ConnectionContext != null && !ctrl.NeedsConnection())
@@ -1559,6 +1575,11 @@ namespace PrilaRio.dnaFusion.Isonas
                             {
                                 ctrl.ProcessDownloadCommands(2);
                             }
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            Log.WriteException($"Controller {ctrl.UniqueKey} Exception thrown in online processing", ex);
                         }
                     });
                     var wrkTime = DateTime.Now - now;
