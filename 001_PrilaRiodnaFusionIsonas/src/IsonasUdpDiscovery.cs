@@ -254,9 +254,10 @@ namespace PrilaRio.dnaFusion.Isonas
 		{
 			Task.Run(async () =>
 			{
-				// The listener binds to the address chosen by GetLocalIPv4. It only sees
-				// notifications that arrive on that adapter.
-				IPEndPoint rcvEndPoint = new IPEndPoint(_thisIpAddress, IsonasDhcpNotificationPort);
+				// The listener binds to the address chosen by GetLocalIPv4, or to any address when
+				// none was found. With an adapter address it only sees notifications that arrive
+				// on that adapter.
+				IPEndPoint rcvEndPoint = new IPEndPoint(_thisIpAddress ?? IPAddress.Any, IsonasDhcpNotificationPort);
 				// Open receive on port
 				using (var udpClient = new UdpClient(rcvEndPoint))
 				{
@@ -272,6 +273,10 @@ namespace PrilaRio.dnaFusion.Isonas
 							// After cancellation the loop condition is false, so the listener
 							// closes.
 							Log.WriteLine("Discovery Listener Canceled");
+						}
+						catch (Exception e)
+						{
+							Log.WriteException("Exception in Discovery Listener", e);
 						}
 					}
 					udpClient.Close();
@@ -543,10 +548,10 @@ namespace PrilaRio.dnaFusion.Isonas
 			}
 			else
 			{
-				// Reading the dictionary indexer with a MAC that has not been discovered throws.
+				// A MAC that has not been discovered yields no entry, so nothing is sent.
 				// This means the reader must have answered discovery before its configuration can
 				// be pushed.
-				DiscoveredReader ctrlInfo = VisibleReaders[ctrlDbRec.mac_address];
+				VisibleReaders.TryGetValue(ctrlDbRec.mac_address, out DiscoveredReader ctrlInfo);
 				if (ctrlInfo != null)
 				{
 					// Transmit the Network Configuration (0xFC)
@@ -642,7 +647,7 @@ namespace PrilaRio.dnaFusion.Isonas
         private async Task TransmitCommConfigViaTcp(Isonas_Controller ctrlDbRec)
 		{
 
-			DiscoveredReader ctrlInfo = VisibleReaders[ctrlDbRec.mac_address];
+			VisibleReaders.TryGetValue(ctrlDbRec.mac_address, out DiscoveredReader ctrlInfo);
 			// The TCP path compares the same network, keypad and host fields as the UDP path, plus
 			// encryption. It connects only when something differs.
 			if (ctrlInfo != null && ctrlInfo.IsClient != null && 
@@ -705,7 +710,15 @@ namespace PrilaRio.dnaFusion.Isonas
 							stream.Write(setEncryption.ToArray(), 0, setEncryption.Count);
 							// A single read of up to 128 bytes is treated as the whole response.
 							byte[] recvBuffer = new byte[128];
-							if (stream.Read(recvBuffer, 0, recvBuffer.Count()) > 0)
+							int recvCount = 0;
+							try
+							{
+								recvCount = stream.Read(recvBuffer, 0, recvBuffer.Count());
+							}
+							catch (System.IO.IOException)
+							{
+							}
+							if (recvCount > 0)
 							{
 								Log.WriteLine($"Controller {ctrlDbRec.ID} Received set encryption response:{recvBuffer.ToHexStr()} ");
 							}
@@ -764,7 +777,15 @@ namespace PrilaRio.dnaFusion.Isonas
 						stream.Write(cmdArray.ToArray(), 0, cmdArray.Count);
 						stream.ReadTimeout = 2000;
 						byte[] recvBuff = new byte[128];
-						if (stream.Read(recvBuff, 0, recvBuff.Count()) > 0)
+						int responseCount = 0;
+						try
+						{
+							responseCount = stream.Read(recvBuff, 0, recvBuff.Count());
+						}
+						catch (System.IO.IOException)
+						{
+						}
+						if (responseCount > 0)
 						{
 							Log.WriteLine($"Controller {ctrlDbRec.ID} Received configuration response:{recvBuff.ToHexStr()}");
 						}
@@ -777,8 +798,14 @@ namespace PrilaRio.dnaFusion.Isonas
 					else
 					{
 						Log.WriteLine($"Controller {ctrlDbRec.ID} TCP Configuration connection FAILURE!");
-						tcpClient.EndConnect(connectSync);
 						tcpClient.Close();
+						try
+						{
+							tcpClient.EndConnect(connectSync);
+						}
+						catch (Exception)
+						{
+						}
 					}
 				}
 			}
