@@ -487,7 +487,7 @@ namespace PrilaRio.dnaFusion.Flex.Common
 							service.Members.Add(methodEndInvoke);
 
 
-							ca = new System.CodeDom.CodeArrayCreateExpression(typeof(Object), 1);
+							ca = new System.CodeDom.CodeArrayCreateExpression(typeof(Object), 0);
 
 							bool needsEnumMapping = false;
 
