@@ -144,13 +144,15 @@ namespace BackEnd.Tests
             using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(audience.Base64Secret)))
                 Assert.Equal(parts[2], Base64Url.Encode(hmac.ComputeHash(Encoding.UTF8.GetBytes(parts[0] + "." + parts[1]))));
 
-            // What the code answers otherwise: nothing for a wrong or disabled key, 501 for another
-            // grant, nothing for an operator (the licence has no web users).
-            Assert.Equal((200, ""), (Token("grant_type=authorization_code&apiKey=" + Guid.NewGuid()).Status, Token("grant_type=authorization_code&apiKey=" + _disabled).Body));
+            // What the code answers otherwise: 400 and the reason for a wrong or disabled key, 501
+            // for another grant, 400 for an operator (the licence has no web users).
+            var wrongKey = Token("grant_type=authorization_code&apiKey=" + Guid.NewGuid());
+            var disabledKey = Token("grant_type=authorization_code&apiKey=" + _disabled);
+            Assert.Equal((400, "ApiKey doesn't exist", 400, "ApiKey has been disabled"), (wrongKey.Status, wrongKey.Description, disabledKey.Status, disabledKey.Description));
             var other = Token("grant_type=client_credentials");
             Assert.Equal((501, "The provided access grant type is invalid"), (other.Status, other.Description));
             var operatorGrant = Token("grant_type=password&username=admin&password=admin");
-            Assert.Equal((200, ""), (operatorGrant.Status, operatorGrant.Body));
+            Assert.Equal((400, "Not licensed for web users."), (operatorGrant.Status, operatorGrant.Description));
         }
 
         private static string Pad(string base64Url)

@@ -62,9 +62,15 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                             var refreshToken = form.GetValueOrDefault("refresh_token", string.Empty);
                             var store = Singleton<AudiencesStore>.Instance;
                             var audiece = store.FindAudience(clientId);
-                            if (audiece == null || audiece.RefreshToken != refreshToken) break;
+                            if (audiece == null || audiece.RefreshToken != refreshToken)
+                            {
+                                info.Context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
+                                info.Context.Response.StatusDescription = "The provided refresh token is invalid";
+                                break;
+                            }
 
                             audiece.CreateRefreshToken();
+                            StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(new { refresh_token = audiece.RefreshToken }), info.Context.Response);
                             break;
                         default:
                             info.Context.Response.StatusCode = (int)HttpStatusCode.NotImplemented;
@@ -102,7 +108,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 token.AccessToken = JWT.JsonWebToken.Encode(
                                         new
                                         {
-                                            exp = token.ExpiresIn,
+                                            exp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds + token.ExpiresIn,
                                             name = username,
                                             client = op.Profile.Name,
                                             enabled = op.Enabled,
@@ -110,6 +116,11 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                                         audece.Base64Secret, JWT.JwtHashAlgorithm.HS256);
 
                 StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(token), info.Context.Response);
+            }
+            else
+            {
+                info.Context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
+                info.Context.Response.StatusDescription = message ?? string.Empty;
             }
         }
 
@@ -127,7 +138,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 token.AccessToken = JWT.JsonWebToken.Encode(
                                         new
                                         {
-                                            exp = token.ExpiresIn,
+                                            exp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds + token.ExpiresIn,
                                             name = client.Name,
                                             client = client.Description
                                         },
@@ -135,6 +146,11 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
 
 
                 StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(token), info.Context.Response);
+            }
+            else
+            {
+                info.Context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
+                info.Context.Response.StatusDescription = message ?? string.Empty;
             }
         }
 
