@@ -139,6 +139,9 @@ namespace BackEnd.Tests
             var parts = ((string)JObject.Parse(answer.Body)["access_token"]).Split('.');
             var claims = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Pad(parts[1]))));
             Assert.Equal((_gate, "Visitor gate"), ((string)claims["name"], (string)claims["client"]));
+            // A lifetime of 30 minutes; the claim is the moment it runs out, in seconds since 1970 (UTC).
+            var expiry = (long)claims["exp"] - DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.Equal((1800, true), ((int)JObject.Parse(answer.Body)["expires_in"], expiry > 1790 && expiry <= 1800));
 
             var audience = Singleton<AudiencesStore>.Instance.AudiencesList.Values.Last(a => a.UniqueKey == _enabled.ToString());
             using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(audience.Base64Secret)))

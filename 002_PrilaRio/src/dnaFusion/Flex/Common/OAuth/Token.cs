@@ -23,9 +23,8 @@ namespace PrilaRio.dnaFusion.Flex.Common.OAuth
         public Token()
         {
             TokenType = "bearer";
-            // Despite the name, ExpiresIn here is an absolute time in seconds since the epoch, 30
-            // minutes from now, taken from local time. An int of seconds runs out in 2038.
-            ExpiresIn = (int)System.DateTimeExtension.SinceEpoch(DateTime.Now.Add(TimeSpan.FromMinutes(30))).TotalSeconds;
+            // ExpiresIn here is the token lifetime in seconds: 30 minutes.
+            ExpiresIn = (int)TimeSpan.FromMinutes(30).TotalSeconds;
         }
 
         public Token(string accessToken) : this()
