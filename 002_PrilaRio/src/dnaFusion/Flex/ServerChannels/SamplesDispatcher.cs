@@ -25,7 +25,7 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
                 if(File.Exists(zipPath))
                 {
                     info.Context.Response.ContentType = "application/zip, application/x-zip, application/x-zip-compressed, application/octet-stream, application/x-compress, application/x-compressed, multipart/x-zip";
-                    using (var stream = new FileStream(zipPath, FileMode.Open))
+                    using (var stream = new FileStream(zipPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         Common.StreamHelpers.WriteStreamToResponse(stream, info.Context.Response);
                     }
