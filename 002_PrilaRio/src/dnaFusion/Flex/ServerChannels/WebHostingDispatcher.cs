@@ -152,6 +152,23 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
 					filename = Path.Combine(executingDirectory, "Web", (isIndexPage ? "Index.html" : dispatcherOriginalName));
 				}
 			}
+			if (!filename.IsEmpty())
+			{
+				// the resolved file has to stay inside the web folder
+				try
+				{
+					string webRoot = Path.GetFullPath(Path.Combine(executingDirectory, "Web")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+					string fullPath = Path.GetFullPath(HttpUtility.UrlDecode(filename));
+					if (!fullPath.StartsWith(webRoot, StringComparison.OrdinalIgnoreCase))
+					{
+						filename = string.Empty;
+					}
+				}
+				catch (Exception)
+				{
+					filename = string.Empty;
+				}
+			}
 			return filename;
 		}
 
