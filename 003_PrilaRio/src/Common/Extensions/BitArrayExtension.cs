@@ -46,7 +46,7 @@ namespace PrilaRio.Common.Extensions
         {
             // Still limited by the int accumulator in GetBits<T>, so only the low 32 bits are
             // meaningful.
-            return bitArray.GetBits<ulong>( startBit, length );
+            return unchecked( (ulong) (uint) bitArray.GetBits<int>( startBit, length ) );
         }
 
         /// <summary>
