@@ -63,7 +63,7 @@ namespace PrilaRio.Common.Extensions
 
                     // Ordinal, case-sensitive match on the name. Handler receives the subscribed
                     // object, not sender.
-                    if( e.PropertyName.Equals( property.Name ) )
+                    if( string.IsNullOrEmpty( e.PropertyName ) || e.PropertyName.Equals( property.Name ) )
                     {
                         Handler.Invoke( ObjectThatNotifies );
                     }
