@@ -10,21 +10,21 @@ namespace PrilaRio.FileSpecification
 
     public enum RawFormat { None }; //just a place holder, no feature implemented
 
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct Header
     {
         /// <summary>
-        /// Explicit offsets pack the header into twelve bytes: 5 signature, 3 single bytes, then a
+        /// Sequential layout packs the header into twelve bytes: 5 signature, 3 single bytes, then a
         /// 4-byte length at offset 8.
         /// </summary>
-        [FieldOffset(0)][MarshalAs(UnmanagedType.ByValArray,SizeConst=5)]public char[] Signature; //5
-        [FieldOffset(5)]public byte Format; //1
-        [FieldOffset(6)]public byte ExtendedFormat; //1
-        [FieldOffset(7)]public byte Version; //1
+        [MarshalAs(UnmanagedType.ByValArray,SizeConst=5)]public char[] Signature; //5
+        public byte Format; //1
+        public byte ExtendedFormat; //1
+        public byte Version; //1
         /// <summary>
         /// DataLength starts at offset 8, so it stays four-byte aligned.
         /// </summary>
-        [FieldOffset(8)]public uint DataLength; //4
+        public uint DataLength; //4
     }
 
 }

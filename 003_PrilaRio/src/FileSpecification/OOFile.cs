@@ -67,8 +67,7 @@ namespace PrilaRio.FileSpecification
             if (headerBytes.Length < HeaderSize)
                 throw new InvalidDataException("The file is too short for its header.");
 
-            // The fields at the Header struct's offsets. The struct itself is a marshalling layout:
-            // in managed memory its char[] reference would overlap the byte fields.
+            // The fields at the Header struct's offsets.
             byte format = headerBytes[5], extendedFormat = headerBytes[6];
             uint dataLength = BitConverter.ToUInt32(headerBytes, 8);
             byte[] payload = reader.ReadBytes((int)dataLength);
