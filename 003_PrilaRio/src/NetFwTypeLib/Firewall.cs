@@ -63,6 +63,7 @@ namespace NetFwTypeLib
 		// Parameters:
 		//   app:
 		//     A System.__ComObject that specifies the authorized application to add.
+		void _VtblGap1_1();
 		[DispId(2)]
 		void Add([In, MarshalAs(UnmanagedType.Interface)] INetFwAuthorizedApplication app);
 		//
@@ -82,6 +83,7 @@ namespace NetFwTypeLib
 		// Returns:
 		//     An enumerator you can use to iterate through the authorized application
 		//     collection.
+		void _VtblGap2_1();
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
@@ -145,6 +147,7 @@ namespace NetFwTypeLib
 		//
 		// Returns:
 		//     true if Windows Firewall is on; otherwise, false.
+		void _VtblGap1_1();
 		bool FirewallEnabled { [DispId(2)]get; [param: In][DispId(2)]set; }
 		//
 		// Summary:
@@ -153,6 +156,7 @@ namespace NetFwTypeLib
 		// Returns:
 		//     The exceptions for a firewall as a System.Boolean value.
 		bool ExceptionsNotAllowed { [DispId(3)]get; [param: In][DispId(3)]set; }
+		void _VtblGap2_8();
 		// Summary:
 		//     Gets a firewall authorized application collection.
 		//
