@@ -40,9 +40,8 @@ namespace PrilaRio.XML
 
         public void LoadFromString(string value)
         {
-            // Encoding.Default is the system ANSI code page, so characters outside it can be lost
-            // before parsing.
-            using (var mStream = new MemoryStream(Encoding.Default.GetBytes(value)))
+            // The string is encoded as UTF-8, so any character it holds reaches the parser.
+            using (var mStream = new MemoryStream(Encoding.UTF8.GetBytes(value)))
             {
                 LoadFromStream(mStream);
             }
