@@ -429,6 +429,8 @@ namespace PrilaRio.SoftwareProtection.DataConnection
                 {
                     // A database that already exists is reported with the same success title as a
                     // newly created one.
+                    try
+                    {
                     if (CheckForDatabase(Database))
                         results = new ConnectionTestArgs()
                         {
@@ -474,6 +476,17 @@ namespace PrilaRio.SoftwareProtection.DataConnection
                                 Message = ex.Message
                             };
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        results = new ConnectionTestArgs()
+                        {
+                            Caption = "Create Database",
+                            Title = "Unable to create database",
+                            Result = ConnectionTestResult.Failed,
+                            Message = ex.Message
+                        };
                     }
                 }
                 // Restores the name cleared above, so the user's selection survives the test.
