@@ -557,7 +557,20 @@ internal sealed partial class DatabaseConnector : ConnectorBase
     else if (status == ConnectionState.Connected)
     {
       // The database is created only when the schema check fails on a live connection.
-      if (sqlCheckDefaultDatabase(location))
+      bool schemaPresent;
+
+      try
+      {
+        schemaPresent = sqlCheckDefaultDatabase(location);
+      }
+
+      catch
+      {
+        Settings().pq(location);
+        throw;
+      }
+
+      if (schemaPresent)
       {
         successful = true;
 
@@ -614,8 +627,8 @@ internal sealed partial class DatabaseConnector : ConnectorBase
       }
     }
 
-    // The saved catalog is restored on every path that returns normally. An exception thrown by
-    // the status call or by the schema check leaves it blank.
+    // The saved catalog is restored on every path that returns normally, and also when the schema
+    // check throws. An exception thrown by the status call leaves it blank.
     Settings().pq(location);
 
     return successful;
