@@ -81,12 +81,12 @@ namespace PrilaRio.SoftwareProtection
             long totalBytesRead = 0;
             long totalBytesWritten = 0;
             int bytesRead;
-            while((bytesRead = source.Read(buffer, 0, buffer_size)) > 0 && (!limited || totalBytesWritten < count))
+            while((bytesRead = source.Read(buffer, 0, limited ? (int)Math.Min(buffer_size, count - totalBytesWritten) : buffer_size)) > 0 && (!limited || totalBytesWritten < count))
             {
                 totalBytesRead += bytesRead;
                 int bytesToWrite;
                 // Trims the last chunk so no more than count bytes are written, e.g. count 300000
-                // with 262144 already read and 262144 more read writes only 37856.
+                // with 262144 already read requests and writes only 37856.
                 if(limited && totalBytesRead > count)
                 {
                     bytesToWrite = bytesRead - (int)(totalBytesRead - count);
