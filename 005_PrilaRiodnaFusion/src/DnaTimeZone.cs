@@ -55,12 +55,12 @@ namespace PrilaRio.dnaFusion
 
                 foreach (var v in q)
                 {
-                    // A holiday counts only when its start plus Duration days equals today
-                    // exactly. For example, a start 3 days ago with Duration 3 matches, but
-                    // Duration 0 matches only a holiday starting today.
+                    // A holiday counts while today is before its start plus Duration days. For
+                    // example, a start 3 days ago with Duration 4 matches, and Duration 1
+                    // matches only a holiday starting today. Duration 0 or null counts as one day.
                     if (v.StartDate != null
                         &&
-                        v.StartDate.Value.AddDays(Convert.ToInt32(v.Duration)) == DateTime.Today)
+                        v.StartDate.Value.AddDays(Math.Max(1, Convert.ToInt32(v.Duration))) > DateTime.Today)
                     {
                         this.IsHoliday = true;
                         break;
