@@ -136,7 +136,7 @@ namespace PrilaRio.dnaFusion {
                 format = "{0:X12}";
             }
             else {
-                zeroPad = 64 - bitSize;
+                zeroPad = Math.Max(0, 64 - bitSize);
                 format = "{0:X16}";
             }
 
@@ -282,9 +282,9 @@ namespace PrilaRio.dnaFusion {
         public bool Decode(string hexString, ref ulong cardNumber, ref ulong facilityCode) {
             bool parityOk = true;
 
-            // Input longer than 16 characters keeps only its last 15.
+            // Input longer than 16 characters keeps only its last 16.
             if (hexString.Length > 16) {
-                hexString = hexString.Substring(hexString.Length - 15);
+                hexString = hexString.Substring(hexString.Length - 16);
             }
 
             ulong encodedCard = ulong.Parse(hexString, System.Globalization.NumberStyles.HexNumber);
