@@ -48,7 +48,7 @@ namespace Jalvaro.Integration
         {
             // The value is turned into local time first, so a local DateTime is unchanged but a
             // UTC value is shifted. Example: 2:05 PM on 3 July becomes "07/03/2024 14:05:00".
-            return AddSubElement(xmlDoc, parentNode, name, value.ToLocalTime().ToString("MM/dd/yyyy HH:mm:ss"));
+            return AddSubElement(xmlDoc, parentNode, name, value.ToLocalTime().ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
         }
 
         public static XmlText AddSubElement(XmlDocument xmlDoc, XmlNode parentNode, string name, bool value)
@@ -85,9 +85,9 @@ namespace Jalvaro.Integration
         public static DateTime NodeValue(XmlNode parentNode, string pathName, DateTime defaultValue)
         {
             var xmlNode = parentNode.SelectSingleNode(pathName);
-            // Parsing uses the current culture, and a present but unparsable node throws rather
-            // than falling back to the default.
-            return xmlNode != null ? Convert.ToDateTime(xmlNode.InnerText).ToLocalTime() : defaultValue;
+            // Parsing uses the invariant culture and reads the text as local time, and a present
+            // but unparsable node throws rather than falling back to the default.
+            return xmlNode != null ? DateTime.SpecifyKind(Convert.ToDateTime(xmlNode.InnerText, CultureInfo.InvariantCulture), DateTimeKind.Local).ToLocalTime() : defaultValue;
         }
     }
 }
