@@ -71,6 +71,8 @@ namespace PrilaRio.DUST.OpenAccess
 			}
 		}
 
+		private bool _ConditionFailed;
+
 		private void LoadFromXml(XmlNode AXml)
 		{
 			((IXmlSerializable)this).LoadFromXml(AXml);
@@ -87,6 +89,7 @@ namespace PrilaRio.DUST.OpenAccess
 		/// </summary>
 		private bool CanExecute(SqlConnection AConnection)
 		{
+			_ConditionFailed = false;
 			try
 			{
 				using (SqlCommand cmd = new SqlCommand(this.Condition, AConnection))
@@ -100,6 +103,7 @@ namespace PrilaRio.DUST.OpenAccess
 				SiAuto.Main.LogException(ex);
 				this.Result = ExecuteResult.Failed;
 				this.Message = ex.Message;
+				_ConditionFailed = true;
 				return false;
 			}
 		}
@@ -121,7 +125,7 @@ namespace PrilaRio.DUST.OpenAccess
 				return;
 			}
 
-			for (int i = AIndex + 1; i < ALines.Length; i++)
+			for (int i = AIndex; i < ALines.Length; i++)
 			{
 				if (ALines[i].ToUpperInvariant().Trim() == "GO")
 				{
@@ -185,7 +189,7 @@ namespace PrilaRio.DUST.OpenAccess
 						Message = ex.Message;
 					}
 				}
-				else
+				else if (!_ConditionFailed)
 				{
 					SiAuto.Main.LogString(Level.Verbose, this.Name, "Condition was not met.");
 					Result = ExecuteResult.ConditionNotMet;
