@@ -408,9 +408,9 @@ namespace PrilaRio.dnaFusion
 
         private static Boolean IsAllDay(DateTime start, DateTime stop)
         {
-            // Only the time of day counts, rounded to whole seconds. From 00:00 to 23:59 gives
-            // 86340.
-            var seconds = Convert.ToInt32(Math.Round((stop.TimeOfDay - start.TimeOfDay).TotalSeconds, 0));
+            // The full span between both times counts, rounded to whole seconds. From 00:00 to
+            // 23:59 gives 86340.
+            var seconds = Convert.ToInt32(Math.Round((stop - start).TotalSeconds, 0));
 
             switch (seconds)
             {
@@ -486,9 +486,10 @@ namespace PrilaRio.dnaFusion
             var index = new Appointment();
             index.Subject = string.Format("Holiday \"{0}\"", holiday.Description);
             index.Start = start;
+            index.End = stop;
 
             // If building the rule fails, the error is logged and the appointment is still
-            // returned with only Subject and Start set here.
+            // returned with only Subject, Start and End set here.
             try
             {
                 var rule = ConfigureRecurrenceRule(holiday, index);
