@@ -29,9 +29,8 @@ namespace PrilaRio.dnaFusion.Engage
         /// </summary>
         private static string TestValue(string value)
         {
-            // The alternation is split by the anchors: the first branch needs a match only at the
-            // start, the second only a trailing 0.
-            var isValid = System.Text.RegularExpressions.Regex.IsMatch(value.Trim(), @"\A(?:[\d]{1,2}\.[\d]{1,2})|0\z");
+            // The anchors wrap the whole alternation: the entire trimmed value must be xx.xx or 0.
+            var isValid = System.Text.RegularExpressions.Regex.IsMatch(value.Trim(), @"\A(?:[\d]{1,2}\.[\d]{1,2}|0)\z");
             if (!isValid) { throw new ArgumentException("Battery voltage value should be in form of xx.xx or 0"); }
             return value.Trim();
         }
