@@ -9,7 +9,7 @@ namespace PrilaRio.dnaFusion.Engage
         #region Properties
             [JsonConverter(typeof(BoolTorFCvt))]
             public bool dnyAccs { get; set; }
-            [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+            [JsonConverter(typeof(StringEnumConverter))]
             public RelockMethodEnum relockMethod { get; set; }
             public UInt16 rsiHrtbtTm { get; set; }
             public byte rsiRtryTm { get; set; }
@@ -20,18 +20,18 @@ namespace PrilaRio.dnaFusion.Engage
             public bool clrCache { get; set; }
             [JsonConverter(typeof(BoolTorFCvt))]
             public bool autoPrg { get; set; }
-            [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+            [JsonConverter(typeof(StringEnumConverter))]
             public CommFailsafeModeEnum rsiCommFailSfMd { get; set; }
             public byte maxCacheEntries { get; set; }
-            [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+            [JsonConverter(typeof(StringEnumConverter))]
             public PinRequiredModeEnum pinReqMode { get; set; }
             [JsonConverter(typeof(BoolTorFCvt))]
             public bool renInquiry { get; set; }
             [JsonConverter(typeof(BoolTorFCvt))]
             public bool ipbLedBlink { get; set; }
-            [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+            [JsonConverter(typeof(StringEnumConverter))]
             public IpbOnlineConfigEnum ipbOnlineCfg { get; set; }
-            [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+            [JsonConverter(typeof(StringEnumConverter))]
             public IpbOfflineConfig ipbOfflineCfg { get; set; }
             public byte ipbLongPress { get; set; }
 
