@@ -71,9 +71,13 @@ namespace PrilaRio.dnaFusion.Engage
                 // First pull gateways for reference later
                 var pullDevicesCmd = $"/engage/devices/site/{command.UniqueKey}";
                 response = _client.GetAsync(pullDevicesCmd, HttpCompletionOption.ResponseContentRead).Result;
-                // This throws on failure and nothing in this method catches it, so a failed device
-                // pull ends the removal before any status beyond RemoveOperators is sent.
-                response.EnsureSuccessStatusCode();
+                // A failed device pull ends the removal here and reports it as failed.
+                if (!response.IsSuccessStatusCode)
+                {
+                    Log.WriteLine($"Manager:RemoveSite: Unable to pull devices from site {command.UniqueKey} ({response.StatusCode})");
+                    SendStatus(new EngageStatus { Site = siteNum, SiteReference = command.UniqueKey, Model = DeviceModelEnum.ste, Removed = false, SiteRemoveState = SiteRemoveStatus.RemoveFailed });
+                    return;
+                }
                 var devices = SerializableObject.DeserializeArray<SamApiEngageDevice>(response.Content.ReadAsStringAsync().Result);
 
                 // Iterate through the devices and de-register
