@@ -55,6 +55,7 @@ namespace PrilaRio.dnaFusion.Engage
                 {
                     bool result = false;
 
+                    Directory.CreateDirectory(Path.GetDirectoryName(_logFile));
                     using (StreamWriter logWriter = File.AppendText(_logFile))
                     {
                         try
