@@ -281,10 +281,9 @@ namespace PrilaRio.DNAFusion
         public bool Decode(string hexString, out UInt64 cardNumber, out UInt64 facilityCode)
         //ReSharper restore InconsistentNaming
         {
-            // Anything longer than 16 chars keeps only the last 15 digits, so the top digit of a
-            // 16-digit tail is dropped.
+            // Anything longer than 16 chars keeps only the last 16 digits.
             if (hexString.Length > 16)
-                hexString = hexString.Substring(hexString.Length - 15);
+                hexString = hexString.Substring(hexString.Length - 16);
             var s = UInt64.Parse(hexString, System.Globalization.NumberStyles.HexNumber);
             return Decode(s, out cardNumber, out facilityCode);
         }
