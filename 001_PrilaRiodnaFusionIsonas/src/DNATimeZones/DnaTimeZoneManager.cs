@@ -76,9 +76,9 @@ namespace PrilaRio.dnaFusion.Isonas.DNATimeZones {
 					var srtDt = (hs.StartDate ?? DateTime.MinValue);
 					count++;
 					_holidays[hs.HolidaySet].Add(srtDt);
-					// Duration counts extra days after the start: a start of the 3rd with Duration
-					// 2 adds the 3rd, 4th and 5th.
-					for (var i = 0; i < (hs.Duration ?? 0); i++) {
+					// Duration counts days from the start, as the holiday download does: a start of the
+					// 3rd with Duration 2 adds the 3rd and 4th.
+					for (var i = 0; i + 1 < (hs.Duration ?? 0); i++) {
 						_holidays[hs.HolidaySet].Add(srtDt.AddDays(i + 1));
 					}
 				}
