@@ -1,5 +1,5 @@
 // Stand-in for the TinyIoC container, written from this project's calls only: Current and
-// Resolve. Its enums are 005_PrilaRiodnaFusion/src/TinyIoC/TinyIoC.cs, compiled in here. The
+// Resolve. Its enums are PrilaRio.dnaFusion/src/TinyIoC/TinyIoC.cs, compiled in here. The
 // drivers resolve the messenger hub and nothing in the project registers one, so the container
 // starts with a hub registered; any other type can't be resolved and throws.
 

@@ -1,5 +1,5 @@
 // Stand-in for the TinyMessenger hub, written from this project's calls (Publish, PublishAsync,
-// GenericTinyMessage) and from the interfaces in 005_PrilaRiodnaFusion/src/TinyMessenger/
+// GenericTinyMessage) and from the interfaces in PrilaRio.dnaFusion/src/TinyMessenger/
 // ITinyMessenger.cs, which are compiled in here and which the hub implements. Messages are
 // delivered on the publishing thread, through the subscription's proxy when it has one. Every
 // subscription is held by a strong reference, whatever useStrongReferences says.

@@ -8,7 +8,7 @@ namespace BackEnd.Tests
 {
     // Both drivers reach the database through DNAFusion.DbContext(): 001 types it as
     // EFData.dnaModel, 006 as DnaFusionModel. These run the drivers' own queries and saves on the
-    // PostgreSQL database that .ci/run loads from 005_PrilaRiodnaFusion/sql/schema.sql.
+    // PostgreSQL database that .ci/run loads from PrilaRio.dnaFusion/sql/schema.sql.
     public class DataModelTests
     {
         [Fact]

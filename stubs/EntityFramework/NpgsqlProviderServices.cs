@@ -3,7 +3,7 @@
 // - NpgsqlProviderServices: the provider EF6 loads by the config type name
 //   "Stubs.EntityFramework.NpgsqlProviderServices, Stubs" under the ADO.NET invariant name
 //   "Npgsql"; no token lookup on the server, no Migrations, no CreateDatabase (the schema file
-//   005_PrilaRiodnaFusion/sql/schema.sql makes the tables).
+//   PrilaRio.dnaFusion/sql/schema.sql makes the tables).
 // - NpgsqlProviderManifest: the store types and how EDM types map onto them.
 // - NpgsqlSqlGenerator (NpgsqlSqlGenerator.cs): SQL for query, insert, update and delete trees.
 // - Npgsql has no MARS, and the drivers run queries while they iterate others, so EF is told to
