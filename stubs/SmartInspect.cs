@@ -191,8 +191,3 @@ namespace Gurock.SmartInspect.DebugTrace
         public override void WriteLine(string message) { _session.LogMessage(message); }
     }
 }
-
-// Five of the project's files import this namespace as well.
-namespace SmartInspect
-{
-}
