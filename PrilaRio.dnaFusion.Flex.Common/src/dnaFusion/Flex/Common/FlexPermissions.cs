@@ -42,7 +42,7 @@ namespace PrilaRio.dnaFusion.Flex.Common
         internal static dnaFusion.FlexClient Client(DnaFusionModel context, string apiKey)
         {
             string message;
-            var client = CustomDispatchers.OAuthGetToken.ValidiateApiKey(context, apiKey, out message);
+            var client = CustomDispatchers.OAuthGetToken.ValidateApiKey(context, apiKey, out message);
             if (client == null)
                 throw new FlexPermissionException(message);
             return client;

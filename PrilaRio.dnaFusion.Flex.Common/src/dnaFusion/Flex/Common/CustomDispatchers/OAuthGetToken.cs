@@ -61,16 +61,16 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                             var clientId = form.GetValueOrDefault("client_id", string.Empty);
                             var refreshToken = form.GetValueOrDefault("refresh_token", string.Empty);
                             var store = Singleton<AudiencesStore>.Instance;
-                            var audiece = store.FindAudience(clientId);
-                            if (audiece == null || audiece.RefreshToken != refreshToken)
+                            var audience = store.FindAudience(clientId);
+                            if (audience == null || audience.RefreshToken != refreshToken)
                             {
                                 info.Context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
                                 info.Context.Response.StatusDescription = "The provided refresh token is invalid";
                                 break;
                             }
 
-                            audiece.CreateRefreshToken();
-                            StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(new { refresh_token = audiece.RefreshToken }), info.Context.Response);
+                            audience.CreateRefreshToken();
+                            StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(new { refresh_token = audience.RefreshToken }), info.Context.Response);
                             break;
                         default:
                             info.Context.Response.StatusCode = (int)HttpStatusCode.NotImplemented;
@@ -102,7 +102,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
             if (op != null)
             {
                 var store = Singleton<AudiencesStore>.Instance;
-                var audece = store.AddAudience(op.Id, AudenceType.Operator);
+                var audience = store.AddAudience(op.Id, AudenceType.Operator);
 
                 var token = new Token();
                 token.AccessToken = JWT.JsonWebToken.Encode(
@@ -113,7 +113,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                                             client = op.Profile.Name,
                                             enabled = op.Enabled,
                                         },
-                                        audece.Base64Secret, JWT.JwtHashAlgorithm.HS256);
+                                        audience.Base64Secret, JWT.JwtHashAlgorithm.HS256);
 
                 StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(token), info.Context.Response);
             }
@@ -128,11 +128,11 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
         {
             var apiKey = form.GetValueOrDefault("apiKey", string.Empty);
             string message;
-            var client = ValidiateApiKey(context, apiKey, out message);
+            var client = ValidateApiKey(context, apiKey, out message);
             if (client != null)
             {
                 var store = Singleton<AudiencesStore>.Instance;
-                var audece = store.AddAudience(client.ApiKey.ToString(), AudenceType.Api);
+                var audience = store.AddAudience(client.ApiKey.ToString(), AudenceType.Api);
                 
                 var token = new Token();
                 token.AccessToken = JWT.JsonWebToken.Encode(
@@ -142,7 +142,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                                             name = client.Name,
                                             client = client.Description
                                         },
-                                        audece.Base64Secret, JWT.JwtHashAlgorithm.HS256);
+                                        audience.Base64Secret, JWT.JwtHashAlgorithm.HS256);
 
 
                 StreamHelpers.WriteAnsiStringToResponse(JsonConvert.SerializeObject(token), info.Context.Response);
@@ -154,7 +154,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
             }
         }
 
-        internal static dboFlexClient ValidiateApiKey(DNAFusionDbContext context, string apiKey, out string message)
+        internal static dboFlexClient ValidateApiKey(DNAFusionDbContext context, string apiKey, out string message)
         {
             Guid apiGuid;
             message = string.Empty;
