@@ -49,9 +49,9 @@ namespace PrilaRio.dnaFusion.Isonas
                 return 1;
             }
 
-            var xx = GenCardFormats.EncodeIsonasCard((ulong)x.Number, (ulong)x.FacilityCode, false);
-            var yy = GenCardFormats.EncodeIsonasCard((ulong)y.Number, (ulong)y.FacilityCode, false);
-            return xx.CompareTo(yy);
+            var encodedX = GenCardFormats.EncodeIsonasCard((ulong)x.Number, (ulong)x.FacilityCode, false);
+            var encodedY = GenCardFormats.EncodeIsonasCard((ulong)y.Number, (ulong)y.FacilityCode, false);
+            return encodedX.CompareTo(encodedY);
         }
 
         /// <summary>
