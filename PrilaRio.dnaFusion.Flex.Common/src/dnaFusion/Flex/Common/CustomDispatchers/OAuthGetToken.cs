@@ -108,7 +108,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 token.AccessToken = JWT.JsonWebToken.Encode(
                                         new
                                         {
-                                            exp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds + token.ExpiresIn,
+                                            exp = (long)DateTime.UtcNow.SinceEpoch().TotalSeconds + token.ExpiresIn,
                                             name = username,
                                             client = op.Profile.Name,
                                             enabled = op.Enabled,
@@ -138,7 +138,7 @@ namespace PrilaRio.dnaFusion.Flex.Common.CustomDispatchers
                 token.AccessToken = JWT.JsonWebToken.Encode(
                                         new
                                         {
-                                            exp = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds + token.ExpiresIn,
+                                            exp = (long)DateTime.UtcNow.SinceEpoch().TotalSeconds + token.ExpiresIn,
                                             name = client.Name,
                                             client = client.Description
                                         },
