@@ -130,15 +130,15 @@ namespace PrilaRio.XML {
       // below lower-cases too.
       ListPropertiesToIgnore(classAttributesArray, aStringDictionary);
       
-      var isDynamicAttibutesProvoder = anObject as IXmlAttributeValueProvider;
-      if(isDynamicAttibutesProvoder != null) {
+      var dynamicAttributeProvider = anObject as IXmlAttributeValueProvider;
+      if(dynamicAttributeProvider != null) {
         foreach(var dynAttribute in classAttributesArray.OfType<XmlDynamicAttribute>()) {
           // Dynamic attribute values are read from the node passed in, not from the document
           // element, so when a document is passed they are not found.
           if(aXmlNode.Attributes != null) {
             var attribute = aXmlNode.Attributes[dynAttribute.Name];
             if(attribute != null) {
-              isDynamicAttibutesProvoder.SetXmlAttributeValue(dynAttribute.Name, attribute.Value);
+              dynamicAttributeProvider.SetXmlAttributeValue(dynAttribute.Name, attribute.Value);
             }
           }
         }
