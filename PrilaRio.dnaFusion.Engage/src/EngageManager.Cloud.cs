@@ -130,23 +130,23 @@ namespace PrilaRio.dnaFusion.Engage
                     List<string> sitesGateways = deviceRecs.Where(d => ctrlDevices.Contains(d.DeviceType)).Select(s => s.DeviceReference).ToList();
                     // The query is limited to this site's reference, so gateways belonging to
                     // other sites are never removed while this site is processed.
-                    List<EngageGateway> engageCtrllers = context.EngageGateways.Where(gw => !sitesGateways.Contains(gw.DeviceReference) && gw.SiteReference == siteRec.Reference).ToList();
+                    List<EngageGateway> staleGateways = context.EngageGateways.Where(gw => !sitesGateways.Contains(gw.DeviceReference) && gw.SiteReference == siteRec.Reference).ToList();
                     if (!AppSettings.DebugMode)
-                        foreach (EngageGateway table in engageCtrllers)
+                        foreach (EngageGateway gateway in staleGateways)
                         {
                             EngageGatewayDevice gwd;
                             // Communications are stopped only if the gateway was registered in
                             // memory. The status message and the database removal happen either
                             // way.
-                            if (_gateways.TryRemove(table.ID, out gwd))
+                            if (_gateways.TryRemove(gateway.ID, out gwd))
                             {
                                 gwd.StopCommunications();
-                                Log.WriteWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " Communications stopped (if needed)");
+                                Log.WriteWarning("Manager:LoadControllerDevices(): " + gateway.FriendlyName + "/" + gateway.DeviceReference + " Communications stopped (if needed)");
 
                             }
-                            Log.WriteWarning("Manager:LoadControllerDevices(): " + table.FriendlyName + "/" + table.DeviceReference + " removed from memory");
-                            SendStatus(new Status.EngageStatus[] { new Status.EngageStatus() { Site = table.Site, Id = table.ID, GatewayId = (int?)table.ID, SiteReference = siteRec.Reference, DeviceReference = table.DeviceReference, SerialNumber = table.SerialNumberShort, Model = Utility.StringToEnum<DeviceModelEnum>(table.DeviceType, DeviceModelEnum.gwe), Removed = true } });
-                            context.EngageGateways.Remove(table);
+                            Log.WriteWarning("Manager:LoadControllerDevices(): " + gateway.FriendlyName + "/" + gateway.DeviceReference + " removed from memory");
+                            SendStatus(new Status.EngageStatus[] { new Status.EngageStatus() { Site = gateway.Site, Id = gateway.ID, GatewayId = (int?)gateway.ID, SiteReference = siteRec.Reference, DeviceReference = gateway.DeviceReference, SerialNumber = gateway.SerialNumberShort, Model = Utility.StringToEnum<DeviceModelEnum>(gateway.DeviceType, DeviceModelEnum.gwe), Removed = true } });
+                            context.EngageGateways.Remove(gateway);
                             await context.SaveChangesAsync(_cancelToken);
                         }
                     else
@@ -159,7 +159,7 @@ namespace PrilaRio.dnaFusion.Engage
                     if (!hasRC)
                         _samEngageLocks.RemoveAll(d => rcDevices.Contains(d.DeviceType));
 
-                    bool bFWMatchedCofigurationMismatch = false;
+                    bool versionChanged = false;
                     foreach (SamApiEngageDevice curLocksetLink in _samEngageLocks)
                     {
                         // Serial numbers are compared upper-cased on both sides. New rows are
@@ -238,7 +238,7 @@ namespace PrilaRio.dnaFusion.Engage
                                         // what triggers the resync status below. Other changed
                                         // values are saved without an announcement.
                                         if (dnaAILockRow.Lockfw != locksetRec.edgeDevice.config.fwVer.lockfw || dnaAILockRow.Rdrhwver != locksetRec.edgeDevice.config.rdrPrmtrs.hwVer)
-                                            bFWMatchedCofigurationMismatch = true;
+                                            versionChanged = true;
                                         dnaAILockRow.Lockfw = locksetRec.edgeDevice.config.fwVer.lockfw;
                                         dnaAILockRow.Lockhwver = locksetRec.edgeDevice.config.lockPrmtrs.hwVer;
                                         dnaAILockRow.Lockmfgdt = locksetRec.edgeDevice.config.lockPrmtrs.mfgDt;
@@ -255,7 +255,7 @@ namespace PrilaRio.dnaFusion.Engage
                                         await context.SaveChangesAsync(_cancelToken);
 
                                         //send it to network
-                                        if (bFWMatchedCofigurationMismatch)
+                                        if (versionChanged)
                                             SendStatus(new Status.EngageStatus[] { new Status.EngageStatus() { Site = dnaAILockRow.Site, SiteReference = dnaAILockRow.SiteReference, DeviceReference = dnaAILockRow.DeviceReference, LockFirmware = dnaAILockRow.Lockfw, ReaderFirmware = dnaAILockRow.Rdrfw, GatewayId = 0, Model = (DeviceModelEnum)Enum.Parse(typeof(DeviceModelEnum), dnaAILockRow.DeviceType), Resync = true } });
                                     }
                                 }
@@ -281,10 +281,10 @@ namespace PrilaRio.dnaFusion.Engage
                         // lock list. When reader-controllers are disallowed, rc devices were
                         // dropped from that list, so their doors are removed as well.
                         IEnumerable<EngageDoor> missingLocks = context.EngageDoors.Where(d => !commissionedLockIds.Contains(d.DeviceReference) && d.SiteReference == siteRec.Reference);
-                        foreach (EngageDoor table in missingLocks)
+                        foreach (EngageDoor door in missingLocks)
                         {
-                            Log.WriteWarning("Manager:LoadGateways(): " + table.SerialNumberShort + "-" + table.Name + " door exists in the database but is not registered to this site");
-                            await RemoveLockFromDatabase(table.DeviceReference);
+                            Log.WriteWarning("Manager:LoadGateways(): " + door.SerialNumberShort + "-" + door.Name + " door exists in the database but is not registered to this site");
+                            await RemoveLockFromDatabase(door.DeviceReference);
                         }
                     }
                     else
