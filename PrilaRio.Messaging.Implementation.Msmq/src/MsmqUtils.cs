@@ -17,7 +17,7 @@ namespace PrilaRio.Messaging.Implementation.Msmq
         /// </summary>
         public static void PurgeQueue(string queueName)
         {
-            List<string> messageTypesForPurging = new List<string>();
+            List<string> messageTypesToKeep = new List<string>();
 
             try
             {
@@ -30,7 +30,7 @@ namespace PrilaRio.Messaging.Implementation.Msmq
 
                 var messagesToSave = new List<string>();
 
-                if (messageTypesForPurging.Any())
+                if (messageTypesToKeep.Any())
                 {
                     foreach (Message mQMsg in messageQ.GetAllMessages())
                     {
@@ -47,7 +47,7 @@ namespace PrilaRio.Messaging.Implementation.Msmq
                                     var messageTypeString = messageType.ToString();
 
                                     // Type names match without regard to case.
-                                    if (messageTypesForPurging.Contains(messageTypeString, StringComparer.OrdinalIgnoreCase))
+                                    if (messageTypesToKeep.Contains(messageTypeString, StringComparer.OrdinalIgnoreCase))
                                     {
                                         messagesToSave.Add(tempBody);
                                     }
