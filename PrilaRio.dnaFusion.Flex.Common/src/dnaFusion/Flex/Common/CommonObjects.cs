@@ -163,20 +163,20 @@ namespace PrilaRio.dnaFusion.Flex.ServerChannels
             {
                 // Fixed page; a successful response proves only that the client reached this
                 // channel.
-                System.Text.StringBuilder info500 = new System.Text.StringBuilder();
-                info500.AppendLine("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
-                info500.AppendLine("<html xmlns=\"http://www.w3.org/1999/xhtml\" >");
-                info500.AppendLine("<head>");
-                info500.AppendLine("<title>Client Connection Test</title>");
-                info500.AppendLine("</head>");
-                info500.AppendLine("<body>");
+                System.Text.StringBuilder page = new System.Text.StringBuilder();
+                page.AppendLine("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
+                page.AppendLine("<html xmlns=\"http://www.w3.org/1999/xhtml\" >");
+                page.AppendLine("<head>");
+                page.AppendLine("<title>Client Connection Test</title>");
+                page.AppendLine("</head>");
+                page.AppendLine("<body>");
 
-                info500.AppendLine("Client Connection Test Success");
+                page.AppendLine("Client Connection Test Success");
 
-                info500.AppendLine("</body>");
-                info500.AppendLine("</html>");
+                page.AppendLine("</body>");
+                page.AppendLine("</html>");
                 info.Context.Response.ContentType = "text/html";
-                Common.StreamHelpers.WriteAnsiStringToResponse(info500.ToString(), info.Context.Response);
+                Common.StreamHelpers.WriteAnsiStringToResponse(page.ToString(), info.Context.Response);
                 info.Context.Response.Close();
             }
             catch (Exception e)
