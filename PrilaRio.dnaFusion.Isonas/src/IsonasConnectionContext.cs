@@ -456,7 +456,7 @@ namespace PrilaRio.dnaFusion.Isonas
                     var b = new byte[16];
 
                     // Trim bytes currently being processed into message, using state machine
-                    int actualMesgLength = 0;
+                    int actualMessageLength = 0;
 
                     // Processed Byte
                     var processedMessageBytes = new List<byte>();
@@ -603,13 +603,13 @@ namespace PrilaRio.dnaFusion.Isonas
 
                             // remove escape sequences and validate checksum
                             case MessageReadState.ProcessEscapeAndChecksum:
-                                actualMesgLength = GetLengthOfFirstFullRawMessage(_incomingPreprocessedMessageBytes);
-                                var originalMessageBytes = new List<byte>(_incomingPreprocessedMessageBytes.GetRange(0, actualMesgLength));
-                                processedMessageBytes = new List<byte>(_incomingPreprocessedMessageBytes.GetRange(0, actualMesgLength));
+                                actualMessageLength = GetLengthOfFirstFullRawMessage(_incomingPreprocessedMessageBytes);
+                                var originalMessageBytes = new List<byte>(_incomingPreprocessedMessageBytes.GetRange(0, actualMessageLength));
+                                processedMessageBytes = new List<byte>(_incomingPreprocessedMessageBytes.GetRange(0, actualMessageLength));
                                 if (!RemoveEscapeSequences(processedMessageBytes))
                                 {
                                     // A frame that runs to the end of the buffer may still be arriving, so wait for more bytes.
-                                    _incomingMessageState = actualMesgLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteError;
+                                    _incomingMessageState = actualMessageLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteError;
                                 }
                                 else
                                 {
@@ -624,7 +624,7 @@ namespace PrilaRio.dnaFusion.Isonas
                                     else
                                     {
                                         // A frame that runs to the end of the buffer may still be arriving, so wait for more bytes.
-                                        _incomingMessageState = actualMesgLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteErrorChecksum;
+                                        _incomingMessageState = actualMessageLength == _incomingPreprocessedMessageBytes.Count ? MessageReadState.ReadBody : MessageReadState.ReadCompleteErrorChecksum;
                                     }
                                 }
                                 break;
@@ -653,7 +653,7 @@ namespace PrilaRio.dnaFusion.Isonas
                             ProcessRawResponse(processedMessageBytes);
 
                             // Check to see if we have more than one message loaded before starting to process next message
-                            if (actualMesgLength < _incomingPreprocessedMessageBytes.Count)
+                            if (actualMessageLength < _incomingPreprocessedMessageBytes.Count)
                             {
                                 _incomingMessageState = MessageReadState.ReadingBody;
                                 Log.WriteLine($"Controller {ControllerUniqueKey} Multiple Messages, reprocessing");
@@ -663,7 +663,7 @@ namespace PrilaRio.dnaFusion.Isonas
                                 _incomingMessageState = MessageReadState.Idle;
                             }
 
-                            _incomingPreprocessedMessageBytes.RemoveRange(0, actualMesgLength);
+                            _incomingPreprocessedMessageBytes.RemoveRange(0, actualMessageLength);
                         }
                         else
                         {
@@ -859,18 +859,18 @@ namespace PrilaRio.dnaFusion.Isonas
                     case 0x76: // Two Factor Time Zone
                         {
                             _waitingForMessageAck = false;
-                            var integerGetted = messageBytes.GetRange(4, 1);
+                            var twoFactorZone = messageBytes.GetRange(4, 1);
                             var convertedValue = new StringBuilder();
                             TwoFactorTimeZoneReport twoFactMsg;
-                            if (integerGetted[0] > 0)
+                            if (twoFactorZone[0] > 0)
                             {
-                                var result = $" {integerGetted[0]}";
+                                var result = $" {twoFactorZone[0]}";
                                 convertedValue.Append(result);
-                                twoFactMsg = new TwoFactorTimeZoneReport(integerGetted[0]);
+                                twoFactMsg = new TwoFactorTimeZoneReport(twoFactorZone[0]);
                                 ProcessedIncomingMessages.Enqueue(twoFactMsg);
                             } else
                             {
-                                twoFactMsg = new TwoFactorTimeZoneReport(integerGetted[0]);
+                                twoFactMsg = new TwoFactorTimeZoneReport(twoFactorZone[0]);
                                 ProcessedIncomingMessages.Enqueue(twoFactMsg);
                             }
                             Log.WriteLine($"Controller {ControllerUniqueKey} Get 2-FA TZ: {convertedValue.ToString()}");
@@ -883,64 +883,64 @@ namespace PrilaRio.dnaFusion.Isonas
                         {
                             break;
                         }
-                        var x = messageBytes.GetRange(4, 4);
+                        var settingsBytes = messageBytes.GetRange(4, 4);
                         var convertedValue2 = new StringBuilder();
-                        if (x[0] > 0)
+                        if (settingsBytes[0] > 0)
                         {
-                            var result = $"ADA unlock Interval: {x[0]} ";
+                            var result = $"ADA unlock Interval: {settingsBytes[0]} ";
                             convertedValue2.Append(result);
                         }
 
                         // Extended settings byte 1: two-factor mode in bits 0..1, timeout in bits
                         // 3..7. Example: 0x2A gives mode 2 and timeout 5.
-                        if ((x[1] & 0x03) > 0)
+                        if ((settingsBytes[1] & 0x03) > 0)
                         {
-                            var result = $"Two Factor Mode: {x[1] & 0x03} ";
+                            var result = $"Two Factor Mode: {settingsBytes[1] & 0x03} ";
                             convertedValue2.Append(result);
                         }
 
-                        if ((x[1] & 0xF8) > 0)
+                        if ((settingsBytes[1] & 0xF8) > 0)
                         {
-                            var result = $"Two Factor Timeout: {(x[1] & 0xF8) >> 3} ";
+                            var result = $"Two Factor Timeout: {(settingsBytes[1] & 0xF8) >> 3} ";
                             convertedValue2.Append(result);
                         }
 
-                        if ((x[3] & 0x80) == 0x80)
+                        if ((settingsBytes[3] & 0x80) == 0x80)
                         {
                             convertedValue2.Append("Rex Led Disable, ");
                         }
 
-                        if ((x[3] & 0x40) == 0x40)
+                        if ((settingsBytes[3] & 0x40) == 0x40)
                         {
                             convertedValue2.Append("Aux Status Only, ");
                         }
 
-                        if ((x[3] & 0x20) == 0x20)
+                        if ((settingsBytes[3] & 0x20) == 0x20)
                         {
                             convertedValue2.Append("No Pluse on Rex, ");
                         }
 
-                        if ((x[3] & 0x10) == 0x10)
+                        if ((settingsBytes[3] & 0x10) == 0x10)
                         {
                             convertedValue2.Append("Cut Short on Close, ");
                         }
 
-                        if ((x[3] & 0x08) == 0x08)
+                        if ((settingsBytes[3] & 0x08) == 0x08)
                         {
                             convertedValue2.Append("Cut Short on Open, ");
                         }
 
-                        if ((x[3] & 0x04) == 0x04)
+                        if ((settingsBytes[3] & 0x04) == 0x04)
                         {
                             convertedValue2.Append("Fail Secure, ");
                         }
 
-                        if ((x[3] & 0x02) == 0x02)
+                        if ((settingsBytes[3] & 0x02) == 0x02)
                         {
                             convertedValue2.Append("Keypad Backlight On RC04, ");
                         }
 
-                        if ((x[3] & 0x01) == 0x01)
+                        if ((settingsBytes[3] & 0x01) == 0x01)
                         {
                             convertedValue2.Append("Use Rex As Aux, ");
                         }
@@ -948,7 +948,7 @@ namespace PrilaRio.dnaFusion.Isonas
                         Log.WriteLine($"Controller {ControllerUniqueKey} Extended Setings: {convertedValue2}");
                         // _controller is dereferenced here without a null check, so this reply
                         // expects a controller to be attached.
-                        _controller.UsingQuietRex = ((x[3] & 0x20) == 0x20);
+                        _controller.UsingQuietRex = ((settingsBytes[3] & 0x20) == 0x20);
                         break;
 
                     case 0x38: // Switch status
@@ -1579,7 +1579,7 @@ namespace PrilaRio.dnaFusion.Isonas
             QueueGetTwoFactorTimeZone();
             QueueGetLockIsolatorStatus();
             QueueTimeDownload();
-            QueueGetFirmwareVerson();
+            QueueGetFirmwareVersion();
             QueueGetMicrocodeFirmwareVersion();
             QueueGetDeviceType();
             // An interrupted firmware transfer is restarted on every new connection until it
@@ -2113,7 +2113,7 @@ namespace PrilaRio.dnaFusion.Isonas
             }
         }
 
-        internal void QueueGetFirmwareVerson()
+        internal void QueueGetFirmwareVersion()
         {
             var msg = new List<byte>();
 
@@ -3385,7 +3385,7 @@ namespace PrilaRio.dnaFusion.Isonas
             // Clear pin02
             if (!string.IsNullOrEmpty(pinCode))
             {
-                var msg3 = new List<byte>
+                var pinMsg = new List<byte>
                 {
                     0x10,
                     0x02,
@@ -3395,11 +3395,11 @@ namespace PrilaRio.dnaFusion.Isonas
 
                 // A PIN is deleted as its own virtual credential, the number itself, through the
                 // same 0xD7 command as the card.
-                msg3.AddRange(ConvertCredentialNumberToByteList((ulong)Convert.ToInt32(pinCode)));
+                pinMsg.AddRange(ConvertCredentialNumberToByteList((ulong)Convert.ToInt32(pinCode)));
 
-                if (AddEscapeSequencesAndChecksum(msg3))
+                if (AddEscapeSequencesAndChecksum(pinMsg))
                 {
-                    OutboundQueue.Enqueue(msg3);
+                    OutboundQueue.Enqueue(pinMsg);
                 }
             }
         }
@@ -3885,7 +3885,7 @@ namespace PrilaRio.dnaFusion.Isonas
         /// <param name="moment"></param>
         /// <param name="actTimeList"></param>
         /// <param name="bStart"></param>
-        private static void IssonasTimeGen(CardInfo crdInfo, DateTime moment, List<byte> actTimeList, bool bStart = true)
+        private static void IsonasTimeGen(CardInfo crdInfo, DateTime moment, List<byte> actTimeList, bool bStart = true)
         {
             // Four packed bytes: (year%100)<<1 | month bit 3; month low bits<<5 | day; hour<<3 |
             // minute bits 5..3; minute low bits<<5 | flags. Example: 2025-11-04 09:37 gives 0x33,
@@ -3923,9 +3923,9 @@ namespace PrilaRio.dnaFusion.Isonas
 
                 // The extended block is 12 bytes: start time, stop time and a 4-byte big-endian
                 // PIN. It is only built when a start date exists; otherwise the list is empty.
-                IssonasTimeGen(crdInfo,crdInfo.StartDate ?? new DateTime(1900,1,1, 0, 0, 0), crdInfoExt, true);
+                IsonasTimeGen(crdInfo,crdInfo.StartDate ?? new DateTime(1900,1,1, 0, 0, 0), crdInfoExt, true);
 
-                IssonasTimeGen(crdInfo, crdInfo.StopDate ?? new DateTime(1900, 1, 1, 0, 0, 0), crdInfoExt, false);
+                IsonasTimeGen(crdInfo, crdInfo.StopDate ?? new DateTime(1900, 1, 1, 0, 0, 0), crdInfoExt, false);
 
                 if (long.TryParse(crdInfo.PinCode, out var pinCodeInt))
                 {

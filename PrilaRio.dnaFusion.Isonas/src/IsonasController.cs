@@ -429,7 +429,7 @@ namespace PrilaRio.dnaFusion.Isonas
             {
                 // The old values are captured before the database read overwrites the fields, so
                 // the comparison below can detect a change.
-                var oldEncyptionEnabled = _encryptionEnabled;
+                var oldEncryptionEnabled = _encryptionEnabled;
                 var oldEncryptionKey = _encryptionKey;
 
                 var controllerData = dbc.Isonas_Controller.FirstOrDefault(p => p.ID == UniqueKey);
@@ -442,7 +442,7 @@ namespace PrilaRio.dnaFusion.Isonas
 
                 if (controllerData != null && _isonasConnection != null)
                 {
-                    if (_isonasConnection.ConnectedAsClient == (controllerData.server_mode == 0) || oldEncyptionEnabled != _encryptionEnabled || oldEncryptionKey != _encryptionKey)
+                    if (_isonasConnection.ConnectedAsClient == (controllerData.server_mode == 0) || oldEncryptionEnabled != _encryptionEnabled || oldEncryptionKey != _encryptionKey)
                     {
                         // The restart flag is set before the parameters are queued.
                         RequestRestart();
@@ -1561,7 +1561,7 @@ namespace PrilaRio.dnaFusion.Isonas
         /// </summary>
         internal void StartAudit()
         {
-            _isonasConnection.QueueGetFirmwareVerson();
+            _isonasConnection.QueueGetFirmwareVersion();
             _isonasConnection.QueueGetMicrocodeFirmwareVersion();
             _isonasConnection.QueueGetDateTime();
             _isonasConnection.QueueGetOverRideMode();

@@ -713,7 +713,7 @@ namespace PrilaRio.dnaFusion.Isonas
                     {
                         var needsSave = false;
                         var ipAddrChanged = false;
-                        var serverModeChaged = false;
+                        var serverModeChanged = false;
                         var ctrlFound = false;
                         var macAddress = Util.MacAddressFromBytes(args.ReaderRecord.MacAddressBytes, 0);
                         // One MAC can map to several rows, one per door on bridge readers. Each
@@ -760,7 +760,7 @@ namespace PrilaRio.dnaFusion.Isonas
                             {
                                 ctl.server_mode = args.ReaderRecord.IsClient.Value ? 1 : 0;
                                 needsSave = true;
-                                serverModeChaged = true;
+                                serverModeChanged = true;
                             }
                             // Because of precedence this reads as (IsClient != null & IsClient) ??
                             // false, so the client port is used only when IsClient is true. A null
@@ -814,7 +814,7 @@ namespace PrilaRio.dnaFusion.Isonas
                                 // A change in encryption also sets the restart flag, so both a
                                 // mode change and an encryption change trigger RequestRestart
                                 // below.
-                                serverModeChaged = true;
+                                serverModeChanged = true;
                             }
                             if (args.ReaderRecord.FirmwareVersion.Length > 0 &&
                                 ctl.Firmware != args.ReaderRecord.FirmwareVersion)
@@ -840,7 +840,7 @@ namespace PrilaRio.dnaFusion.Isonas
                                     isonasCtrl.SendStatus(new[] { isonasCtrl.GenerateStatusFromController() });
                                 }
 
-                                if (ipAddrChanged || serverModeChaged)
+                                if (ipAddrChanged || serverModeChanged)
                                 {
                                     Log.WriteLine($"Controller {ctl.ID} requesting restart.");
                                     isonasCtrl.RequestRestart();
@@ -1332,12 +1332,12 @@ namespace PrilaRio.dnaFusion.Isonas
 
         #region Inbound Connection Handshaking
 
-        internal bool TransferContextToController(IsonasConnectionContext inboundControlerConnection, int doorId)
+        internal bool TransferContextToController(IsonasConnectionContext inboundControllerConnection, int doorId)
         {
             var retVal = false;
             using (var context = DNAFusion.DbContext())
             {
-                var ctrlRec = context.Isonas_Controller.FirstOrDefault(isc => (isc.mac_address == inboundControlerConnection.MacAddress 
+                var ctrlRec = context.Isonas_Controller.FirstOrDefault(isc => (isc.mac_address == inboundControllerConnection.MacAddress 
                                                                                && isc.server_mode == 1 
                                                                                && (doorId == isc.door_number || doorId == 1 && isc.door_number == 0)));
                 if (ctrlRec != null)
@@ -1348,8 +1348,8 @@ namespace PrilaRio.dnaFusion.Isonas
                         // is refused by returning false while the first waits to be picked up.
                         if (realController.IsonasInboundConnectionToTransfer == null)
                         {
-                            inboundControlerConnection.ControllerUniqueKey = realController.UniqueKey;
-                            realController.IsonasInboundConnectionToTransfer = inboundControlerConnection;
+                            inboundControllerConnection.ControllerUniqueKey = realController.UniqueKey;
+                            realController.IsonasInboundConnectionToTransfer = inboundControllerConnection;
 
                             // Setting the next attempt to now lets the connection loop pick up the
                             // transferred socket on its next pass instead of waiting out a
