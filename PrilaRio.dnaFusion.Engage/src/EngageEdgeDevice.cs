@@ -569,10 +569,10 @@ public partial class EngageEdgeDevice
 
       var useExtendSchedule = Utility.UsesExtendedSchedules(uniqueKey);
       var isRcSeriesLock = Utility.IsRcSeriesLock(uniqueKey);
-      var credentialSchduleBlockToDownload = useExtendSchedule
+      var credentialScheduleBlockToDownload = useExtendSchedule
         ? null
         : GetCredentialScheduleBlock(uniqueKey, isRcSeriesLock);
-      var extCredentialSchduleBlockToDownload = useExtendSchedule
+      var extCredentialScheduleBlockToDownload = useExtendSchedule
         ? GetExtCredentialScheduleBlock(uniqueKey)
         : null;
       var holidayBlockToDownload = GetHolidayBlock(uniqueKey);
@@ -580,8 +580,8 @@ public partial class EngageEdgeDevice
       var databaseBlock = new DatabaseBlock
       {
         usrRcrd = userRecordBlockToDownload,
-        schedules = credentialSchduleBlockToDownload,
-        schedulesExt = extCredentialSchduleBlockToDownload,
+        schedules = credentialScheduleBlockToDownload,
+        schedulesExt = extCredentialScheduleBlockToDownload,
         holidays = holidayBlockToDownload,
         autoUnlock = autoUnlockBlockToDownload
       };
@@ -611,13 +611,13 @@ public partial class EngageEdgeDevice
                          ") download: " + ex.Message);
       }
 
-      var nextDatbaseDownloadTime = GetNextDatabaseDownloadTime(uniqueKey);
+      var nextDatabaseDownloadTime = GetNextDatabaseDownloadTime(uniqueKey);
 
       var objectBase = new ObjectBase
       {
         DatabaseBlock = databaseBlock,
         ConfigurationBlock = configBlockToDownload,
-        DbDownloadTime = Utility.DatabaseDownloadTime(uniqueKey, nextDatbaseDownloadTime),
+        DbDownloadTime = Utility.DatabaseDownloadTime(uniqueKey, nextDatabaseDownloadTime),
         NextDbVersionTimeStamp = GetNxtDbVerTs(),
         Processed = false
       };
@@ -774,10 +774,10 @@ public partial class EngageEdgeDevice
   //<returns>DateTime</returns>
   internal static DateTime GetNextDatabaseDownloadTime(string uniqueKey)
   {
-    DateTime nextDatbaseDownloadTime;
+    DateTime nextDatabaseDownloadTime;
 
     var nowDateTime = DateTime.Now;
-    nextDatbaseDownloadTime = nowDateTime.AddHours(24);
+    nextDatabaseDownloadTime = nowDateTime.AddHours(24);
     using (var context = DNAFusion.DbContext())
     {
       var lockInDb = context.EngageDoors.FirstOrDefault(ed => ed.DeviceReference == uniqueKey);
@@ -787,30 +787,30 @@ public partial class EngageEdgeDevice
           stz.Id == (lockInDb.TimeZoneId ?? TimeZoneInfo.Local.Id));
         // The base time is the current wall-clock time in the lock's zone. The 24-hour default set
         // above only stands when the lock is not in the database.
-        nextDatbaseDownloadTime = sTz != null
+        nextDatabaseDownloadTime = sTz != null
           ? TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, sTz)
           : DateTime.Now;
 
         var path = Path.Combine(
           Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), "PrilaRio, Inc", "Engage",
           "DebugWifiCallBackMinutes.txt");
-        var calBackMinutes = 0;
+        var callBackMinutes = 0;
         // A positive whole number of minutes in this file overrides the lock's call-back
         // frequency. A file whose contents are not an integer throws here.
         if (File.Exists(path))
-          calBackMinutes = Convert.ToInt32(File.ReadAllText(path));
+          callBackMinutes = Convert.ToInt32(File.ReadAllText(path));
 
         // With no override, the lock's WifiCallBackFrequency in hours is used, and 24 hours when
         // that is zero or less.
-        nextDatbaseDownloadTime = calBackMinutes > 0
-          ? nextDatbaseDownloadTime.AddMinutes(Convert.ToInt32(calBackMinutes))
-          : nextDatbaseDownloadTime.AddHours(lockInDb.WifiCallBackFrequency > 0
+        nextDatabaseDownloadTime = callBackMinutes > 0
+          ? nextDatabaseDownloadTime.AddMinutes(callBackMinutes)
+          : nextDatabaseDownloadTime.AddHours(lockInDb.WifiCallBackFrequency > 0
             ? lockInDb.WifiCallBackFrequency
             : 24);
       }
     }
 
-    return nextDatbaseDownloadTime;
+    return nextDatabaseDownloadTime;
   }
 
   //<summary>
@@ -1792,11 +1792,11 @@ public partial class EngageEdgeDevice
     var useExtendSchedule = Utility.UsesExtendedSchedules(uniqueKey);
     var isRcSeriesLock = Utility.IsRcSeriesLock(uniqueKey);
 
-    var credentialSchduleBlockToDownload = useExtendSchedule
+    var credentialScheduleBlockToDownload = useExtendSchedule
       ? null
       : GetCredentialScheduleBlock(uniqueKey, isRcSeriesLock);
 
-    var extCredentialSchduleBlockToDownload = useExtendSchedule
+    var extCredentialScheduleBlockToDownload = useExtendSchedule
       ? GetExtCredentialScheduleBlock(uniqueKey)
       : null;
 
@@ -1806,8 +1806,8 @@ public partial class EngageEdgeDevice
       var databaseBlock = new DatabaseBlock
       {
         usrRcrd = userRecordBlockToDownload,
-        schedules = credentialSchduleBlockToDownload,
-        schedulesExt = extCredentialSchduleBlockToDownload,
+        schedules = credentialScheduleBlockToDownload,
+        schedulesExt = extCredentialScheduleBlockToDownload,
         autoUnlock = autoUnlockBlockToDownload
       };
 
@@ -1870,18 +1870,18 @@ public partial class EngageEdgeDevice
 
       var useExtendSchedule = Utility.UsesExtendedSchedules(uniqueKey);
       var isRcSeriesLock = Utility.IsRcSeriesLock(uniqueKey);
-      var credentialSchduleBlockToDownload =
+      var credentialScheduleBlockToDownload =
         useExtendSchedule ? null : GetCredentialScheduleBlock(uniqueKey, isRcSeriesLock);
 
-      var extCredentialSchduleBlockToDownload =
+      var extCredentialScheduleBlockToDownload =
         useExtendSchedule ? GetExtCredentialScheduleBlock(uniqueKey) : null;
 
       var autoUnlockBlockToDownload = GetAutoUnlockBlock(uniqueKey);
       var databaseBlock = new DatabaseBlock
       {
         usrRcrd = userRecordBlockToDownload,
-        schedules = credentialSchduleBlockToDownload,
-        schedulesExt = extCredentialSchduleBlockToDownload,
+        schedules = credentialScheduleBlockToDownload,
+        schedulesExt = extCredentialScheduleBlockToDownload,
         autoUnlock = autoUnlockBlockToDownload
       };
       accessLevelEditDoorRemovedMessage = new ObjectBase
@@ -1976,10 +1976,10 @@ public partial class EngageEdgeDevice
       add = new List<UserRecord>().ToArray()
     };
 
-    var credentialSchduleBlockToDownload = useExtendSchedule
+    var credentialScheduleBlockToDownload = useExtendSchedule
       ? null
       : GetCredentialScheduleBlock(uniqueKey, isRcSeriesLock);
-    var extCredentialSchduleBlockToDownload = useExtendSchedule
+    var extCredentialScheduleBlockToDownload = useExtendSchedule
       ? GetExtCredentialScheduleBlock(uniqueKey)
       : null;
     using (var context = DNAFusion.DbContext())
@@ -1988,8 +1988,8 @@ public partial class EngageEdgeDevice
       var databaseBlock = new DatabaseBlock
       {
         usrRcrd = userRecordBlockToDownload,
-        schedules = credentialSchduleBlockToDownload,
-        schedulesExt = extCredentialSchduleBlockToDownload,
+        schedules = credentialScheduleBlockToDownload,
+        schedulesExt = extCredentialScheduleBlockToDownload,
         autoUnlock = autoUnlockBlockToDownload
       };
 

@@ -71,7 +71,7 @@ namespace PrilaRio.dnaFusion.Engage
                             Log.WriteLine($"Manager:Command Received (DownloadCredential): Site: {downloadCredential.Site}, KeyCardId: {downloadCredential.KeycardId}, Door Count: {(downloadCredential.DoorReferences == null ? 0 : downloadCredential.DoorReferences.Count)}");
                             try
                             {
-                                List<string> landingPads;
+                                List<string> doorReferences;
                                 // With zero or one door reference supplied, the door list is built
                                 // from the keycard's own doors, and any supplied reference is
                                 // added to it unless it is already there. With two or more
@@ -79,14 +79,14 @@ namespace PrilaRio.dnaFusion.Engage
                                 // keycard lookup happens.
                                 if (downloadCredential.DoorReferences == null || downloadCredential.DoorReferences.Count <= 1)
                                 {
-                                    landingPads = this.DoorReferencesForKeycard(downloadCredential.KeycardId);
+                                    doorReferences = this.DoorReferencesForKeycard(downloadCredential.KeycardId);
                                     if (downloadCredential.DoorReferences != null)
                                     {
                                         foreach (var dr in downloadCredential.DoorReferences)
                                         {
-                                            if (!landingPads.Contains(dr))
+                                            if (!doorReferences.Contains(dr))
                                             {
-                                                landingPads.Add(dr);
+                                                doorReferences.Add(dr);
                                             }
                                         }
                                     }
@@ -94,10 +94,10 @@ namespace PrilaRio.dnaFusion.Engage
                                 {
                                     // This is the command's own list object, not a copy, so the
                                     // loop below walks the references the sender supplied.
-                                    landingPads = downloadCredential.DoorReferences;
+                                    doorReferences = downloadCredential.DoorReferences;
                                 }
 
-                                foreach (var doorReference in landingPads)
+                                foreach (var doorReference in doorReferences)
                                 {
                                     Log.WriteLine($"Manager:DownloadCredential: DoorReference {doorReference}");
                                     // Each door reference is resolved to a controller on its own,
@@ -124,25 +124,25 @@ namespace PrilaRio.dnaFusion.Engage
                             Log.WriteLine($"Manager:Command Received (RemovePin): Site: {removePin.Site}, KeyCardId: {removePin.UniqueKey}, Door Count: {(removePin.DoorReferences == null ? 0 : removePin.DoorReferences.Count)}");
                             try
                             {
-                                List<string> landingPads;
+                                List<string> doorReferences;
                                 if (removePin.DoorReferences == null || removePin.DoorReferences.Count <= 1)
                                 {
-                                    landingPads = this.DoorReferencesForKeycard(removePin.UniqueKey);
+                                    doorReferences = this.DoorReferencesForKeycard(removePin.UniqueKey);
                                     if (removePin.DoorReferences != null)
                                     {
                                         foreach (var dr in removePin.DoorReferences)
                                         {
-                                            if (!landingPads.Contains(dr))
+                                            if (!doorReferences.Contains(dr))
                                             {
-                                                landingPads.Add(dr);
+                                                doorReferences.Add(dr);
                                             }
                                         }
                                     }
                                 } else
                                 {
-                                    landingPads = removePin.DoorReferences;
+                                    doorReferences = removePin.DoorReferences;
                                 }
-                                foreach (var doorReference in landingPads)
+                                foreach (var doorReference in doorReferences)
                                 {
                                     Log.WriteLine($"Manager:RemovePin: DoorReference {doorReference}");
                                     var rcController = this.GetControllerByLocksetDeviceReference(doorReference);
