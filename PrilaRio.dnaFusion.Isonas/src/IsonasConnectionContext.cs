@@ -2730,7 +2730,7 @@ namespace PrilaRio.dnaFusion.Isonas
                             addFacilityCodeBitmask = addFacilityCodeBitmask + 1;
                         }
                         // Controller Format Settings
-                        ulong encodingMask = (ulong)addFacilityCodeBitmask;
+                        ulong encodingMask = addFacilityCodeBitmask;
                         encodingMask = (ulong)(encodingMask << (cardFormatRecord.BitsorMinDigits - (cardFormatRecord.CHLoc + cardFormatRecord.CHLen)));
                         msgResetCardFormats.AddRange(Enumerable.Repeat<byte>(0, 4));
                         msgResetCardFormats.Add((byte)((encodingMask & 0xFF00000000000000) >> 56));

@@ -1359,12 +1359,10 @@ namespace PrilaRio.dnaFusion.Isonas
                             // audit that does not start at 1 logs rows without a header.
                             if (card.CardIndex == 1)
                             {
-                                var header = $"Audit {UniqueKey} Card {(string) "Index",-5} {(string) "Raw-ID",32} {(string) "CardNo",10} {(string) "TZ List",15} {(string) "Master",10} {(string) "External",10} {(string) "Pin",10} {(string) "Badge",10}";
-                                Log.WriteLine(header);
+                                Log.WriteLine($"Audit {UniqueKey} Card {"Index",-5} {"Raw-ID",32} {"CardNo",10} {"TZ List",15} {"Master",10} {"External",10} {"Pin",10} {"Badge",10}");
                             }
 
-                            var line = $"Audit {UniqueKey} Card {card.CardIndex,-5} {card.CardHex} {card.CardNumber,10} {card.TimeZoneList,15} {card.BadgeTypeStr}";
-                            Log.WriteLine(line);
+                            Log.WriteLine($"Audit {UniqueKey} Card {card.CardIndex,-5} {card.CardHex} {card.CardNumber,10} {card.TimeZoneList,15} {card.BadgeTypeStr}");
                         }
                         break;
 
@@ -1372,13 +1370,11 @@ namespace PrilaRio.dnaFusion.Isonas
                         var timeZoneData = completedMessage as TimeZoneReport;
                         if (timeZoneData.ZoneId == 1 && timeZoneData.IntervalId == 1)
                         {
-                            var header = $"Audit {UniqueKey} Zone {(string) "Index",-5}|{(string) "Interval",-8}|{(string) "------- Sunday Info -------",27}|{(string) "------- Monday Info -------",27}|{(string) "------- Tuesday Info ------",27}|{(string) "----- Wednesday Info ------",27}|{(string) "------ Thursday Info ------",27}|{(string) "------- Friday Info -------",27}|{(string) "------ Saturday Info ------",27}";
-                            Log.WriteLine(header);
+                            Log.WriteLine($"Audit {UniqueKey} Zone {"Index",-5}|{"Interval",-8}|{"------- Sunday Info -------",27}|{"------- Monday Info -------",27}|{"------- Tuesday Info ------",27}|{"----- Wednesday Info ------",27}|{"------ Thursday Info ------",27}|{"------- Friday Info -------",27}|{"------ Saturday Info ------",27}");
                         }
                         // Seven Days entries are required, Sunday through Saturday at indices 0 to
                         // 6.
-                        var line2 = $"Audit {UniqueKey} Zone {timeZoneData.ZoneId,-5}|{timeZoneData.IntervalId,-8}| {timeZoneData.Days[0].IntervalStr,-26}| {timeZoneData.Days[1].IntervalStr,-26}| {timeZoneData.Days[2].IntervalStr,-26}| {timeZoneData.Days[3].IntervalStr,-26}| {timeZoneData.Days[4].IntervalStr,-26}| {timeZoneData.Days[5].IntervalStr,-26}| {timeZoneData.Days[6].IntervalStr,-26}|";
-                        Log.WriteLine(line2);
+                        Log.WriteLine($"Audit {UniqueKey} Zone {timeZoneData.ZoneId,-5}|{timeZoneData.IntervalId,-8}| {timeZoneData.Days[0].IntervalStr,-26}| {timeZoneData.Days[1].IntervalStr,-26}| {timeZoneData.Days[2].IntervalStr,-26}| {timeZoneData.Days[3].IntervalStr,-26}| {timeZoneData.Days[4].IntervalStr,-26}| {timeZoneData.Days[5].IntervalStr,-26}| {timeZoneData.Days[6].IntervalStr,-26}|");
                         break;
 
                     case IsonasProtocolMessageType.AutoBadgeUnlockTimeZone:
