@@ -242,12 +242,12 @@ namespace PrilaRio.dnaFusion {
             // Keeps only the low totalBits/8 bytes in reversed order; bits beyond a whole byte are
             // dropped.
             if (ReverseBytes) {
-                byte[] bytes = BitConverter.GetBytes(encodedCard).ToArray();
-                byte[] tmp2 = Enumerable.Reverse(bytes).ToArray();
-                byte[] tmp = new byte[8];
+                byte[] bytes = BitConverter.GetBytes(encodedCard);
+                byte[] reversedBytes = Enumerable.Reverse(bytes).ToArray();
+                byte[] fieldBytes = new byte[8];
                 uint fieldSize = _totalBits / 8;
-                Array.Copy(tmp2, 8 - fieldSize, tmp, 0, fieldSize);
-                encodedCard = (ulong) BitConverter.ToInt64(tmp, 0);
+                Array.Copy(reversedBytes, 8 - fieldSize, fieldBytes, 0, fieldSize);
+                encodedCard = (ulong) BitConverter.ToInt64(fieldBytes, 0);
             }
             else if (RevBits) {
                 encodedCard = ReverseBits(encodedCard, _totalBits);
@@ -255,10 +255,7 @@ namespace PrilaRio.dnaFusion {
 
             // Always printed with at least 12 hex digits, so values up to 48 bits are zero padded
             // to 12.
-            string hexFormat = "x12";
-            string returnData = encodedCard.ToString(hexFormat);
-
-            return returnData;
+            return encodedCard.ToString("x12");
         }
 
         /// <summary>
