@@ -710,15 +710,7 @@ namespace PrilaRio.dnaFusion.Isonas
 							stream.Write(setEncryption.ToArray(), 0, setEncryption.Count);
 							// A single read of up to 128 bytes is treated as the whole response.
 							byte[] recvBuffer = new byte[128];
-							int recvCount = 0;
-							try
-							{
-								recvCount = stream.Read(recvBuffer, 0, recvBuffer.Count());
-							}
-							catch (System.IO.IOException)
-							{
-							}
-							if (recvCount > 0)
+							if (ReadReply(stream, recvBuffer) > 0)
 							{
 								Log.WriteLine($"Controller {ctrlDbRec.ID} Received set encryption response:{recvBuffer.ToHexStr()} ");
 							}
@@ -777,15 +769,7 @@ namespace PrilaRio.dnaFusion.Isonas
 						stream.Write(cmdArray.ToArray(), 0, cmdArray.Count);
 						stream.ReadTimeout = 2000;
 						byte[] recvBuff = new byte[128];
-						int responseCount = 0;
-						try
-						{
-							responseCount = stream.Read(recvBuff, 0, recvBuff.Count());
-						}
-						catch (System.IO.IOException)
-						{
-						}
-						if (responseCount > 0)
+						if (ReadReply(stream, recvBuff) > 0)
 						{
 							Log.WriteLine($"Controller {ctrlDbRec.ID} Received configuration response:{recvBuff.ToHexStr()}");
 						}
@@ -808,6 +792,21 @@ namespace PrilaRio.dnaFusion.Isonas
 						}
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// A reply that doesn't come within the stream's read timeout counts as no reply (0 bytes).
+		/// </summary>
+		private static int ReadReply(NetworkStream stream, byte[] buffer)
+		{
+			try
+			{
+				return stream.Read(buffer, 0, buffer.Length);
+			}
+			catch (System.IO.IOException)
+			{
+				return 0;
 			}
 		}
 
