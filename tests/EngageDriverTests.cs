@@ -36,6 +36,8 @@ namespace BackEnd.Tests
             var webHost = EngageDriver.WebHost;
             var portal = new EngagePortal(EngageDriver.PortalAddress);
             var siteReference = portal.AddSite("Engage test", Convert.ToBase64String(new byte[32]), "555 0100").Reference;
+            // A site the portal has and the database not yet: the counts differ, and the test's site stays.
+            portal.AddSite("Engage test other", Convert.ToBase64String(new byte[32]), "555 0101");
             using (DnaFusionModel db = DNAFusion.DbContext())
             {
                 siteNumber = (db.EngageSites.Select(s => (int?)s.SiteNumber).Max() ?? 0) + 1;

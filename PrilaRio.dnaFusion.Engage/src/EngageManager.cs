@@ -418,16 +418,16 @@ namespace PrilaRio.dnaFusion.Engage
 
         /// <summary>
         /// Full resync from the portal list. If the count of portal sites differs from the local
-        /// count, every local site row is deleted and saved first. After that, the update loop
-        /// below finds no rows and changes nothing. Only when the counts match are existing rows
-        /// updated in place, matched on SiteReference against the portal's "s" field.
+        /// count, the local site rows the portal no longer lists are deleted and saved first. The
+        /// remaining rows are then updated in place, matched on SiteReference against the portal's
+        /// "s" field.
         /// </summary>
         private async Task RefreshSitesFromEngagePortal(DnaFusionModel context)
         {
             var engageSites = await EngageGetSites();
             if(engageSites.Count != context.EngageSites.IncludeUpdateDelete().Count())
             {
-                var deletedList = context.EngageSites.IncludeUpdateDelete().ToList();
+                var deletedList = context.EngageSites.IncludeUpdateDelete().ToList().Where(site => engageSites.All(es => es.s != site.SiteReference)).ToList();
                 foreach (var s in deletedList)
                 {
                     context.EngageSites.Remove(s);
