@@ -1,3 +1,6 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
 using PrilaRio.XML;
 using Xunit;
 
@@ -29,6 +32,58 @@ namespace BackEnd.Tests
             Assert.Equal(1, loaded.Kind);
             Assert.Equal("K-1", loaded.SoftKey);
             Assert.Null(loaded.Password);
+        }
+
+        public enum Shade { Red, Green }
+
+        public class Entry
+        {
+            public string Name { get; set; }
+        }
+
+        /// <summary>A generic list whose items are named like its indexer, enumerated by an iterator.</summary>
+        [XmlListOptions(XmlListGroupingOptions.GroupUnderRoot, "", XmlItemNamingOptions.UseCustomName)]
+        [XmlListObject(typeof(Entry), "Item"), XmlListObject(typeof(Shade), "Shade")]
+        [XmlDynamic("Version")]
+        public class Bag<T> : List<T>, IEnumerable, IXmlAttributeValueProvider
+        {
+            public string Version;
+            public int? Limit { get; set; }
+            public int? Spare { get; set; }
+
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                foreach (var item in (List<T>)this)
+                    yield return item;
+            }
+
+            public string GetXmlAttributeValue(PropertyInfo aProperty, string anXmlAttributeName) => Version;
+
+            public void SetXmlAttributeValue(string anXmlAttributeName, string anXmlAttributeValue) => Version = anXmlAttributeValue;
+        }
+
+        public class Tagged
+        {
+            public string[] Tags { get; set; }
+        }
+
+        [Fact]
+        public void ListsNullablesAndArraysAreWrittenAndReadBack()
+        {
+            var bag = new Bag<object> { new Entry { Name = "first" }, null, Shade.Green };
+            bag.Version = "2";
+            bag.Limit = 5;
+            var xml = new XmlSerializableAggregateObject(bag).SaveToString();
+            var loaded = new Bag<object> { Spare = 7 };
+            new XmlSerializableAggregateObject(loaded).LoadFromString(xml);
+
+            Assert.Contains("<Bag Version=\"2\">", xml);
+            Assert.Equal(("2", 5, 7), (loaded.Version, loaded.Limit, loaded.Spare));
+            Assert.Equal("first", Assert.IsType<Entry>(loaded[0]).Name);
+            Assert.Equal(Shade.Green, loaded[1]);
+            Assert.Equal(2, loaded.Count);
+
+            Assert.Contains("<String>b</String>", new XmlSerializableAggregateObject(new Tagged { Tags = new[] { "a", "b" } }).SaveToString());
         }
     }
 }

@@ -101,6 +101,9 @@ namespace PrilaRio.XML {
             // Add is invoked by reflection so any list type with an Add method works, not only
             // IList; the item is appended, existing entries are not cleared.
             anEnumerableType.InvokeMember("Add", BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod, null, aList, new object[] { itemNode.InnerText });
+          } else if (listObject.ItemType.IsEnum) {
+            // Enums are written as their text, so they are parsed back from it.
+            anEnumerableType.InvokeMember("Add", BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod, null, aList, new object[] { Enum.Parse(listObject.ItemType, itemNode.InnerText, true) });
           } else {
             object itemObject = Activator.CreateInstance(listObject.ItemType);
             DoDeserialize(itemObject, itemNode);
@@ -133,10 +136,10 @@ namespace PrilaRio.XML {
       var dynamicAttributeProvider = anObject as IXmlAttributeValueProvider;
       if(dynamicAttributeProvider != null) {
         foreach(var dynAttribute in classAttributesArray.OfType<XmlDynamicAttribute>()) {
-          // Dynamic attribute values are read from the node passed in, not from the document
-          // element, so when a document is passed they are not found.
-          if(aXmlNode.Attributes != null) {
-            var attribute = aXmlNode.Attributes[dynAttribute.Name];
+          // Dynamic attribute values are read from the element read, the document's root element
+          // when a document is passed.
+          if(node != null && node.Attributes != null) {
+            var attribute = node.Attributes[dynAttribute.Name];
             if(attribute != null) {
               dynamicAttributeProvider.SetXmlAttributeValue(dynAttribute.Name, attribute.Value);
             }
@@ -151,6 +154,8 @@ namespace PrilaRio.XML {
           // Passing true lets read-only skips still be deserialized; only skips with IsReadOnly
           // false are excluded here.
           if (IncludesIgnoreAttribute(propAttributesArray, true)) continue;
+          // Indexers cannot be read or set without arguments, and are never written.
+          if (aPropInfo.GetIndexParameters().Length > 0) continue;
 
           string serializationName = GetSerializationName(aPropInfo.DeclaringType, aPropInfo, propAttributesArray);
 
@@ -164,7 +169,10 @@ namespace PrilaRio.XML {
                 propValueString = valueMap.MapFromXml(propValueString);
               }
               object propValue = null;
-              Type propValueType = aPropInfo.PropertyType;
+              // A nullable value type is read as its underlying type; its empty element (null)
+              // leaves the property unchanged.
+              Type propValueType = Nullable.GetUnderlyingType(aPropInfo.PropertyType) ?? aPropInfo.PropertyType;
+              if (propValueType != aPropInfo.PropertyType && propValueString.Length == 0) continue;
               if (propValueType == typeof(string))
                 propValue = propValueString;
               else if (propValueType == typeof(uint)) {
@@ -342,6 +350,9 @@ namespace PrilaRio.XML {
           }
 
           object propValue = aPropInfo.GetValue(anObject, null);
+          // A property that returns the object itself, as an array's SyncRoot does, would be
+          // written without end.
+          if (ReferenceEquals(propValue, anObject)) continue;
           
           // XmlDefault is applied through Check, to the raw value or to the formatted text when a
           // format is present.
@@ -513,11 +524,10 @@ namespace PrilaRio.XML {
     
     protected static string GetSerializationName(Type aType, PropertyInfo aPropInfo, IEnumerable<object> anXmlAttributesArray) {
       string result = aPropInfo == null ? aType.Name : aPropInfo.Name;
-      // For a generic name such as "List`1" this cuts one character before the backtick, giving
-      // "Lis"; a name starting with the backtick would throw.
+      // A generic name such as "List`1" is cut at the backtick, giving "List".
       int underscoreIndex = result.IndexOf('`');
       if (underscoreIndex >= 0) {
-        result = result.Substring(0, underscoreIndex - 1);
+        result = result.Substring(0, underscoreIndex);
       }
 
       // The first XmlRename overrides the derived name entirely.
@@ -569,8 +579,7 @@ namespace PrilaRio.XML {
     }
 
     /// <summary>
-    /// Writes each item as a child; null items are written with the default name path, which reads
-    /// anObject.GetType and fails.
+    /// Writes each item as a child; null items are left out, and still count for Num.
     /// </summary>
     protected void SerializeEnumerable(IEnumerable anEnumerable, XmlNode aXmlNode, XmlListOptionsAttribute options, XmlListObjectAttribute[] listObjects) {
       if (listObjects == null) throw new Exception("Containers must have a XmlListObjectAttribute");
@@ -588,9 +597,6 @@ namespace PrilaRio.XML {
       }
 
       var numerator = anEnumerable.GetEnumerator();
-      // Reset is called on a fresh enumerator; iterator-block enumerators throw
-      // NotSupportedException here.
-      numerator.Reset();
       int index = 0;
       while (numerator.MoveNext()) {
         string nodeName = string.Empty;
@@ -613,7 +619,10 @@ namespace PrilaRio.XML {
           }
         }
 
-        if (options.AddItemIndexNumber) {
+        if (numerator.Current == null) {
+          // A null item has no type to write.
+        }
+        else if (options.AddItemIndexNumber) {
           DoSerialize(numerator.Current, parentNode, nodeName, index);
         }
         else {
