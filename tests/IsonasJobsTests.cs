@@ -412,6 +412,8 @@ namespace BackEnd.Tests
 
             reader.DoorPosition(true);
             Until(() => _driver.Statuses.Any(s => s.Id == door && s.DoorPhysicalState == DoorPhysicalState.Open));
+            // The reader's AUX input is not active.
+            Assert.Equal(AUXStatus.None, _driver.Statuses.Last(s => s.Id == door && s.DoorPhysicalState == DoorPhysicalState.Open).AUXStatus);
             Until(() => Event(1));
             reader.DoorPosition(false);
             Until(() => Event(3));

@@ -535,7 +535,7 @@ namespace PrilaRio.dnaFusion.Isonas
                     ReportedRelayActiveStatus ? (MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Unlocked) :
                     (MomentaryAccessUnderway ? DoorMode.Accessed : DoorMode.Locked),
                 RelayStatus = ReportedRelayActiveStatus,
-                AUXStatus = ReportedAuxInputActiveStatus ? AUXStatus.None : AUXStatus.Alarm1,
+                AUXStatus = ReportedAuxInputActiveStatus ? AUXStatus.Alarm1 : AUXStatus.None,
                 TTL1Status = ReportedTTL1ActiveStatus,
                 TTL2Status = ReportedTTL2ActiveStatus,
                 BuzzerStatus = ReportedBuzzerActiveStatus,
