@@ -50,10 +50,7 @@ namespace PrilaRio.dnaFusion.Engage
         /// </summary>
         [EnumMember(Value = "mtbb15")]
         mtkb15,
-        /// <summary>
-        /// This member is written as an empty string.
-        /// </summary>
-        [EnumMember(Value = "")]
+        [EnumMember(Value = "rc11")]
         rc11,
         [EnumMember(Value = "rc15")]
         rc15,
