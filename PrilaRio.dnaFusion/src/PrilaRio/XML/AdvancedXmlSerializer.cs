@@ -135,6 +135,11 @@ namespace PrilaRio.XML
                         listtype.InvokeMember("Add", binding, null, aList, new object[] { itemNode.InnerText });
 
                     }
+                    else if (lObjAttrib.ItemType.IsEnum)
+                    {
+                        // Enums are written as their text, so they are parsed back from it.
+                        listtype.InvokeMember("Add", binding, null, aList, new object[] { Enum.Parse(lObjAttrib.ItemType, itemNode.InnerText, true) });
+                    }
                     else
                     {
 
@@ -212,7 +217,8 @@ namespace PrilaRio.XML
                     object[] lPropAttributes = prop.GetCustomAttributes(typeof(BaseXmlAttribute), true);
                     // On read, a skip marked IsReadOnly does not hide the property, so a value
                     // that is written but ignored can still be loaded.
-                    if (!IncludesIgnoreAttribute(lPropAttributes,true ))
+                    // Indexers cannot be read or set without arguments, and are never written.
+                    if (!IncludesIgnoreAttribute(lPropAttributes,true ) && prop.GetIndexParameters().Length == 0)
                     {
                         sName = GetSerializationName(prop.DeclaringType, prop, lPropAttributes);
                         // The serialization name is used as an XPath expression, so a renamed node
@@ -230,7 +236,11 @@ namespace PrilaRio.XML
                             }
 
                             object lPropertyValue = null;
-                            Type lPropertyType = prop.PropertyType;
+                            // A nullable value type is read as its underlying type; its empty
+                            // element (null) leaves the property unchanged.
+                            Type lPropertyType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                            if (lPropertyType != prop.PropertyType && lXmlValue.Length == 0)
+                                continue;
                             // Only string, uint, int, bool, enums and classes have built-in
                             // parsing. Any other value type needs an XmlFormat marker or reading
                             // throws. Parse errors are not caught.
@@ -422,6 +432,9 @@ namespace PrilaRio.XML
                         {
                             if (IncludesDynamicIgnoreAttribute(lAttributesArray, prop, anObject)) { continue;}
                             object lPropertyValue = prop.GetValue(anObject, null);
+                            // A property that returns the object itself, as an array's SyncRoot
+                            // does, would be written without end.
+                            if (ReferenceEquals(lPropertyValue, anObject)) { continue; }
                             var lDefaultValue = lAttributesArray.Select<XmlDefault>() as XmlDefault;
 
                             // A value map takes precedence over XmlFormat, and XmlFormat over
@@ -658,9 +671,8 @@ namespace PrilaRio.XML
             var stag = _name.IndexOf('`');
             if (stag >= 0)
             {
-                // The cut ends one character before the backtick, so List`1 becomes Lis. A
-                // backtick at index 0 would throw.
-                _name = _name.Substring(0, stag - 1);
+                // The cut ends at the backtick, so List`1 becomes List.
+                _name = _name.Substring(0, stag);
             }
 
             for (int i = 0; i < anXmlAttributesArray.Length; i++)
@@ -768,14 +780,17 @@ namespace PrilaRio.XML
             }
 
             IEnumerator enumerator = anEnumerable.GetEnumerator();
-            // Reset throws on many enumerators, such as iterator blocks. Only enumerators that
-            // support it will work.
-            enumerator.Reset();
 
             int listcount = 0;
 
             while (enumerator.MoveNext())
             {
+                // A null item has no type to write; it is left out and still counts for Num.
+                if (enumerator.Current == null)
+                {
+                    listcount++;
+                    continue;
+                }
 
                 string name = string.Empty;
 
@@ -785,9 +800,8 @@ namespace PrilaRio.XML
                 switch (Options.ItemNamingOption)
                 {
                     case XmlItemNamingOptions.PreserveClassName:
-                        // This writes the full type name, including its namespace, while reading
-                        // matches only Type.Name, so such items don't round-trip.
-                        name = enumerator.Current.GetType().ToString();
+                        // The short type name, which reading matches.
+                        name = enumerator.Current.GetType().Name;
                         break;
 
                     case XmlItemNamingOptions.UseCustomName:
