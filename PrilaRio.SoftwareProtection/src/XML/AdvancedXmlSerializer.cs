@@ -112,6 +112,11 @@ namespace PrilaRio.SoftwareProtection.XML
                         // works.
                         lListType.InvokeMember("Add", bindingFlags, null, aList, new object[] { itemNode.InnerText });
                     }
+                    else if(lType.ItemType.IsEnum)
+                    {
+                        // Enums are written as their text, so they are parsed back from it.
+                        lListType.InvokeMember("Add", bindingFlags, null, aList, new object[] { Enum.Parse(lType.ItemType, itemNode.InnerText, true) });
+                    }
                     else
                     {
                         var lListItem = Activator.CreateInstance(lType.ItemType);
@@ -174,7 +179,8 @@ namespace PrilaRio.SoftwareProtection.XML
 
                     var lXmlIgnore = IncludesIgnoreAttribute(lPropAttributes);
 
-                    if(!lXmlIgnore)
+                    // Indexers cannot be read or set without arguments, and are never written.
+                    if(!lXmlIgnore && lItem.GetIndexParameters().Length == 0)
                     { 
                         lSerializationName = GetSerializationName(lItem.DeclaringType, lItem, lPropAttributes);
                         var lXmlItemNode = lNode.SelectSingleNode(lSerializationName);
@@ -188,7 +194,10 @@ namespace PrilaRio.SoftwareProtection.XML
                                 lSVal = lMap.MapFromXml(lSVal);
                             }
                             object lTVal = null;
-                            var lItemType = lItem.PropertyType;
+                            // A nullable value type is read as its underlying type; its empty
+                            // element (null) leaves the property unchanged.
+                            var lItemType = Nullable.GetUnderlyingType(lItem.PropertyType) ?? lItem.PropertyType;
+                            if(lItemType != lItem.PropertyType && lSVal.Length == 0) continue;
                             if(lItemType == typeof(string))
                             {
                                 lTVal = lSVal;
@@ -307,8 +316,9 @@ namespace PrilaRio.SoftwareProtection.XML
 
             var lItemNode = DOMHelper.AddChildNode(aParentNode, lSerializationName, "");
 
-            // Strings are written as text only, without attributes, properties or list items.
-            if(lTypeInfo == typeof(string))
+            // Strings and enums are written as text only, without attributes, properties or list
+            // items.
+            if(lTypeInfo == typeof(string) || lTypeInfo.IsEnum)
             {
                 lItemNode.InnerText = anObject.ToString();
                 return lItemNode;
@@ -351,6 +361,9 @@ namespace PrilaRio.SoftwareProtection.XML
                         if(!lXmlIgnore && !lXmlDynamicIgnore)
                         {
                             var lPropVal = lItem.GetValue(anObject, null);
+                            // A property that returns the object itself, as an array's SyncRoot
+                            // does, would be written without end.
+                            if(ReferenceEquals(lPropVal, anObject)) continue;
                             var lDefaultAttr = lPropAttributes.Select<XmlDefault>() as XmlDefault;
 
                             // Value types and strings become a single element; other classes
@@ -634,21 +647,24 @@ namespace PrilaRio.SoftwareProtection.XML
             }
 
             var lEnumerator = anEnumerable.GetEnumerator();
-            lEnumerator.Reset();
 
             var lIndex = 0;
             while (lEnumerator.MoveNext())
             {
+                // A null item has no type to write; it is left out and still counts for Num.
+                if(lEnumerator.Current == null)
+                {
+                    lIndex++;
+                    continue;
+                }
                 var lCustomItemName = string.Empty;
                 var currentType = lEnumerator.Current.GetType();
                 var ListItem = ListObjects.FirstOrDefault(p => p.ItemType == currentType);
                 switch (Options.ItemNamingOption)
                 {
                     case XmlItemNamingOptions.PreserveClassName:
-                        // PreserveClassName writes the full type name including namespace, while
-                        // loading matches on the short Name, so such items only round-trip for
-                        // types without a namespace.
-                        lCustomItemName = currentType.ToString();
+                        // The short type name, which loading matches.
+                        lCustomItemName = currentType.Name;
                         break;
                     case XmlItemNamingOptions.UseCustomName:
                         // Throws when an item's runtime type has no matching
