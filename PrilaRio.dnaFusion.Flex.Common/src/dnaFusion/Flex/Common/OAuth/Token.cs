@@ -52,8 +52,8 @@ namespace PrilaRio.dnaFusion.Flex.Common.OAuth
             DateTime expires
         ) : this(accessToken)
         {
-            // Stored as absolute epoch seconds, not as a duration.
-            ExpiresIn = (int)System.DateTimeExtension.SinceEpoch(expires).TotalSeconds;
+            // Stored as the seconds left until expires.
+            ExpiresIn = (int)(expires.ToUniversalTime() - DateTime.UtcNow).TotalSeconds;
             RefreshToken = refreshToken;
         }
 
