@@ -16,7 +16,7 @@ namespace PrilaRio.dnaFusion.Engage
         {
             if (pwd == null)
             {
-                pwd = "<DEFAULT_PASSWORD>";
+                pwd = System.Configuration.ConfigurationManager.AppSettings["EncryptionPassword"] ?? "<DEFAULT_PASSWORD>";
             }
             encKey = new byte[32];
             for (int i = 0; i < encKey.Length; i++)
@@ -28,7 +28,7 @@ namespace PrilaRio.dnaFusion.Engage
 
             if (iv == null)
             {
-                iv = "ECB9548C1D36C059";
+                iv = System.Configuration.ConfigurationManager.AppSettings["EncryptionIV"] ?? "ECB9548C1D36C059";
             }
             ivector = new byte[16];
             var ivectorInBytes = Encoding.ASCII.GetBytes(iv);

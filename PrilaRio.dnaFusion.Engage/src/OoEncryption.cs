@@ -15,7 +15,7 @@ namespace PrilaRio.dnaFusion.Engage
         public OoEncryption(string pwd = null, string iv = null)
         {
             if (pwd == null)
-                pwd = "PLACEHOLDER_PASSWORD";
+                pwd = System.Configuration.ConfigurationManager.AppSettings["EncryptionPassword"] ?? "PLACEHOLDER_PASSWORD";
 
             encKey = new byte[32];
 
@@ -27,7 +27,7 @@ namespace PrilaRio.dnaFusion.Engage
             Array.Copy(passBytes, encKey, passBytes.Length);
 
             if (iv == null)
-                iv = "PLACEHOLDER_IV";
+                iv = System.Configuration.ConfigurationManager.AppSettings["EncryptionIV"] ?? "PLACEHOLDER_IV";
 
             ivector = new byte[16];
 
