@@ -41,7 +41,9 @@ namespace PrilaRio.DUST.OpenAccess
 
 		public void LoadFromResource()
 		{
-			LoadFromResource(String.Empty);
+			XmlDocument AXml;
+			RetrieveXmlResource(Path.ChangeExtension(Path.GetFileName(Assembly.GetCallingAssembly().Location), ".dbs"), Assembly.GetCallingAssembly(), ".dbs", out AXml);
+			this.LoadFromXml(AXml);
 		}
 
 		/// <summary>
