@@ -617,16 +617,14 @@ namespace PrilaRio.XML {
               }
               break;
           }
-        }
 
-        if (numerator.Current == null) {
-          // A null item has no type to write.
-        }
-        else if (options.AddItemIndexNumber) {
-          DoSerialize(numerator.Current, parentNode, nodeName, index);
-        }
-        else {
-          DoSerialize(numerator.Current, parentNode, nodeName);
+          // A null item has no type to write, so only the others are written.
+          if (options.AddItemIndexNumber) {
+            DoSerialize(numerator.Current, parentNode, nodeName, index);
+          }
+          else {
+            DoSerialize(numerator.Current, parentNode, nodeName);
+          }
         }
 
         // Index counts every item from 0, so Num values match list positions.
