@@ -1,5 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
 using System.Reflection;
 using PrilaRio.XML;
 using Xunit;
@@ -84,6 +87,31 @@ namespace BackEnd.Tests
             Assert.Equal(2, loaded.Count);
 
             Assert.Contains("<String>b</String>", new XmlSerializableAggregateObject(new Tagged { Tags = new[] { "a", "b" } }).SaveToString());
+        }
+
+        [XmlSequenceable(Sequence.Numberical)]
+        public class Sequenced
+        {
+            [XmlSequence(2)]
+            public string Second { get; set; }
+
+            [XmlSequence(1)]
+            public string First { get; set; }
+        }
+
+        [Fact]
+        public void SequencedPropertiesAreWrittenInOrderAndReadFromAStreamThatCannotSeek()
+        {
+            var xml = new XmlSerializableAggregateObject(new Sequenced { First = "a", Second = "b" }).SaveToString();
+            var zipped = new MemoryStream();
+            using (var zip = new GZipStream(zipped, CompressionMode.Compress, true))
+                zip.Write(Encoding.UTF8.GetBytes(xml), 0, Encoding.UTF8.GetByteCount(xml));
+            zipped.Position = 0;
+            var loaded = new Sequenced();
+            new XmlSerializableAggregateObject(loaded).LoadFromStream(new GZipStream(zipped, CompressionMode.Decompress));
+
+            Assert.True(xml.IndexOf("First") < xml.IndexOf("Second"), xml);
+            Assert.Equal(("a", "b"), (loaded.First, loaded.Second));
         }
     }
 }

@@ -35,9 +35,9 @@ namespace PrilaRio.XML {
     }
       
     public void Deserialize(object anObject, Stream aStream) {
-      // An empty stream leaves the object untouched instead of letting XmlDocument.Load fail on
-      // missing root content.
-      if(aStream.Length == 0) return;
+      // An empty seekable stream leaves the object untouched instead of letting XmlDocument.Load
+      // fail on missing root content; a stream that can't seek has no Length and is loaded as is.
+      if(aStream.CanSeek && aStream.Length == 0) return;
 
       XmlDocument xmlDocument = new XmlDocument();
       xmlDocument.Load(aStream);
@@ -463,15 +463,15 @@ namespace PrilaRio.XML {
           }
         }
 
-          // The array has one slot per sequenced property, so Order values must run 0..n-1 with no
-          // gaps or repeats; an Order of 3 among three properties throws, and a repeat leaves a
-          // null slot.
+          // The array has one slot per sequenced property, filled in Order; Order values may have
+          // gaps, and equal ones keep their declared order.
+          props = props.OrderBy(q => (q.GetCustomAttributes(typeof(XmlSequence), true).FirstOrDefault(a => a is XmlSequence) as XmlSequence).Order).ToList();
           propertiesArray = new PropertyInfo[props.Count()];
 
           foreach(var prop in props){
             var sequencedProperty = prop.GetCustomAttributes(typeof(XmlSequence), true).FirstOrDefault(q => q is XmlSequence) as XmlSequence;
             if(sequencedProperty != null){
-              propertiesArray[sequencedProperty.Order] = prop;
+              propertiesArray[props.IndexOf(prop)] = prop;
             }
           }
 
