@@ -667,9 +667,9 @@ namespace PrilaRio.SoftwareProtection.XML
                         lCustomItemName = currentType.Name;
                         break;
                     case XmlItemNamingOptions.UseCustomName:
-                        // Throws when an item's runtime type has no matching
-                        // XmlListObjectAttribute.
-                        lCustomItemName = ListItem.CustomItemName;
+                        // An item type with no matching XmlListObjectAttribute keeps the empty
+                        // name, so the type name is used.
+                        if(ListItem != null) lCustomItemName = ListItem.CustomItemName;
                         break;
                 }
                 if(Options.AddItemIndexNumber) DoSerialize(lEnumerator.Current, lContainerNode, lCustomItemName, lIndex);

@@ -50,9 +50,9 @@ namespace PrilaRio.XML
 
         public void Deserialize(object anObject, Stream aStream)
         {
-            // Reading Length needs a seekable stream. An empty stream leaves the object untouched
-            // instead of making Load fail on a missing root element.
-            if (aStream.Length == 0)
+            // An empty seekable stream leaves the object untouched instead of making Load fail on
+            // a missing root element; a stream that can't seek has no Length and is loaded as is.
+            if (aStream.CanSeek && aStream.Length == 0)
                 return;
 
             XmlDocument xmldoc = new XmlDocument();
@@ -805,9 +805,10 @@ namespace PrilaRio.XML
                         break;
 
                     case XmlItemNamingOptions.UseCustomName:
-                        // An item type with no marker leaves lListObject null, and this line
-                        // throws.
-                        name = lListObject.CustomItemName;
+                        // An item type with no marker keeps the empty name, so the class name is
+                        // used.
+                        if (lListObject != null)
+                            name = lListObject.CustomItemName;
                         break;
                 }
 
