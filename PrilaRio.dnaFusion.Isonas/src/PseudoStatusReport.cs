@@ -34,8 +34,8 @@ namespace PrilaRio.dnaFusion.Isonas
         }
 
         /// <summary>
-        /// Lockdown outranks everything; otherwise a momentary access in progress shows as
-        /// MomentaryUnlock whether or not the relay is active.
+        /// LockedDown outranks everything; otherwise a momentary access in progress shows as
+        /// Accessed whether or not the relay is active.
         /// </summary>
         public IsonasStatus ConvertToStatus(IsonasController controller)
         {
