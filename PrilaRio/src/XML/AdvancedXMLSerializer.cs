@@ -463,17 +463,9 @@ namespace PrilaRio.XML {
           }
         }
 
-          // The array has one slot per sequenced property, filled in Order; Order values may have
-          // gaps, and equal ones keep their declared order.
-          props = props.OrderBy(q => (q.GetCustomAttributes(typeof(XmlSequence), true).FirstOrDefault(a => a is XmlSequence) as XmlSequence).Order).ToList();
-          propertiesArray = new PropertyInfo[props.Count()];
-
-          foreach(var prop in props){
-            var sequencedProperty = prop.GetCustomAttributes(typeof(XmlSequence), true).FirstOrDefault(q => q is XmlSequence) as XmlSequence;
-            if(sequencedProperty != null){
-              propertiesArray[props.IndexOf(prop)] = prop;
-            }
-          }
+          // The sequenced properties in Order; Order values may have gaps, and equal ones keep
+          // their declared order.
+          propertiesArray = props.OrderBy(q => (q.GetCustomAttributes(typeof(XmlSequence), true).FirstOrDefault(a => a is XmlSequence) as XmlSequence).Order).ToArray();
 
           if(sequenceOptions.IncludeUnsequencedProperties){
             props = new List<PropertyInfo>(anObjectType.GetProperties());
